@@ -1,0 +1,12 @@
+namespace WELVIZO
+{
+    public class Taisteluyksikkö
+    {
+        public int elämäpisteet;
+
+        public Taisteluyksikkö(int elämäpisteet)
+        {
+            this.elämäpisteet = elämäpisteet;
+        }
+    }
+}
