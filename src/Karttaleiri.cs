@@ -90,7 +90,7 @@ namespace WELVIZO
                 if (leiri.tyyppi == Leirimerkintä.Tyyppi.Blokkaa) return 90;
                 if (leiri.tyyppi == Leirimerkintä.Tyyppi.Vaihtoehtoinen) return 85;
                 if (leiri.tyyppi == Leirimerkintä.Tyyppi.Ohita) return 2;
-                if (leiri.tyyppi == Leirimerkintä.Tyyppi.Normaali) return 1;
+                if (leiri.tyyppi == Leirimerkintä.Tyyppi.Määrittelemättä) return 1;
                 return 0;
             }
         }

@@ -156,7 +156,7 @@ namespace WELVIZO {
 			if (rbLeirityyppiValittu.Checked || rbLeirityyppiKopioi.Checked) {
 				foreach (var ke in frmSimulaattori.instanssi.aktiivinenKartta.leirit) {
 					if (rbLeirityyppiValittu.Checked) {
-						if (asetaVainMäärittämättömätHyökättäväksi && frmSimulaattori.instanssi.aktiivinenOhje.leirimerkinnät[ke.tunniste].tyyppi == Leirimerkintä.Tyyppi.Määrittämätön) {
+						if (asetaVainMäärittämättömätHyökättäväksi && frmSimulaattori.instanssi.aktiivinenOhje.leirimerkinnät[ke.tunniste].tyyppi == Leirimerkintä.Tyyppi.Määrittelemättä) {
 							frmSimulaattori.instanssi.aktiivinenOhje.leirimerkinnät[ke.tunniste].tyyppi = Leirimerkintä.Tyyppi.Hyökkää;
 						} else if (!asetaVainMäärittämättömätHyökättäväksi) {
 							frmSimulaattori.instanssi.aktiivinenOhje.leirimerkinnät[ke.tunniste].tyyppi = (Leirimerkintä.Tyyppi)ddlLeirityypit.SelectedIndex;

@@ -426,7 +426,7 @@ namespace WELVIZO
         private void imgOhjemerkki_Paint(object sender, PaintEventArgs e)
         {
             Ohjemerkki m = (Ohjemerkki)(sender as PictureBox).Tag;
-            if (m.muoto == Leirimerkintä.Muoto.Ympyrä)
+            if (m.muoto == Leirimerkintä.Muoto.Pallo)
             {
                 e.Graphics.FillEllipse(new SolidBrush(m.väri), e.ClipRectangle);
                 e.Graphics.DrawEllipse(Pens.Black, e.ClipRectangle.Left, e.ClipRectangle.Top, e.ClipRectangle.Width - 1, e.ClipRectangle.Height - 1);

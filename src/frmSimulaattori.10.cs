@@ -117,7 +117,7 @@ namespace WELVIZO
             e.DrawBackground();
             Pen p = new Pen(nuoli.väri, 3);
             p.CustomEndCap = new AdjustableArrowCap(3, 3);
-            if (nuoli.viivatyyppi == Ohjenuoli.Viivatyyppi.Yhtenäinen) p.DashStyle = DashStyle.Solid;
+            if (nuoli.viivatyyppi == Ohjenuoli.Viivatyyppi.Normaali) p.DashStyle = DashStyle.Solid;
             else if (nuoli.viivatyyppi == Ohjenuoli.Viivatyyppi.Katkoviiva) p.DashStyle = DashStyle.Dash;
             else if (nuoli.viivatyyppi == Ohjenuoli.Viivatyyppi.Pisteet) p.DashStyle = DashStyle.Dot;
             e.Graphics.DrawLine(p, e.Bounds.Left + 2, e.Bounds.Top + 6, e.Bounds.Left + 70, e.Bounds.Top + 6);
@@ -214,7 +214,7 @@ namespace WELVIZO
             ItemMerkkikorvaus data = (ItemMerkkikorvaus)ddlMerkkikorvaus.Items[e.Index];
             SolidBrush b = new SolidBrush(data.väri);
             Rectangle exampleRect = new Rectangle(e.Bounds.Left + 2, e.Bounds.Top + 1, e.Bounds.Height - 4, e.Bounds.Height - 4);
-            if (data.muoto == Leirimerkintä.Muoto.Ympyrä)
+            if (data.muoto == Leirimerkintä.Muoto.Pallo)
             {
                 e.Graphics.FillEllipse(b, exampleRect);
                 e.Graphics.DrawEllipse(Pens.Black, exampleRect);

@@ -6,7 +6,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Newtonsoft.Json;
-using Simulaatio;
+using static WELVIZO.Simulaatio;
 
 namespace WELVIZO
 {

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using static WELVIZO.Properties.Resources;
 
 using Newtonsoft.Json;
-using static WELVIZO.Generic;
 
 
 namespace WELVIZO

@@ -419,8 +419,8 @@ namespace WELVIZO
 
                             // Lisätään yksikkökasarmin tarvittava aika
                             string bht = "";
-                            Apukomennot.BarracksMuotoilutapa bmt = Apukomennot.BarracksMuotoilutapa.Tähti;
-                            if (hkk.elite) bmt = Apukomennot.BarracksMuotoilutapa.Tähtihimmeli;
+                            Apukomennot.BarracksMuotoilutapa bmt = Apukomennot.BarracksMuotoilutapa.Normal;
+                            if (hkk.elite) bmt = Apukomennot.BarracksMuotoilutapa.Elite;
                             int baika = 0;
                             decimal pkrta = 0.0m;
                             foreach (string tnnst in Varasto.Kaikkijoukot)

@@ -398,7 +398,7 @@ namespace WELVIZO {
 					paluuarvo += "<h5>" + Käännökset.Käännös( "mapsummary.PlayerLosses" ).ToUpper() + "</h5>";
 					// Recovery-time units differ by context. Export always uses minutes.
 					// Interactively, regular troops use seconds and elite troops use hours.
-					Apukomennot.BarracksMuotoilutapa tapa = ( export ? Apukomennot.BarracksMuotoilutapa.Minuutti : Apukomennot.BarracksMuotoilutapa.Sekunti );
+					Apukomennot.BarracksMuotoilutapa tapa = ( export ? Apukomennot.BarracksMuotoilutapa.Export : Apukomennot.BarracksMuotoilutapa.Normal );
 					int aika2 = 0;
 					decimal pisteet = 0;
 					foreach ( string joukko in Varasto.Perusjoukot ) {
@@ -423,7 +423,7 @@ namespace WELVIZO {
 					if ( aika2 > 0 ) {
 						paluuarvo += "<div style='margin-bottom:5px'></div>";
 					}
-					tapa = ( export ? Apukomennot.BarracksMuotoilutapa.Minuutti : Apukomennot.BarracksMuotoilutapa.Tunti );
+					tapa = ( export ? Apukomennot.BarracksMuotoilutapa.Export : Apukomennot.BarracksMuotoilutapa.Elite );
 					aika2 = 0;
 					pisteet = 0;
 					foreach ( string joukko in Varasto.Elitejoukot ) {
@@ -463,7 +463,7 @@ namespace WELVIZO {
 				// shown only with PALAUTUKSET;.
 				if ( ( !export && chkSummaryJoukkopalautukset.Checked == true && !chkSummaryAid.Checked ) || ( export && asetukset.Contains( "PALAUTUKSET;" ) ) ) {
 					paluuarvo += "<h5 style='margin-top:10px'>" + Käännökset.Käännös( "attackinfo.UnitRecovery" ).ToUpper() + "</h5>";
-					Apukomennot.BarracksMuotoilutapa tapa = ( export ? Apukomennot.BarracksMuotoilutapa.Minuutti : Apukomennot.BarracksMuotoilutapa.Sekunti );
+					Apukomennot.BarracksMuotoilutapa tapa = ( export ? Apukomennot.BarracksMuotoilutapa.Export : Apukomennot.BarracksMuotoilutapa.Normal );
 					int aika2 = 0;
 					decimal pisteet = 0;
 					foreach ( string joukko in Varasto.Perusjoukot ) {
@@ -484,7 +484,7 @@ namespace WELVIZO {
 					if ( aika2 > 0 ) {
 						paluuarvo += "<div style='margin-bottom:5px'></div>";
 					}
-					tapa = ( export ? Apukomennot.BarracksMuotoilutapa.Minuutti : Apukomennot.BarracksMuotoilutapa.Tunti );
+					tapa = ( export ? Apukomennot.BarracksMuotoilutapa.Export : Apukomennot.BarracksMuotoilutapa.Elite );
 					aika2 = 0;
 					pisteet = 0;
 					foreach ( string joukko in Varasto.Elitejoukot ) {
@@ -822,7 +822,7 @@ namespace WELVIZO {
 									leiriesitsjaktta2 += "<td style='color: " + infovärivoittotapa + "'>" + Apukomennot.HaeYksikönHTMLKuva( true, h.yksikkö, määrä.ToString() ) + "</td>";
 								}
 
-								Apukomennot.BarracksMuotoilutapa tapa = ( export ? Apukomennot.BarracksMuotoilutapa.Minuutti : ( !h.elite ? Apukomennot.BarracksMuotoilutapa.Sekunti : Apukomennot.BarracksMuotoilutapa.Tunti ) );
+								Apukomennot.BarracksMuotoilutapa tapa = ( export ? Apukomennot.BarracksMuotoilutapa.Export : ( !h.elite ? Apukomennot.BarracksMuotoilutapa.Normal : Apukomennot.BarracksMuotoilutapa.Elite ) );
 								string Ω = "";
 								int aika2 = 0;
 								decimal pisteet = 0;
@@ -949,7 +949,7 @@ namespace WELVIZO {
 
 									{
 										string Ω = "";
-										Apukomennot.BarracksMuotoilutapa tapa = ( export ? Apukomennot.BarracksMuotoilutapa.Minuutti : ( !h.elite ? Apukomennot.BarracksMuotoilutapa.Sekunti : Apukomennot.BarracksMuotoilutapa.Tunti ) );
+										Apukomennot.BarracksMuotoilutapa tapa = ( export ? Apukomennot.BarracksMuotoilutapa.Export : ( !h.elite ? Apukomennot.BarracksMuotoilutapa.Normal : Apukomennot.BarracksMuotoilutapa.Elite ) );
 										int aika2 = 0;
 										decimal pisteet = 0;
 										foreach ( string kunit in Varasto.Kaikkijoukot ) {
@@ -1112,7 +1112,7 @@ namespace WELVIZO {
 
 											{
 												string Ω = "";
-												Apukomennot.BarracksMuotoilutapa tapa = ( export ? Apukomennot.BarracksMuotoilutapa.Minuutti : ( !h.elite ? Apukomennot.BarracksMuotoilutapa.Sekunti : Apukomennot.BarracksMuotoilutapa.Tunti ) );
+												Apukomennot.BarracksMuotoilutapa tapa = ( export ? Apukomennot.BarracksMuotoilutapa.Export : ( !h.elite ? Apukomennot.BarracksMuotoilutapa.Normal : Apukomennot.BarracksMuotoilutapa.Elite ) );
 												int aika2 = 0;
 												decimal pisteet = 0;
 												foreach ( string kunit in Varasto.Kaikkijoukot ) {
@@ -1216,7 +1216,7 @@ namespace WELVIZO {
 
 											{
 												string Ω = "";
-												Apukomennot.BarracksMuotoilutapa tapa = ( export ? Apukomennot.BarracksMuotoilutapa.Minuutti : ( !h.elite ? Apukomennot.BarracksMuotoilutapa.Sekunti : Apukomennot.BarracksMuotoilutapa.Tunti ) );
+												Apukomennot.BarracksMuotoilutapa tapa = ( export ? Apukomennot.BarracksMuotoilutapa.Export : ( !h.elite ? Apukomennot.BarracksMuotoilutapa.Normal : Apukomennot.BarracksMuotoilutapa.Elite ) );
 												int aika2 = 0;
 												decimal pisteet = 0;
 												foreach ( string kunit in Varasto.Kaikkijoukot ) {

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Security.Cryptography;
 using Newtonsoft.Json;
 using System.Diagnostics;
-using ControlLib;
 
 namespace WELVIZO
 {
@@ -360,7 +359,7 @@ namespace WELVIZO
                         string barracks = "";
 
                         Apukomennot.BarracksMuotoilutapa muotoilutapa =
-                            hyökkäysaalto.elite ? Apukomennot.BarracksMuotoilutapa.Elite : Apukomennot.BarracksMuotoilutapa.Tavallinen;
+                            hyökkäysaalto.elite ? Apukomennot.BarracksMuotoilutapa.Elite : Apukomennot.BarracksMuotoilutapa.Normal;
                         int sekunnit = 0;
                         sekunnit += (int)(Varasto.Yksiköt[hyökkäysaalto.yksikkö].barracksAika * havitetty);
                         if (sekunnit > 0) barracks += Apukomennot.HaeHTMLKuva(true, "ui_time.png", Käännökset.Käännös("mapsummary.BarracksRecoveryTime")) + Apukomennot.MuotoileBarracksAika(muotoilutapa, TimeSpan.FromSeconds(sekunnit));
@@ -424,7 +423,7 @@ namespace WELVIZO
                         string barracks = "";
 
                         Apukomennot.BarracksMuotoilutapa muotoilutapa =
-                            hyökkäys.elite ? Apukomennot.BarracksMuotoilutapa.Elite : Apukomennot.BarracksMuotoilutapa.Tavallinen;
+                            hyökkäys.elite ? Apukomennot.BarracksMuotoilutapa.Elite : Apukomennot.BarracksMuotoilutapa.Normal;
 
                         int _sekunnit = 0;
                         foreach (string yks in Varasto.Kaikkijoukot)

@@ -316,7 +316,7 @@ namespace WELVIZO
             {
                 väri = Asetustiedosto.asetukset.väriLeiriVaihtoehtoinen;
             }
-            else if (ohje.tyyppi == Leirimerkintä.Tyyppi.Määrittämättä && Asetustiedosto.asetukset.karttaPiilotaMäärittämättäTeksti)
+            else if (ohje.tyyppi == Leirimerkintä.Tyyppi.Määrittelemättä && Asetustiedosto.asetukset.karttaPiilotaMäärittämättäTeksti)
                 piilota = true;
             // The colour is stored before the done colour is applied, so leirivärit keeps the plan
             // colour of camps that are already done.
@@ -403,7 +403,7 @@ namespace WELVIZO
 
             // Unassigned camps and camps with a plan have separate opacity settings, which are
             // applied as the alpha channel.
-            if (ohje.tyyppi == Leirimerkintä.Tyyppi.Määrittämättä)
+            if (ohje.tyyppi == Leirimerkintä.Tyyppi.Määrittelemättä)
                 väri = Color.FromArgb(Asetustiedosto.asetukset.leiriläpinäkyvyys, väri);
             else
                 väri = Color.FromArgb(Asetustiedosto.asetukset.leiriläpinäkyvyysAsetetut, väri);

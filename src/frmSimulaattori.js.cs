@@ -199,7 +199,7 @@ namespace WELVIZO
             // it before the main attack is set.
             if (simulaatiotulos.aaltotulos is not null)
             {
-                ucHyökkäysaalto aalto = new ucHyökkäysaalto(simulaatiotulos.aaltotulos.simulaatio.pelaajakenraali.tunniste, Hyökkäysaalto.Tyyppi.Joukko);
+                ucHyökkäysaalto aalto = new ucHyökkäysaalto(simulaatiotulos.aaltotulos.simulaatio.pelaajakenraali.tunniste, Hyökkäysaalto.Tyyppi.Joukko, false);
                 aalto.AsetaYksikkötyyppi(simulaatiotulos.aaltotulos.simulaatio.mallihyökkääjä.joukot[1].yksikkö.tunniste);
                 aalto.AsetaMäärä(simulaatiotulos.aaltotulos.simulaatio.mallihyökkääjä.joukot[1].määrä);
                 Luokkalaajennukset.Clear(lstHyökkäysaallot.Controls, true);
@@ -251,7 +251,7 @@ namespace WELVIZO
                 Luokkalaajennukset.Clear(lstHyökkäysaallot.Controls, true);
                 foreach (Hyökkäysaalto aalto in hyökkäys.aaltoviittaus)
                 {
-                    ucHyökkäysaalto akssaalto = new ucHyökkäysaalto(aalto.kenraali, aalto.tyyppi);
+                    ucHyökkäysaalto akssaalto = new ucHyökkäysaalto(aalto.kenraali, aalto.tyyppi, false);
                     akssaalto.AsetaYksikkötyyppi(aalto.yksikkö);
                     akssaalto.AsetaMäärä(aalto.määrä);
                     lstHyökkäysaallot.Controls.Add(akssaalto);

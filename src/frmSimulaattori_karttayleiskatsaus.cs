@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Web;
-using static WELVIZO.Lukemat;
 
 
 namespace WELVIZO

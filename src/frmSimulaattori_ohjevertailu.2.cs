@@ -1,7 +1,6 @@
 using System.Drawing;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
-using static WELVIZO.Lukemat;
 
 namespace WELVIZO
 {

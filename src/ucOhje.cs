@@ -1,4 +1,3 @@
-using Nortator.Gui;
 using System;
 using System.Windows.Forms;
 
@@ -64,7 +63,7 @@ namespace WELVIZO {
         private void ucOhje_Click(object sender, EventArgs e) {
             // Reselecting an already selected entry would redo the list styling for nothing.
             if (!valittu) {
-                frmOhjeet.instanssi.PäivitäListanUlkoasu(this);
+                frmOhjeet.instanssi.PäivitäListanUlkoasu(this, false);
             }
 
             // Edit and delete follow the label's Enabled state, so a disabled entry cannot enable

@@ -1,4 +1,3 @@
-using Nortator.Gui;
 using System;
 using System.Windows.Forms;
 
@@ -45,7 +44,7 @@ namespace WELVIZO {
 
         private void ucPikasimulointi_Click(object sender, EventArgs e) {
             if (!valittu) {
-                frmPikasimuloinnit.instanssi.PäivitäListanUlkoasu(this);
+                frmPikasimuloinnit.instanssi.PäivitäListanUlkoasu(this, false);
             }
         }
 
