@@ -1,4 +1,4 @@
-// TEMPORARY placeholders (issues 6 and 10) so the rest compiles; replaced by real code.
+// TEMPORARY placeholders (issue 6) so the rest compiles; replaced by real code.
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -11,12 +11,11 @@ public class Armeija {
   public void OptimoiSimulointiin(bool a = false, bool b = false) { } public Armeija LuoSimulaatiokopio() => null; public void Resetoi(bool b) { }
   public string ToStringHTML(Pelaajakenraali pk = null) => "";
 }
-public class frmEtsiParasHyökkääjä : Form {
-  public class Lomakekoko { }
+public partial class frmEtsiParasHyökkääjä : Form {
   public frmEtsiParasHyökkääjä(bool karttasim) { }
   public static Dictionary<string, object> permutaatioCache = new Dictionary<string, object>();
   public string yksittäinenkenraali = "", ohitettavatKenraalit = "", karttasimulointitapa = "", muuhyökkäyskenraali;
-  public bool vainSimulaatio, disabloiUIkontrollit, salliVajaatYhdistelmät, muuhyökkäys, muuhyökkäysTarkistaMenetykset, ketjutussimulaatio, äläRajaaKaikkiaTuloksia, keskeytä, päähyökkäys, leirivertailu, aaltomassasimulointi;
+  public bool vainSimulaatio, disabloiUIkontrollit, salliVajaatYhdistelmät, muuhyökkäys, muuhyökkäysTarkistaMenetykset, ketjutussimulaatio, äläRajaaKaikkiaTuloksia, keskeytä;
   public int simulointeja, steppejä;
   public Dictionary<string, int> muuhyökkäysJoukot;
   public TableLayoutPanel muuhyökkäysaaltolista, muupuolustajalista;
@@ -25,9 +24,6 @@ public class frmEtsiParasHyökkääjä : Form {
   public List<Simulaatio.Simulaatiotulos> karttaSimtulokset = new List<Simulaatio.Simulaatiotulos>();
   public PictureBox karttasimuloinKenraalikuva; public Panel karttasimuloinKenraaliVärimerkki; public ProgressBar simpalkki;
   public Task EtsiParasHyökkääjä(bool b = false) => Task.CompletedTask;
-  public void LuoTilanAjastin() { } public void LuoLeirikuvakkeet() { }
-  public ComboBox ddlSarake; public PictureBox imgKartta, imgKarttamerkki; public Panel pnlKartta, pnlLeiri, pnlLäpipeluu; public CheckBox chkLeiriTehty;
-  public ToolStripMenuItem showOnlyCampNamesToolStripMenuItem, showOnlyMainAttackGeneralNameToolStripMenuItem, showBothToolStripMenuItem;
-  public SplitContainer splitContainer1; public Button btnKeskeyta; public Control lstPuolustaja;
+  public void LuoTilanAjastin() { }
 }
 }

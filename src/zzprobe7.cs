@@ -14,6 +14,5 @@ public partial class frmSimulaattori {
   public XPtiedot dr(int xp, Pelaajakenraali pk, bool b) => null; public XPtiedot ds(double xp, Pelaajakenraali pk, bool b) => null; public string dv(string s) => s;
   public static bool FlashWindow(IntPtr h, bool b) => false;
   private void frmSimulaattori_Load(object s, EventArgs e) { } private void frmSimulaattori_FormClosed(object s, FormClosedEventArgs e) { }
-  private void InitializeComponentPart5() { }
 }
 }
