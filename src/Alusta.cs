@@ -75,12 +75,19 @@ public enum TaskbarStates
         void SetProgressState(IntPtr hwnd, TaskbarStates state);
     }
 
-    static ITaskbarList3 taskbarInstance = (ITaskbarList3)new TaskbarInstance();
+    [ComImportAttribute()]
+    [GuidAttribute("56FDF344-FD6D-11d0-958A-006097C9A090")]
+    [ClassInterfaceAttribute(ClassInterfaceType.None)]
+    class TaskbarInstance
+    {
+    }
+
     /// <summary>
-    /// Taskbar progress exists only from Windows 7 (version 6.1) on. On older systems both setters
-    /// below do nothing instead of calling into the COM object.
+    /// Taskbar progress exists only from Windows 7 (version 6.1) on. Elsewhere (older Windows, or
+    /// Mono, which has no COM) the COM object is never created and both setters below do nothing.
     /// </summary>
-    static bool taskbarSupported = Environment.OSVersion.Version >= new Version(6, 1);
+    static bool taskbarSupported = Environment.OSVersion.Platform == PlatformID.Win32NT && Environment.OSVersion.Version >= new Version(6, 1);
+    static ITaskbarList3 taskbarInstance = taskbarSupported ? (ITaskbarList3)new TaskbarInstance() : null;
 
     public static void AsetaTila(TaskbarStates taskbarState)
     {

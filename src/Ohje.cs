@@ -260,6 +260,15 @@ namespace WELVIZO
         }
     }
 
+    /// <summary>
+    /// Skill ids compared by name through ToString.
+    /// </summary>
+    public enum Taidotyyppi
+    {
+        Skill_InstantRecovery1,
+        Trait_GhostGeneral
+    }
+
     public class Taito
     {
         public int      nro;

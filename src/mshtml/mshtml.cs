@@ -13,6 +13,11 @@ namespace mshtml
         object item([In][MarshalAs(UnmanagedType.Struct)] ref object pvarIndex);
     }
 
+    [ComImport, TypeIdentifier, Guid("3050F35C-98B5-11CF-BB82-00AA00BDCE0B")]
+    public interface IHTMLScreen
+    {
+    }
+
     /// <summary>
     /// This Guid must match the MSHTML interface ID, or that cast fails.
     /// </summary>
