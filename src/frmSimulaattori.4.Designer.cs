@@ -277,7 +277,7 @@ namespace WELVIZO
         private Label label75;
         private Panel panel24;
         private Label label70;
-        private CheckBox chkComboNäytäKaikki;
+        public CheckBox chkComboNäytäKaikki;
         private Panel pnlComboSim;
         private CheckBox chkComboAsetaHyökkäykset;
         private Label label73;
@@ -465,7 +465,7 @@ namespace WELVIZO
         private ToolStripMenuItem showOnlyCampNamesToolStripMenuItem;
         private ToolStripMenuItem showOnlyMainAttackGeneralNameToolStripMenuItem;
         private ToolStripMenuItem showBothToolStripMenuItem;
-        private ContextMenuStrip pmKetjuTulokset;
+        public ContextMenuStrip pmKetjuTulokset;
         private ToolStripMenuItem miAsetaKetjuPäähyökkäys;
         private ToolStripMenuItem miLisääAaltokenraali;
         private ToolStripMenuItem miLisääKenraali;
