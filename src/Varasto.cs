@@ -249,6 +249,7 @@ namespace WELVIZO
             frmSimulaattori.instanssi.lstOhjeetVertailuun.Controls.Clear(true);
 
             List<Ohje> ohjelista = new List<Ohje>();
+            Directory.CreateDirectory(Apukomennot.HaeOhjelmapolku() + @"\asetukset\ohjeet\");
             List<string> tiedostonimet = Directory.GetFiles(Apukomennot.HaeOhjelmapolku() + @"\asetukset\ohjeet\", tiedostotunniste + "-*.json").ToList();
             // The base file is added to the list too, but the sort by name below decides the final
             // order.
