@@ -851,6 +851,7 @@ namespace WELVIZO {
       this.lblPuolustajatSim.Size = new System.Drawing.Size(132, 13);
       this.lblPuolustajatSim.TabIndex = 20;
       this.lblPuolustajatSim.Text = "K:attackinfo.EnemyTroops";
+      this.pnlDebuffit.AutoSize = true;
       this.pnlDebuffit.Controls.Add(this.chkDebuffDamage);
       this.pnlDebuffit.Controls.Add(this.chkDebuffOsumatarkkuus);
       this.pnlDebuffit.Controls.Add(this.chkDebuffHP);
