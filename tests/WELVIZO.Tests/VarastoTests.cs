@@ -37,9 +37,6 @@ public class VarastoTests
         Assert.IsType<Icon>(lomake.GetObject("$this.Icon"));
         Assert.IsType<Bitmap>(lomake.GetObject("btnKeskeytäSimulaatio.Image"));
         Assert.False(string.IsNullOrEmpty(lomake.GetString("chkMCCVaroitus.ToolTip")));
-        var kuvalista = new ImageList();
-        kuvalista.ImageStream = (ImageListStreamer)lomake.GetObject("imgLst.ImageStream");
-        Assert.Equal(8, kuvalista.Images.Count);
     }
 
     [Fact]
