@@ -301,9 +301,10 @@ namespace WELVIZO
         /// <summary>
         /// Builds an HTML table comparing every guide ticked in lstOhjeetVertailuun for one camp: a
         /// notes row, then one row per attack wave, then the main attack. The first cell of later
-        /// rows is left blank so they line up under the guide's name.
+        /// rows is left blank so they line up under the guide's name. The HTML is also returned for
+        /// the camp comparison window.
         /// </summary>
-        public void VertaaOhjeita(Karttaleiri leiri)
+        public string VertaaOhjeita(Karttaleiri leiri)
         {
             string sisältö = "";
 
@@ -455,7 +456,7 @@ namespace WELVIZO
             // browser.
             string head = "<head> <style>\r\n                            body { margin: 5px; }                               \r\n                            h5 { margin: 8px 0 5px 0; }                          \r\n\r\n                            }\r\n                        </style></head>";
 
-            webOhjevertailu.DocumentText = "<html xmlns=\"http://www.w3.org/1999/xhtml\">" + head + "<body style='font-family: Tahoma'>" + sisältö + "<br></body></html>";
+            return webOhjevertailu.DocumentText = "<html xmlns=\"http://www.w3.org/1999/xhtml\">" + head + "<body style='font-family: Tahoma'>" + sisältö + "<br></body></html>";
         }
 
         private void frmSimulaattori_Activated(object sender, EventArgs e)

@@ -1,0 +1,152 @@
+using System;
+using System.Diagnostics;
+using System.Linq;
+using System.Windows.Forms;
+using WELVIZO;
+using Xunit;
+
+/// <summary>
+/// The windows of frmEtsiParasHyökkääjä, set up as their callers in frmSimulaattori set them up
+/// (Show instead of ShowDialog, so the test keeps running), on the shipped data.
+/// </summary>
+public class EtsiParasHyökkääjäIkkunaTests
+{
+    const string Syy = "needs issues 3/6/7";
+
+    static frmSimulaattori Pääikkuna()
+    {
+        if (frmSimulaattori.instanssi == null || frmSimulaattori.instanssi.IsDisposed)
+            new frmSimulaattori();
+        frmSimulaattori.instanssi.Show();
+        Application.DoEvents();
+        return frmSimulaattori.instanssi;
+    }
+
+    // The camp with the fewest defenders, which the strongest general should beat.
+    static Karttaleiri ValitseHeikoinLeiri(frmSimulaattori pää)
+    {
+        Karttaleiri leiri = pää.aktiivinenKartta.leirit.OrderBy(l => l.joukot.Values.Sum()).First();
+        pää.imgLeiri_Click(pää.leirikuvakkeet[leiri.uiNro], null);
+        return leiri;
+    }
+
+    // The generals of the active attack group, strongest first.
+    static Pelaajakenraali[] Kenraalit(frmSimulaattori pää) =>
+        pää.lstHyökkäykset.Controls.OfType<ucHyökkäys>().Select(u => u.pelaajakenraali).OrderByDescending(g => g.kapasiteetti).ToArray();
+
+    // The window ends each job by clearing its wait cursor.
+    static void Odota(Form frm)
+    {
+        Stopwatch kello = Stopwatch.StartNew();
+        while (frm.UseWaitCursor && kello.Elapsed < TimeSpan.FromMinutes(3))
+        {
+            Application.DoEvents();
+            System.Threading.Thread.Sleep(5);
+        }
+        Assert.False(frm.UseWaitCursor);
+    }
+
+    [Fact(Skip = Syy)]
+    public void Leirin_tulokset_listataan_parhaasta_ja_yksi_asetetaan_päähyökkäykseksi()
+    {
+        frmSimulaattori pää = Pääikkuna();
+        ValitseHeikoinLeiri(pää);
+        Asetustiedosto.asetukset.simtulosSarakenro = 0;
+
+        frmEtsiParasHyökkääjä frm = new frmEtsiParasHyökkääjä(false);
+        frm.ddlSarake.Visible = true;
+        frm.yksittäinenkenraali = Kenraalit(pää)[0].tunniste;
+        frm.simulointeja = 50;
+        frm.steppejä = 20;
+        frm.splitContainer1.Panel2Collapsed = true;
+        frm.btnKeskeyta.Visible = true;
+        frm.Show();
+        Odota(frm);
+
+        var rivit = frm.lstTulokset.Controls.OfType<ucSimulaatiotulos>().OrderBy(r => r.Top).ToList();
+        Assert.NotEmpty(frm.karttaSimtulokset);
+        Assert.Equal(frm.karttaSimtulokset.Take(rivit.Count), rivit.Select(r => r.simulaatiotulos));
+        Assert.False(frm.btnKeskeyta.Visible);
+
+        frm.menuTulos.Tag = rivit[0];
+        frm.miAsetaPäähyökkäys.PerformClick();
+        Assert.Equal(rivit[0].simulaatiotulos.simulaatio.pelaajakenraali.tunniste, pää.aktiivinenLeirimerkintä.päähyökkäys.kenraali);
+
+        // The barracks column lists the shortest recovery first.
+        frm.ddlSarake.SelectedIndex = 1;
+        var ajat = frm.lstTulokset.Controls.OfType<ucSimulaatiotulos>().OrderBy(r => r.Top).Select(r => r.simulaatiotulos.BarracksAika).ToList();
+        Assert.Equal(ajat.OrderBy(a => a), ajat);
+        frm.Close();
+    }
+
+    [Fact(Skip = Syy)]
+    public void Läpipeluu_merkitsee_leirin_tehdyksi_ja_palauttaa_pääikkunan_suljettaessa()
+    {
+        frmSimulaattori pää = Pääikkuna();
+        Karttaleiri leiri = ValitseHeikoinLeiri(pää);
+        pää.aktiivinenLeirimerkintä.tehty = false;
+        Asetustiedosto.asetukset.läpipeluusimulointeja = 100;
+
+        // As SimuloiParasHyökkääjä sets it up for the main attack's button.
+        frmEtsiParasHyökkääjä frm = new frmEtsiParasHyökkääjä(false);
+        frm.päähyökkäys = true;
+        frm.imgKartta.Image = pää.ohjemerkinnätkuva;
+        frm.pnlKartta.Visible = true;
+        frm.LuoLeirikuvakkeet();
+        frm.pnlLeiri.Visible = true;
+        frm.chkLeiriTehty.Visible = true;
+        frm.pnlLäpipeluu.Visible = true;
+        pää.läpipeluutila = true;
+        frm.Show();
+        Odota(frm);
+        Assert.False(pää.Visible);
+
+        frm.chkLeiriTehty.Checked = true;
+        Assert.True(pää.aktiivinenOhje.leirimerkinnät[leiri.tunniste].tehty);
+
+        frm.Close();
+        Application.DoEvents();
+        Assert.False(pää.läpipeluutila);
+        Assert.True(pää.Visible);
+    }
+
+    [Fact(Skip = Syy)]
+    public void Aaltomassasimulointi_listaa_tuloksen_jokaiselle_täyteaallolle()
+    {
+        frmSimulaattori pää = Pääikkuna();
+        ValitseHeikoinLeiri(pää);
+
+        // The hidden wave list as miAaltosim1R_Click builds it, with two of the group's generals
+        // as the fillers.
+        TableLayoutPanel feikkilista = new TableLayoutPanel();
+        var pehmittäjät = Kenraalit(pää).Skip(1).Take(2).ToList();
+        Assert.Equal(2, pehmittäjät.Count);
+        foreach (Pelaajakenraali g in pehmittäjät)
+        {
+            ucHyökkäysaalto feikki = new ucHyökkäysaalto(g.tunniste, Hyökkäysaalto.Tyyppi.Joukko, true);
+            feikki.ohitaVihollistenMenetyslaskenta = true;
+            feikki.massasimulointiaalto = true;
+            feikki.AsetaYksikkötyyppi("Recruit");
+            feikki.AsetaMäärä(1);
+            feikkilista.Controls.Add(feikki);
+        }
+
+        frmEtsiParasHyökkääjä frm = new frmEtsiParasHyökkääjä(false)
+        {
+            muuhyökkäysaaltolista = feikkilista,
+            aaltomassasimulointi = true,
+            yksittäinenkenraali = Kenraalit(pää)[0].tunniste,
+            simulointeja = 50,
+            steppejä = 20
+        };
+        frm.splitContainer1.Panel2Collapsed = true;
+        frm.btnKeskeyta.Visible = true;
+        frm.Show();
+        Odota(frm);
+
+        var täytteet = frm.lstTulokset.Controls.OfType<Panel>().ToList();
+        Assert.Equal(pehmittäjät.Count, täytteet.Count);
+        Assert.All(täytteet, p => Assert.Single(p.Controls.OfType<ucSimulaatiotulos>()));
+        frm.Close();
+    }
+}
