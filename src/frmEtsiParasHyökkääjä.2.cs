@@ -195,6 +195,7 @@ namespace WELVIZO
                 rivi.AsetaPisteet(tulos.Pisteet, tulos.simulaatio.pelaajakenraali);
                 // A re-checked main attack may lose now and then; its card shows the win chance.
                 if (!tulos.VoittaaAina) rivi.lblPisteet.Text = tulos.Voittoprosentti + "%";
+                rivi.imgValinnat.Click -= rivi.imgValinnat_Click;
                 rivi.imgValinnat.Click += (s, e) =>
                 {
                     menuTulos.Tag = rivi;
