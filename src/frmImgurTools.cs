@@ -73,6 +73,14 @@ namespace WELVIZO
 
         private void btnPoista_Click(object sender, EventArgs e)
         {
+            if (lstKuvat.Items.Count == 0 || lstKuvat.SelectedIndex == -1)
+            {
+                return;
+            }
+
+            // The entry is keyed by the item's Value; the list row goes with it.
+            Asetustiedosto.asetukset.imgurKuvat.Remove((lstKuvat.SelectedItem as ListBoxItem).Value);
+            lstKuvat.Items.RemoveAt(lstKuvat.SelectedIndex);
         }
 
         private void lstKuvat_DoubleClick(object sender, EventArgs e)

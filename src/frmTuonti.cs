@@ -21,6 +21,10 @@ namespace WELVIZO
 		private Button btnGFXHash;
 		private Button btnSelvitäSalaus;
 		private Button btnKartat;
+		public frmTuonti()
+		{
+			this.InitializeComponent();
+		}
 		private void btnKartat_Click(object sender, EventArgs e)
 		{
 		}

@@ -3,11 +3,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 namespace WELVIZO {
-public class frmKenraali : Form { public void AsetaMuokattava(Pelaajakenraali pk, bool kopioi) { } }
-public class frmKenraaliryhmä : Form { public CheckBox chkOletusryhmä; public void AsetaMuokattava(Kenraaliryhmä r, bool kopioi) { } }
-public class frmYksikkövalinta : Form { }
-public class frmYksikköarvot : Form { }
-public class frmHTMLView : Form { public void AsetaHTML(string s) { } }
 public class frmKuvaExport : Form { public static frmKuvaExport instanssi; public Panel pnlVakioVäri1, pnlVakioVäri2, pnlVakioVäri3, pnlVakioTeksti1, pnlVakioTeksti2, pnlVakioTeksti3; public TextBox edtTeksti; public ComboBox ddlLeirimuoto;
   public static PointF[] Calculate5StarPoints(PointF k, float u, float s) => null; public static void PiirräNuolet(bool export, int sektori, Graphics g, params object[] a) { } }
 }
