@@ -617,7 +617,7 @@ namespace WELVIZO
 				tunniste = "export-" + kenraali.tunniste + "-" + nro;
 				tyyli = "margin: 0px 10px -2px 0px";
 
-				string	polku = Apukomennot.HaeOhjelmapolku() + "\\tiedostot\\kuvat\\" + tunniste + ".png";
+				string	polku = Apukomennot.HaeOhjelmapolku() + "/tiedostot/kuvat/" + tunniste + ".png";
 
 				bitmap.Save(polku);
 			}
