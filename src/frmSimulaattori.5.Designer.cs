@@ -183,6 +183,7 @@ namespace WELVIZO
             this.btnOhjemerkitExport.TabIndex = 3;
             this.vihjeteksti.SetToolTip(this.btnOhjemerkitExport, "K:mapsummary.ExportImage...");
             this.btnOhjemerkitExport.UseVisualStyleBackColor = false;
+            this.btnOhjemerkitExport.Click += new EventHandler(btnOhjemerkitExport_Click);
             //
             // pnlOhjemerkitLeiri
             //
