@@ -144,7 +144,7 @@ namespace WELVIZO
 			// A row in lstCustomSimAallot is checked against lstPuolustajat; any other row is
 			// checked against lstPuolustajat2.
 			if (Parent == frmSimulaattori.instanssi.lstCustomSimAallot) vihollisaallot = frmSimulaattori.instanssi.lstPuolustajat;
-			if (ddlYksikkö.Valittu == "Ballista")
+			if (Yksikkötyyppi == "Ballista")
 			{
 				// ballistahyökkäyksessä määrä aina 1
 				int aallonPomoja = 0;
