@@ -138,7 +138,7 @@ namespace WELVIZO
 
 						if (i == 0)
 						{
-							karttaSimfrm = new frmEtsiParasHyökkääjä(false);
+							karttaSimfrm = new frmEtsiParasHyökkääjä(true);
 							karttaSimfrm.yksittäinenkenraali = hyökkäys.Tunniste;
 							karttaSimfrm.vainSimulaatio = true;
 							karttaSimfrm.ketjutussimulaatio = true;

@@ -121,7 +121,7 @@ namespace WELVIZO
         private Panel pnlDebuffit;
         private Panel pnlHyökkääjät;
         private Panel pnlLista;
-        private TableLayoutPanel lstVakiohyökkäykset;
+        public TableLayoutPanel lstVakiohyökkäykset;
         private Panel pnlVakiohyökkäysotsikko;
         private Label label28;
         private Label label18;
@@ -230,8 +230,8 @@ namespace WELVIZO
         private Label label17;
         private Panel pnlSummarypaikkaCamp;
         public TabPage tabEtsiParasHyökkääjäKartta;
-        private TableLayoutPanel lstSimKarttaPuolustajat;
-        private TableLayoutPanel lstSimKarttaHyökkäysaallot;
+        public TableLayoutPanel lstSimKarttaPuolustajat;
+        public TableLayoutPanel lstSimKarttaHyökkäysaallot;
         private Panel pnlSimKartta;
         private OmaLabel lblSimaika;
         private ProgressBar pbSimkartta;
