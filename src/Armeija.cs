@@ -1,10 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Runtime.CompilerServices;
-
-// Testit (tests/WELVIZO.Tests) rakentavat simulointidatan Varastoon, joka on sisäinen luokka.
-[assembly: InternalsVisibleTo("WELVIZO.Tests")]
 
 namespace WELVIZO
 {

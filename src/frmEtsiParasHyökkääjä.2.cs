@@ -50,15 +50,11 @@ namespace WELVIZO
         private readonly Dictionary<ucSimulaatiotulos, ucHyökkäysaalto> täyteaallot = new Dictionary<ucSimulaatiotulos, ucHyökkäysaalto>();
         private WebBrowser webVertailu;
 
-        // TEMPORARY: the engine half (frmEtsiParasHyökkääjä.cs) declares this hook and calls it
-        // from its constructor; drop this declaration when the two halves are merged.
-        partial void AlustaIkkuna();
-
         /// <summary>
         /// Called from the constructor: callers touch the controls right after construction.
         /// Texts are translated only when the window is loaded, so headless searches stay cheap.
         /// </summary>
-        partial void AlustaIkkuna()
+        private void AlustaIkkuna()
         {
             InitializeComponent();
             oletuskoko = Size;

@@ -59,16 +59,14 @@ namespace WELVIZO
         private System.Windows.Forms.Timer tilanAjastin;
 
         /// <summary>
-        /// Kevyt konstruktori (combosimulointi luo yhden jokaista yhdistelmää kohden). Ikkunaosa
-        /// toteuttaa AlustaIkkuna-koukun.
+        /// Kevyt konstruktori (combosimulointi luo yhden jokaista yhdistelmää kohden); ikkunan
+        /// kontrollit luo AlustaIkkuna (frmEtsiParasHyökkääjä.2.cs).
         /// </summary>
         public frmEtsiParasHyökkääjä(bool karttasim)
         {
             karttasimulointi = karttasim;
             AlustaIkkuna();
         }
-
-        partial void AlustaIkkuna();
 
         /// <summary>
         /// Käynnistää ajastimen, joka näyttää pääikkunan simulointiajan perässä (timerSim_Tick)
