@@ -46,7 +46,7 @@ namespace WELVIZO
             {
                 if (Path.GetFileName(kuvanimi).StartsWith("export")) { continue; }
 
-                if (kuvanimi.ToLower().Contains(@"kuvat\kartta_") || kuvanimi.ToLower().Contains(@"kuvat\yksikk"))
+                if (Path.GetFileName(kuvanimi).ToLower().StartsWith("kartta_") || Path.GetFileName(kuvanimi).ToLower().StartsWith("yksikk"))
                 {
                     // Vanhat kartta-alkuiset ja yksikot-alkuiset tiedostot poistetaan.
                     File.Delete(kuvanimi);
@@ -57,7 +57,7 @@ namespace WELVIZO
                 // disposed at once. A Bitmap built from a file keeps that file locked for as long
                 // as it lives, so without the copy the image files could not be deleted or
                 // replaced while the program runs.
-                using (Bitmap bmp = new Bitmap(kuvanimi))
+                using (Bitmap bmp = new Bitmap(kuvanimi.Replace('\\', '/')))
                 {
                     // Keys are file names without extension and compared case-insensitively, so
                     // two files that differ only in extension or case end up as one entry, and the

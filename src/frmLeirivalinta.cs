@@ -24,7 +24,7 @@ namespace WELVIZO
             InitializeComponent();
             Käännökset.KäännäLomake(this);
             kartta = Varasto.Kartat[frmSimulaattori.instanssi.ddlKartta.Valittu];
-            imgKartta.Image = new Bitmap(Apukomennot.HaeOhjelmapolku(false) + "\\tiedostot\\kartat\\" + kartta.tiedostonimi + ".jpg");
+            imgKartta.Image = new Bitmap(Apukomennot.HaeOhjelmapolku(true) + "/tiedostot/kartat/" + kartta.tiedostonimi + ".jpg");
             if (kartta.leirit != null)
             {
                 leirikuvakkeet = new PictureBox[kartta.leirit.Count];

@@ -78,7 +78,7 @@ namespace WELVIZO
 
       kartta = Varasto.Kartat[frmSimulaattori.instanssi.ddlKartta.Valittu];
 
-      imgKartta.Image = new Bitmap(Apukomennot.HaeOhjelmapolku(false) + "\\tiedostot\\kartat\\" + kartta.tiedostonimi + ".jpg");
+      imgKartta.Image = new Bitmap(Apukomennot.HaeOhjelmapolku(true) + "/tiedostot/kartat/" + kartta.tiedostonimi + ".jpg");
 
       // The picture box keeps the image's full size, so camp coordinates are image pixels.
       imgKartta.Width = imgKartta.Image.Width;

@@ -48,7 +48,7 @@ namespace WELVIZO
             kartta = Varasto.Kartat[frmSimulaattori.instanssi.ddlKartta.Valittu];
 
             // Seuraava lause lataa kartan kuvatiedoston PictureBox-komponenttiin.
-            imgKartta.Image = new Bitmap(Apukomennot.HaeOhjelmapolku(false) + @"\tiedostot\kartat\" + kartta.tiedostonimi + ".jpg");
+            imgKartta.Image = new Bitmap(Apukomennot.HaeOhjelmapolku(true) + "/tiedostot/kartat/" + kartta.tiedostonimi + ".jpg");
 
             // Sizing the box to the bitmap keeps camp coordinates, given in image pixels, on the
             // right spot.

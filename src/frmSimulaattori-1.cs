@@ -293,7 +293,7 @@ namespace WELVIZO
 
         private void chkSummaryJoukkopalautukset_Click(object sender, EventArgs e)
         {
-            chkSummaryAid.Checked = false;
+            if (chkSummaryJoukkopalautukset.Checked) chkSummaryAid.Checked = false;
             PäivitäKarttainfo("");
             ActiveControl = null;
         }

@@ -49,7 +49,7 @@ namespace WELVIZO
             leiriValittu = false;
             // One bitmap is shared by the game, simulator and guide-marker maps, and
             // ohjemerkinnätkuva is that same bitmap object, not a copy.
-            imgKartta.Image = new Bitmap(Apukomennot.HaeOhjelmapolku(false) + "\\tiedostot\\kartat\\" + aktiivinenKartta.tiedostonimi + ".jpg");
+            imgKartta.Image = new Bitmap(Apukomennot.HaeOhjelmapolku(true) + "/tiedostot/kartat/" + aktiivinenKartta.tiedostonimi + ".jpg");
             imgSimKartta.Image = imgKartta.Image;
             imgCustomKartta.Image = imgKartta.Image;
 
@@ -760,7 +760,7 @@ namespace WELVIZO
             }
             else if (tabit.SelectedTab == tabKetju)
             {
-                SimuloiKetjutus("");
+                KaynnistaKetjusimulaattori("");
             }
         }
     }

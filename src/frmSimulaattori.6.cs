@@ -289,8 +289,9 @@ namespace WELVIZO
 		private void imgPäivitäKarttayhteenveto_Click(object sender, EventArgs e)
         {
             PäivitäKarttainfo();
-            // After the refresh the summary view is scrolled down 22 pixels.
-            webKarttainfo.Document.Body.ScrollTop = 22;
+            // After the refresh the summary view is scrolled down 22 pixels (a view with no
+            // document, as under Mono, is left alone).
+            if (webKarttainfo.Document != null) webKarttainfo.Document.Body.ScrollTop = 22;
         }
 
 		private void lblKarttayhteenveto_Click(object sender, EventArgs e)
@@ -324,7 +325,7 @@ namespace WELVIZO
 		private void chkSummaryAid_Click(object sender, EventArgs e)
         {
             // Aid and troop returns are not shown together, so turning on aid clears returns.
-            chkSummaryJoukkopalautukset.Checked = false;
+            if (chkSummaryAid.Checked) chkSummaryJoukkopalautukset.Checked = false;
             PäivitäKarttainfo();
         }
 

@@ -357,7 +357,7 @@ namespace WELVIZO
 
             if (frmSimulaattori.instanssi.tabit.SelectedTab == frmSimulaattori.instanssi.tabKetju)
             {
-                frmSimulaattori.instanssi.SimuloiKetjutus(Tunniste);
+                frmSimulaattori.instanssi.KaynnistaKetjusimulaattori(Tunniste);
                 return;
             }
         }
