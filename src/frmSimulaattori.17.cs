@@ -70,8 +70,6 @@ namespace WELVIZO
                 ankkurit.Items.AddRange(new object[] { " ↑", " →", " ↓", " ←" });
             foreach (ComboBox muodot in new[] { ddlOhjemerkkimuoto, ddlMerkkikorvausmuoto })
                 muodot.Items.AddRange(new object[] { " ●", " ■", " ▲", " ★" });
-            // Owner-drawn (ddlNuoliviiva_DrawItem); the texts are never shown.
-            ddlNuoliviiva.Items.AddRange(new object[] { "—", "- -", "···" });
 
             // The key is the extra XP share: 1 is +100 %, the default of Ohje.xpEventKerroin.
             ohitaEventXPDDLEvent = true;

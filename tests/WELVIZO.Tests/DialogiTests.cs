@@ -15,7 +15,6 @@ using Xunit;
 /// </summary>
 public class DialogiTests : IDisposable
 {
-    private const string EiPääikkunaa = "needs the main window (issue 7) and the shipped data (issue 3)";
 
     private readonly Asetustiedosto vanhatAsetukset = Asetustiedosto.asetukset;
     private readonly frmSimulaattori vanhaIkkuna = frmSimulaattori.instanssi;
@@ -174,7 +173,7 @@ public class DialogiTests : IDisposable
         }
     }
 
-    [Fact(Skip = EiPääikkunaa + " and ucYksikkö (issue 5)")]
+    [Fact]
     public void Kenraali_lisätään_ja_muokataan()
     {
         Pääikkuna();
@@ -202,7 +201,7 @@ public class DialogiTests : IDisposable
         Assert.Equal(new[] { "Skill_IncreaseXP2" }, muokattu.taidot);
     }
 
-    [Fact(Skip = EiPääikkunaa)]
+    [Fact]
     public void Ryhmä_tehdään_ja_kopioidaan()
     {
         frmSimulaattori sim = Pääikkuna();
@@ -228,7 +227,7 @@ public class DialogiTests : IDisposable
         Assert.Equal(ryhmä.hyökkäysyhdistelmät[hyökkääjä.tunniste].yksiköt, kopioitu.hyökkäysyhdistelmät[hyökkääjä.tunniste].yksiköt);
     }
 
-    [Fact(Skip = EiPääikkunaa)]
+    [Fact]
     public void Yhteenveto_viedään_kuvaksi_karttakuvineen()
     {
         frmSimulaattori sim = Pääikkuna();

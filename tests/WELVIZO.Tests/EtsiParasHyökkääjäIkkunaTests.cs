@@ -11,7 +11,6 @@ using Xunit;
 /// </summary>
 public class EtsiParasHyökkääjäIkkunaTests
 {
-    const string Syy = "needs issues 3/6/7";
 
     static frmSimulaattori Pääikkuna()
     {
@@ -46,7 +45,7 @@ public class EtsiParasHyökkääjäIkkunaTests
         Assert.False(frm.UseWaitCursor);
     }
 
-    [Fact(Skip = Syy)]
+    [Fact]
     public void Leirin_tulokset_listataan_parhaasta_ja_yksi_asetetaan_päähyökkäykseksi()
     {
         frmSimulaattori pää = Pääikkuna();
@@ -79,7 +78,7 @@ public class EtsiParasHyökkääjäIkkunaTests
         frm.Close();
     }
 
-    [Fact(Skip = Syy)]
+    [Fact]
     public void Läpipeluu_merkitsee_leirin_tehdyksi_ja_palauttaa_pääikkunan_suljettaessa()
     {
         frmSimulaattori pää = Pääikkuna();
@@ -110,7 +109,7 @@ public class EtsiParasHyökkääjäIkkunaTests
         Assert.True(pää.Visible);
     }
 
-    [Fact(Skip = Syy)]
+    [Fact]
     public void Aaltomassasimulointi_listaa_tuloksen_jokaiselle_täyteaallolle()
     {
         frmSimulaattori pää = Pääikkuna();

@@ -38,7 +38,7 @@ public class PääikkunaTests
         return frm;
     }
 
-    [Fact(Skip = "needs the shipped data set (issue 3)")]
+    [Fact]
     public void Käynnistys_lataa_kartat_kenraalit_ja_tallennetun_kartan()
     {
         TyhjätAsetukset();
@@ -77,7 +77,7 @@ public class PääikkunaTests
         }
     }
 
-    [Fact(Skip = "needs the shipped data set (issue 3)")]
+    [Fact]
     public void Sulkeminen_ja_uusi_käynnistys_palauttavat_asetuksen_ryhmän_ja_ohjeen()
     {
         TyhjätAsetukset();

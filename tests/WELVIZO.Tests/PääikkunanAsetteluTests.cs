@@ -8,7 +8,7 @@ public class PääikkunanAsetteluTests
     static T Kenttä<T>(frmSimulaattori f, string nimi) where T : class =>
         (T)typeof(frmSimulaattori).GetField(nimi, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(f);
 
-    [Fact(Skip = "needs the main window constructor (issue 7) and data (issue 3)")]
+    [Fact]
     public void Pääikkuna_näyttää_yläpalkin_ja_välilehdet_ja_kartan_valinta_lataa_kartan()
     {
         var f = new frmSimulaattori();
