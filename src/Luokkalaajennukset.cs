@@ -146,10 +146,13 @@ namespace WELVIZO
 
         /// <summary>
         /// WM_SETREDRAW with wParam 0 stops repainting; every call needs a matching
-        /// EndControlUpdate or the control stays frozen.
+        /// EndControlUpdate or the control stays frozen. A control without a window has nothing
+        /// to repaint; creating its window here, before its parents' (the map load in the main
+        /// window's constructor), would leave it outside the form under Mono.
         /// </summary>
         public static void BeginControlUpdate(this Control control)
         {
+            if (!control.IsHandleCreated) return;
             Message msgSuspendUpdate = Message.Create(control.Handle, WM_SETREDRAW, IntPtr.Zero,
                 IntPtr.Zero);
             NativeWindow window = NativeWindow.FromHandle(control.Handle);
@@ -158,6 +161,7 @@ namespace WELVIZO
 
         public static void EndControlUpdate(this Control control)
         {
+            if (!control.IsHandleCreated) return;
             // Create a C "true" boolean as an IntPtr
             IntPtr wparam = new IntPtr(1);
             Message msgResumeUpdate = Message.Create(control.Handle, WM_SETREDRAW, wparam,
