@@ -67,7 +67,7 @@ namespace WELVIZO
                 // A copy takes every setting of its source, troops and waves included, through a
                 // JSON round trip, so the two groups share no lists.
                 r = kopiolähde != null ? JsonConvert.DeserializeObject<Kenraaliryhmä>(JsonConvert.SerializeObject(kopiolähde)) : new Kenraaliryhmä();
-                r.tunniste = chkOletusryhmä.Checked ? "Default" : "RYHMA-" + DateTime.Now.ToString("yyyyMMddHHmmss");
+                r.tunniste = chkOletusryhmä.Checked ? "Default" : "RYHMA-" + DateTime.Now.ToString("yyyyMMddHHmmssfff");
             }
             r.nimi = edtNimi.Text.Trim();
             r.kuvake = ddlKuvake.Valittu;

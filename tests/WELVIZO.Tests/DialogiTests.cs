@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
@@ -205,6 +205,11 @@ public class DialogiTests : IDisposable
     public void Ryhmä_tehdään_ja_kopioidaan()
     {
         frmSimulaattori sim = Pääikkuna();
+        // A fresh user has no generals: one is added first, as the user must.
+        Säilytä("asetukset/kenraalit.json");
+        frmKenraali kenraali = Näytä(new frmKenraali());
+        ((ComboBox)kenraali.Controls["ddlKenraali"]).SelectedIndex = 0;
+        Klikkaa(kenraali, "btnOK");
         Pelaajakenraali hyökkääjä = Varasto<Dictionary<string, Pelaajakenraali>>("Pelaajakenraalikokoelma").Values.First(k => k.onHyökkääjä);
 
         frmKenraaliryhmä uusi = Näytä(new frmKenraaliryhmä());
