@@ -184,6 +184,8 @@ namespace WELVIZO
         /// </summary>
         private void ddlRyhmä_SelectedIndexChanged(object sender, EventArgs e)
         {
+            // Mono clears the selection, with this event, when the selected group is removed.
+            if (ddlRyhmä.SelectedIndex < 0) return;
             aktiivinenKenraaliryhmä = Varasto.Kenraaliryhmät[ddlRyhmä.Valittu];
             // Setting Checked can fire chkAaltorasti_CheckedChanged, which writes the same value
             // straight back to aktiivinenKenraaliryhmä; the group is assigned first so that write
