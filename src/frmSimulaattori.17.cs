@@ -101,6 +101,9 @@ namespace WELVIZO
             vihjeteksti.SetToolTip(chkKnightFirstStrikeen, chkKnightFirstStrikeen.Tag.ToString());
             vihjeteksti.SetToolTip(chkMarksmanEsto, Kokeilu("sim.NoMarksmanOnFlank"));
             vihjeteksti.SetToolTip(chkBesiegerEsto, chkBesiegerEsto.Tag.ToString());
+            // Two wave rules name units and skills the same way.
+            chkSimuloiNollamenetysaaltoEiFirstStrike.Text = Kokeilu("sim.AttackWaveOnWinNoFirstStrike");
+            chkAaltoCavalry.Text = Kokeilu("sim.AttackWaveSwiftOnFirstStrike").Replace("{CAV/KNG}", Yks("Cavalry") + "/" + Yks("Knight"));
             vihjeteksti.SetToolTip(btnSummaryVerify, Käännökset.Käännös("mapsummary.VerifyMainAttacks").Replace("{NUMBER}", Asetustiedosto.asetukset.karttayhteenvetosimulointeja.ToString()));
 
             // Saved settings back into their controls. The guards keep the handlers from acting on
