@@ -118,6 +118,8 @@ namespace WELVIZO
 			hyökkäysyhdistelmä.elite = !hyökkäysyhdistelmä.elite;
 			frmSimulaattori.instanssi.PäivitäKenraalinAsetusnäkymä();
 			frmSimulaattori.instanssi.chkHyökkäysrasti_CheckedChanged(null, null);
+			// The row's unit list shows the other troop set now.
+			hyökkäys.PäivitäMäärät();
 		}
 	}
 }
