@@ -141,9 +141,11 @@ namespace WELVIZO
                 return;
             }
 
-            // The export needs a loaded summary document. A page carrying the NOCAMPNAMES marker
-            // is refused.
-            if (webKarttainfo.Document==null || webKarttainfo.DocumentText.Contains("id='NOCAMPNAMES'"))
+            // The export needs a summary that can be built (read from the code, not from the
+            // view, which stays empty where the browser control is inert). A page carrying the
+            // NOCAMPNAMES marker is refused.
+            string yhteenveto = PäivitäKarttainfo("KARTTANIMI;");
+            if (yhteenveto == "" || yhteenveto.Contains("id='NOCAMPNAMES'"))
             {
                 MessageBox.Show(Käännökset.Käännös("mapsummary.NoCampNames"), Käännökset.Käännös("errorTitle"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
