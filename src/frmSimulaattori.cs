@@ -393,7 +393,7 @@ namespace WELVIZO
             }
             
             int nytsektori = ohje.sektori;
-            this.leiritekstit[nro].BackColor = Apukomennot.HaeSektoriVari(aktiivinenKartta.leirit[nro].sektori, false);
+            this.leiritekstit[nro].BackColor = Apukomennot.HaeSektoriVari(nytsektori, false);
 
             // A label is shown only if it has text and the camp is not done. When sector filtering
             // is on and a sector is active, it must also be in that sector. Sector 0 means no
