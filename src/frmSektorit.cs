@@ -47,8 +47,9 @@ namespace WELVIZO
             // Seuraava lause nostaa esiin nykyisen kartan.
             kartta = Varasto.Kartat[frmSimulaattori.instanssi.ddlKartta.Valittu];
 
-            // Seuraava lause lataa kartan kuvatiedoston PictureBox-komponenttiin.
-            imgKartta.Image = new Bitmap(Apukomennot.HaeOhjelmapolku(true) + "/tiedostot/kartat/" + kartta.tiedostonimi + ".jpg");
+            // Seuraava lause lataa kartan kuvatiedoston PictureBox-komponenttiin, 32-bittisenä
+            // kopiona, koska Monon AutoSize-kuvaruutu ei piirrä 24-bittistä kuvaa.
+            imgKartta.Image = new Bitmap(new Bitmap(Apukomennot.HaeOhjelmapolku(true) + "/tiedostot/kartat/" + kartta.tiedostonimi + ".jpg"));
 
             // Sizing the box to the bitmap keeps camp coordinates, given in image pixels, on the
             // right spot.

@@ -48,8 +48,9 @@ namespace WELVIZO
             imgKarttamerkki.Visible = false;
             leiriValittu = false;
             // One bitmap is shared by the game, simulator and guide-marker maps, and
-            // ohjemerkinnätkuva is that same bitmap object, not a copy.
-            imgKartta.Image = new Bitmap(Apukomennot.HaeOhjelmapolku(true) + "/tiedostot/kartat/" + aktiivinenKartta.tiedostonimi + ".jpg");
+            // ohjemerkinnätkuva is that same bitmap object, not a copy. The JPEG is copied into a
+            // 32-bit bitmap: Mono's picture boxes in AutoSize mode draw nothing of a 24-bit one.
+            imgKartta.Image = new Bitmap(new Bitmap(Apukomennot.HaeOhjelmapolku(true) + "/tiedostot/kartat/" + aktiivinenKartta.tiedostonimi + ".jpg"));
             imgSimKartta.Image = imgKartta.Image;
             imgCustomKartta.Image = imgKartta.Image;
 
