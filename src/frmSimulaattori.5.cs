@@ -23,6 +23,9 @@ namespace WELVIZO {
 			leiritilastotMinMaxXP = new MinMax();
 			leiritilastotMinMaxBarracks = new MinMax();
 			leiritilastotMinMaxEff = new MinMax();
+			leiritilastotMinMaxBarracksWave = new MinMax();
+			leiritilastotMinMaxPisteet = new MinMax();
+			leiritilastotMinMaxPisteetWave = new MinMax();
 			leiritilastot.Clear();
 			if ( aktiivinenOhje == null ) {
 				return "";
