@@ -97,9 +97,8 @@ namespace WELVIZO
             for (int i = 0; i < simKarttaKuvakkeet.Length; i++)
             {
                 Karttaleiri karttaleiri = (Karttaleiri)(simKarttaKuvakkeet[i].Tag);
-                // Indexing throws if the camp id is missing from parhaatHyökkäykset; only a stored
-                // null entry is skipped here.
-                if (aktiivinenOhje.parhaatHyökkäykset[karttaleiri.tunniste] == null) continue;
+                // A camp without stored attacks (skipped, cleared or cancelled) is passed over.
+                if (!aktiivinenOhje.parhaatHyökkäykset.ContainsKey(karttaleiri.tunniste) || aktiivinenOhje.parhaatHyökkäykset[karttaleiri.tunniste] == null) continue;
                 foreach (Hyökkäys h in aktiivinenOhje.parhaatHyökkäykset[karttaleiri.tunniste].OrderBy(h => h.JärjestysarvoIlmanKerrointa).ThenBy(h => h.Pistekerroin))
                 {
                     if (rbSimKorvaaPäähyökkäys.Checked)
