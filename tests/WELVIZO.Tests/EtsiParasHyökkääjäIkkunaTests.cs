@@ -29,9 +29,33 @@ public class EtsiParasHyökkääjäIkkunaTests
         return leiri;
     }
 
-    // The generals of the active attack group, strongest first.
-    static Pelaajakenraali[] Kenraalit(frmSimulaattori pää) =>
-        pää.lstHyökkäykset.Controls.OfType<ucHyökkäys>().Select(u => u.pelaajakenraali).OrderByDescending(g => g.kapasiteetti).ToArray();
+    // The generals of the active attack group, strongest first. The shipped data owns none, so the
+    // first call adds one of each general type as the user does: the generals dialog, then the
+    // group dialog, which gives each its default troops.
+    static Pelaajakenraali[] Kenraalit(frmSimulaattori pää)
+    {
+        if (pää.lstHyökkäykset.Controls.OfType<ucHyökkäys>().Count() < 3)
+        {
+            foreach (string tyyppi in new[] { "StarGeneral3", "VeteranGeneral", "General" })
+            {
+                frmKenraali uusi = new frmKenraali();
+                uusi.Show();
+                ((KuvaComboBox)uusi.Controls.Find("ddlKenraali", true)[0]).Valitse(tyyppi);
+                uusi.Controls.Find("edtNimi", true)[0].Text = "Testi " + tyyppi;
+                ((CheckBox)uusi.Controls.Find("chkPehmittäjä", true)[0]).Checked = true;
+                ((Button)uusi.Controls.Find("btnOK", true)[0]).PerformClick();
+                uusi.Dispose();
+            }
+            frmKenraaliryhmä ryhmä = new frmKenraaliryhmä();
+            ryhmä.AsetaMuokattava(pää.aktiivinenKenraaliryhmä, false);
+            ryhmä.Show();
+            foreach (ucKenraalivalinta u in ryhmä.Controls.Find("lstKenraalit", true)[0].Controls)
+                u.chkValittu.Checked = true;
+            ((Button)ryhmä.Controls.Find("btnOK", true)[0]).PerformClick();
+            ryhmä.Dispose();
+        }
+        return pää.lstHyökkäykset.Controls.OfType<ucHyökkäys>().Select(u => u.pelaajakenraali).OrderByDescending(g => g.kapasiteetti).ToArray();
+    }
 
     // The window ends each job by clearing its wait cursor.
     static void Odota(Form frm)
