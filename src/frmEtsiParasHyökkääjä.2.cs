@@ -454,9 +454,9 @@ namespace WELVIZO
             leiritekstit[i].Text = s.leiritekstit[i].Text;
             leiritekstit[i].BackColor = s.leiritekstit[i].BackColor;
             leiritekstit[i].ForeColor = s.leiritekstit[i].ForeColor;
-            // leirinäkyvyys, not the main window's label, since the hidden main window reports its
-            // labels as not visible.
-            leiritekstit[i].Visible = s.leirinäkyvyys[i] && leirikuvakkeet[i].Visible;
+            // leirinäkyvyys and the player test, not the Visible of a label or icon, since a control
+            // on a window not yet shown (or the hidden main window) reads back as not visible.
+            leiritekstit[i].Visible = s.leirinäkyvyys[i] && s.OnValittuPelaajatunniste(s.aktiivinenKartta.leirit[i].apunimi);
         }
 
         /// <summary>

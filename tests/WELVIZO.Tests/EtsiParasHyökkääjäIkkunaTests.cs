@@ -123,6 +123,8 @@ public class EtsiParasHyökkääjäIkkunaTests
         frm.Show();
         Odota(frm);
         Assert.False(pää.Visible);
+        // Every camp label the main window shows is on the play-through map too.
+        Assert.Equal(pää.leirinäkyvyys.Count(n => n), frm.imgKartta.Controls.OfType<Label>().Count(l => l.Visible));
 
         frm.chkLeiriTehty.Checked = true;
         Assert.True(pää.aktiivinenOhje.leirimerkinnät[leiri.tunniste].tehty);
