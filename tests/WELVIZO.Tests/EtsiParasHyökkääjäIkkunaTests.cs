@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using WELVIZO;
 using Xunit;
@@ -9,8 +10,33 @@ using Xunit;
 /// The windows of frmEtsiParasHyökkääjä, set up as their callers in frmSimulaattori set them up
 /// (Show instead of ShowDialog, so the test keeps running), on the shipped data.
 /// </summary>
-public class EtsiParasHyökkääjäIkkunaTests
+public class EtsiParasHyökkääjäIkkunaTests : IDisposable
 {
+    readonly bool autoInstall = WindowsFormsSynchronizationContext.AutoInstall;
+    readonly SynchronizationContext konteksti = SynchronizationContext.Current;
+
+    public void Dispose()
+    {
+        WindowsFormsSynchronizationContext.AutoInstall = autoInstall;
+        SynchronizationContext.SetSynchronizationContext(konteksti);
+    }
+
+    // Mono's WinForms context posts every continuation to one hidden control, made on the thread
+    // that first touched the context type; when another test class did that on its own thread,
+    // the window's awaits never come back to this one. They are posted to the window instead.
+    sealed class Ikkunakonteksti : SynchronizationContext
+    {
+        readonly Control ikkuna;
+        public Ikkunakonteksti(Control ikkuna) { this.ikkuna = ikkuna; }
+        public override void Post(SendOrPostCallback d, object tila) => ikkuna.BeginInvoke(d, tila);
+    }
+
+    static void Näytä(Form frm)
+    {
+        WindowsFormsSynchronizationContext.AutoInstall = false;
+        SynchronizationContext.SetSynchronizationContext(new Ikkunakonteksti(frm));
+        frm.Show();
+    }
 
     static frmSimulaattori Pääikkuna()
     {
@@ -64,7 +90,7 @@ public class EtsiParasHyökkääjäIkkunaTests
         while (frm.UseWaitCursor && kello.Elapsed < TimeSpan.FromMinutes(3))
         {
             Application.DoEvents();
-            System.Threading.Thread.Sleep(5);
+            Thread.Sleep(5);
         }
         Assert.False(frm.UseWaitCursor);
     }
@@ -83,7 +109,7 @@ public class EtsiParasHyökkääjäIkkunaTests
         frm.steppejä = 20;
         frm.splitContainer1.Panel2Collapsed = true;
         frm.btnKeskeyta.Visible = true;
-        frm.Show();
+        Näytä(frm);
         Odota(frm);
 
         var rivit = frm.lstTulokset.Controls.OfType<ucSimulaatiotulos>().OrderBy(r => r.Top).ToList();
@@ -120,7 +146,7 @@ public class EtsiParasHyökkääjäIkkunaTests
         frm.chkLeiriTehty.Visible = true;
         frm.pnlLäpipeluu.Visible = true;
         pää.läpipeluutila = true;
-        frm.Show();
+        Näytä(frm);
         Odota(frm);
         Assert.False(pää.Visible);
         // Every camp label the main window shows is on the play-through map too.
@@ -166,7 +192,7 @@ public class EtsiParasHyökkääjäIkkunaTests
         };
         frm.splitContainer1.Panel2Collapsed = true;
         frm.btnKeskeyta.Visible = true;
-        frm.Show();
+        Näytä(frm);
         Odota(frm);
 
         var täytteet = frm.lstTulokset.Controls.OfType<Panel>().ToList();
