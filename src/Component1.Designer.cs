@@ -247,6 +247,9 @@ namespace WELVIZO
 
             salliSulkeminen = true;
             Tallenna();
+            // Set here, not on the button: under Mono a button's DialogResult runs FormClosing
+            // before this handler, which would ask about unsaved changes.
+            DialogResult = DialogResult.OK;
         }
 
         public void Tallenna(string tiedosto = "")

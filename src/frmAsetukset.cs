@@ -13,8 +13,6 @@ namespace WELVIZO {
             InitializeComponent();
             Käännökset.KäännäLomake(this);
 
-            // Staattiset asetukset
-            grid.SelectedObject = asetusmappaus;
             MuutaKuvausalaue(ref grid, 100);
 
             // Dynaamiset asetukset
@@ -40,6 +38,10 @@ namespace WELVIZO {
                     new DescriptionAttribute(Käännökset.Käännös(prop.Description)));
                 overridingDescriptor.OverrideProperty(newProp);
             }
+
+            // Staattiset asetukset: the grid reads the properties when the object is set (Mono
+            // does not re-read them after AddProvider), so it is set once the overrides are in.
+            grid.SelectedObject = asetusmappaus;
         }
 
         // Muutetaan pohjalla olevaa kuvausaluetta

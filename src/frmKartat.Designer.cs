@@ -144,7 +144,6 @@ namespace WELVIZO
             // btnSulje
             // 
             this.btnSulje.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.btnSulje.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.btnSulje.Location = new System.Drawing.Point(475, 10);
             this.btnSulje.Name = "btnSulje";
             this.btnSulje.Size = new System.Drawing.Size(100, 23);

@@ -177,13 +177,14 @@ namespace WELVIZO
                 }
             }
 
-            // btnSulje has DialogResult.OK, so the form would close unless the result is reset to
-            // None.
+            // The form closes only on the OK set below (under Mono a button's own DialogResult
+            // would close it, saving in FormClosing, before this check).
             if (määrä == 0) {
                 MessageBox.Show(Käännökset.Käännös("warningSelectOneMap"), Käännökset.Käännös("warningTitle"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 this.DialogResult = DialogResult.None; //ei suljeta lomaketta
                 return;
             }
+            this.DialogResult = DialogResult.OK;
         }
 
         private void edtHaku_TextChanged(object sender, EventArgs e)

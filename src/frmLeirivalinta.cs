@@ -176,7 +176,8 @@ namespace WELVIZO
             if (edtNimi.Text.Trim() == "")
             {
                 MessageBox.Show(Käännökset.Käännös("errorEnterName"), Käännökset.Käännös("errorTitle"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                // btnOK has DialogResult.OK, so it is reset to None to keep the dialog open.
+                // The dialog closes only on the OK set at the end of this handler (under Mono a
+                // button's own DialogResult closes it before the handler runs).
                 DialogResult = DialogResult.None;
                 return;
             }
@@ -228,6 +229,7 @@ namespace WELVIZO
             // The list is reloaded before selecting so the new id is present.
             Varasto.HaeOhjeet(frmSimulaattori.instanssi.aktiivinenKartta.tiedostonimi, false);
             if (uusi) frmSimulaattori.instanssi.ddlOhjeet.Valitse(o.tunniste, false, false);
+            DialogResult = DialogResult.OK;
         }
 
         private void frmOhje_Shown(object sender, EventArgs e)

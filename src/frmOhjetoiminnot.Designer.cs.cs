@@ -224,7 +224,6 @@ namespace WELVIZO {
 			// btnOK
 			// 
 			this.btnOK.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-			this.btnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.btnOK.Location = new System.Drawing.Point(308, 564);
 			this.btnOK.Name = "btnOK";
 			this.btnOK.Size = new System.Drawing.Size(105, 23);

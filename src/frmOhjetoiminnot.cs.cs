@@ -78,7 +78,8 @@ namespace WELVIZO {
 		}
 
 		public void btnOK_Click(object sender, EventArgs e) {
-			// Declining keeps the dialog open, because None replaces the button's OK result.
+			// Declining keeps the dialog open: it closes only on the OK set at the end (under Mono a
+			// button's own DialogResult would close it before this question).
 			if (!autoasetus && MessageBox.Show(Käännökset.Käännös("warning.UseDefinedSettings"), Käännökset.Käännös("warning.Title"), MessageBoxButtons.YesNo, MessageBoxIcon.Warning) != DialogResult.Yes) {
 				this.DialogResult = DialogResult.None;
 				return;
@@ -206,6 +207,7 @@ namespace WELVIZO {
 			frmSimulaattori.instanssi.PäivitäKarttainfo("");
 			frmSimulaattori.instanssi.tabit_SelectedIndexChanged(null, null);
 			frmSimulaattori.instanssi.TallennaOhje();
+			this.DialogResult = DialogResult.OK;
 		}
 
 		/// <summary>

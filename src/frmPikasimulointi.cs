@@ -36,7 +36,8 @@ namespace WELVIZO
             {
                 MessageBox.Show(Käännökset.Käännös("errorEnterName"), Käännökset.Käännös("errorTitle"),
                     MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                // btnOK carries DialogResult.OK, so without this the form would close.
+                // The form closes only on the OK set at the end (under Mono a button's own
+                // DialogResult closes it before this handler runs).
                 DialogResult = System.Windows.Forms.DialogResult.None;
                 return;
             }
@@ -60,6 +61,7 @@ namespace WELVIZO
             Asetustiedosto.Tallenna();
             frmPikasimuloinnit.instanssi.PäivitäLista();
             frmSimulaattori.instanssi.PäivitäPikasimuloinnit();
+            DialogResult = System.Windows.Forms.DialogResult.OK;
         }
 
         private void frmPikasimulointi_Shown(object sender, EventArgs e)
