@@ -533,8 +533,9 @@ namespace WELVIZO
             if (File.Exists(saveFileDialog1.FileName)) File.Delete(saveFileDialog1.FileName);
             ZipFile.CreateFromDirectory(Apukomennot.HaeOhjelmapolku(false) + "\\asetukset\\", saveFileDialog1.FileName);
 
-            // Explorer opens with the new backup file selected.
-            Process.Start(new ProcessStartInfo()
+            // Explorer opens with the new backup file selected (only Windows has it; elsewhere,
+            // Mono included, the start would throw after the backup is made).
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT) Process.Start(new ProcessStartInfo()
             {
                 FileName = "explorer.exe",
                 Arguments = "/select, \"" + saveFileDialog1.FileName + "\""

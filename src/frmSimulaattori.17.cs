@@ -230,11 +230,12 @@ namespace WELVIZO
 
         /// <summary>
         /// Writes the active guide to asetukset\ohjeet\, where Varasto.HaeOhjeet reads it. Before
-        /// the first guide is loaded there is nothing to write.
+        /// the first guide is loaded there is nothing to write, and a guide no longer listed (its
+        /// file deleted in the guide list) is not written back.
         /// </summary>
         public void TallennaOhje()
         {
-            if (aktiivinenOhje == null) return;
+            if (aktiivinenOhje == null || !Varasto.Ohjeet.ContainsKey(aktiivinenOhje.tunniste)) return;
             Apukomennot.JsonKirjoita(Apukomennot.HaeOhjelmapolku() + "\\asetukset\\ohjeet\\" + aktiivinenOhje.tunniste + ".json", aktiivinenOhje);
         }
 

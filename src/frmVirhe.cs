@@ -47,7 +47,8 @@ namespace WELVIZO
 		{
 			// Drops TopMost so the Explorer window is not hidden behind this dialog.
 			TopMost = false;
-			if (System.IO.File.Exists(lblGuideFile.Text))
+			// Only Windows has Explorer; elsewhere (Mono) the start would throw from the error window.
+			if (System.IO.File.Exists(lblGuideFile.Text) && Environment.OSVersion.Platform == PlatformID.Win32NT)
 			{
 				Process.Start("explorer.exe", "/select, " + lblGuideFile.Text);
 			}
