@@ -18,6 +18,9 @@ namespace WELVIZO
                 instanssi = this;
 
                 InitializeComponent();            
+                // As CancelButton, btnSulje is given DialogResult.Cancel, which under Mono closes
+                // the form before btnSulje_Click's check; the check sets the result itself.
+                btnSulje.DialogResult = DialogResult.None;
 
                 Käännökset.KäännäLomake(this);
 
