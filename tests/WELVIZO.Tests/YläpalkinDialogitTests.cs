@@ -1,0 +1,92 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using WELVIZO;
+using Xunit;
+
+// Top-bar dialogs as a user meets them under Mono: the settings grid, a dialog kept open by its
+// OK check, and a deleted guide.
+public class YläpalkinDialogitTests
+{
+    static readonly string polku = Apukomennot.HaeOhjelmapolku();
+
+    [Fact]
+    public void Asetusruudukko_näyttää_käännetyt_nimet()
+    {
+        using (frmAsetukset lomake = new frmAsetukset())
+        {
+            lomake.Show();
+            GridItem kohta = ((PropertyGrid)lomake.Controls.Find("grid", true)[0]).SelectedGridItem;
+            while (kohta.Parent != null) kohta = kohta.Parent;
+            List<string> nimet = kohta.GridItems.Cast<GridItem>().SelectMany(r => r.GridItems.Cast<GridItem>().Prepend(r)).Select(g => g.Label).ToList();
+
+            Assert.Contains(Käännökset.Käännös("mapsummary.Title"), nimet);
+            Assert.Contains(Käännökset.Käännös("settingsBarracksLevel"), nimet);
+            Assert.DoesNotContain("settingsBarracksLevel", nimet);
+        }
+    }
+
+    [Fact]
+    public void Ohjeen_nimen_puuttuessa_OK_jättää_ikkunan_auki()
+    {
+        // The OK check shows a message box inside the modal loop. One timer clicks OK; a second
+        // one (a timer does not tick again while its own handler waits) closes the box and then
+        // looks whether the dialog is still there.
+        // Main windows left open by earlier tests would be disabled by ShowDialog as well, and
+        // their views throw under Mono when that happens, so they go first.
+        foreach (Form vanha in Application.OpenForms.Cast<Form>().ToList()) vanha.Dispose();
+        frmSimulaattori.instanssi = null;
+        using (frmOhje lomake = new frmOhje())
+        using (Timer klikkaus = new Timer { Interval = 100 })
+        using (Timer katsoja = new Timer { Interval = 100 })
+        {
+            int vaihe = 0;
+            bool aukiViestinJälkeen = false;
+            klikkaus.Tick += (s, e) => { klikkaus.Stop(); katsoja.Start(); ((Button)lomake.Controls.Find("btnOK", true)[0]).PerformClick(); };
+            katsoja.Tick += (s, e) =>
+            {
+                Form viesti = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != lomake && f.Modal);
+                if (viesti != null) viesti.Close();
+                else if (++vaihe == 2) { katsoja.Stop(); aukiViestinJälkeen = lomake.Visible; lomake.DialogResult = DialogResult.Cancel; }
+            };
+            klikkaus.Start();
+            DialogResult tulos = lomake.ShowDialog();
+
+            Assert.True(aukiViestinJälkeen);
+            Assert.Equal(DialogResult.Cancel, tulos);
+        }
+    }
+
+    [Fact]
+    public void Poistettua_aktiivista_ohjetta_ei_kirjoiteta_takaisin()
+    {
+        Assert.True(Directory.Exists(polku + @"\tiedostot\kartat\"), "no data set under " + polku);
+        if (Directory.Exists(polku + "/asetukset")) Directory.Delete(polku + "/asetukset", true);
+        typeof(frmSimulaattori).Assembly.GetType("WELVIZO.Program").GetField("virhe").SetValue(null, false);
+        frmSimulaattori frm = new frmSimulaattori();
+        frm.Show();
+        Application.DoEvents();
+        try
+        {
+            // A second guide of the map, made active, then deleted as ucOhje.Poista does it.
+            string kartta = frm.aktiivinenKartta.tiedostonimi;
+            string tiedosto = polku + @"\asetukset\ohjeet\" + kartta + "-poisto.json";
+            Apukomennot.JsonKirjoita(tiedosto, new Ohje { tunniste = kartta + "-poisto", nimi = "Poisto" });
+            Varasto.HaeOhjeet(kartta, false);
+            frm.ddlOhjeet.Valitse(kartta + "-poisto");
+            Assert.Equal(kartta + "-poisto", frm.aktiivinenOhje.tunniste);
+
+            File.Delete(tiedosto);
+            Varasto.HaeOhjeet(kartta, false);
+
+            Assert.NotEqual(kartta + "-poisto", frm.aktiivinenOhje.tunniste);
+            Assert.False(File.Exists(tiedosto));
+        }
+        finally
+        {
+            frm.Close();
+        }
+    }
+}
