@@ -18,6 +18,9 @@ namespace WELVIZO
                 instanssi = this;
 
                 InitializeComponent();            
+                // As CancelButton, btnSulje is given DialogResult.Cancel, which under Mono closes
+                // the form before btnSulje_Click's check; the check sets the result itself.
+                btnSulje.DialogResult = DialogResult.None;
 
                 Käännökset.KäännäLomake(this);
 
@@ -177,13 +180,14 @@ namespace WELVIZO
                 }
             }
 
-            // btnSulje has DialogResult.OK, so the form would close unless the result is reset to
-            // None.
+            // The form closes only on the OK set below (under Mono a button's own DialogResult
+            // would close it, saving in FormClosing, before this check).
             if (määrä == 0) {
                 MessageBox.Show(Käännökset.Käännös("warningSelectOneMap"), Käännökset.Käännös("warningTitle"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 this.DialogResult = DialogResult.None; //ei suljeta lomaketta
                 return;
             }
+            this.DialogResult = DialogResult.OK;
         }
 
         private void edtHaku_TextChanged(object sender, EventArgs e)
