@@ -40,8 +40,9 @@ namespace WELVIZO
 			}
 		}
 		/// <summary>
-		/// btnOK already sets DialogResult.OK, which would close the form. Resetting it to None
-		/// keeps the dialog open on blank or whitespace-only input, including via Enter.
+		/// The form closes only on the OK set at the end (under Mono a button's own DialogResult
+		/// closes it before this runs); blank or whitespace-only input, including via Enter, keeps
+		/// it open.
 		/// </summary>
 		private void btnOK_Click(object sender, EventArgs e)
 		{
@@ -52,6 +53,7 @@ namespace WELVIZO
 				DialogResult = System.Windows.Forms.DialogResult.None;
 				return;
 			}
+			DialogResult = System.Windows.Forms.DialogResult.OK;
 		}
 		protected override void Dispose(bool disposing)
 		{
@@ -67,7 +69,6 @@ namespace WELVIZO
 			this.btnPeru = new System.Windows.Forms.Button();
 			this.edtArvo = new System.Windows.Forms.TextBox();
 			this.SuspendLayout();
-			this.btnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.btnOK.Location = new System.Drawing.Point(219, 49);
 			this.btnOK.Name = "btnOK";
 			this.btnOK.Size = new System.Drawing.Size(75, 23);

@@ -147,7 +147,8 @@ namespace WELVIZO
             if (edtNimi.Text.Trim() == "")
             {
                 MessageBox.Show(Käännökset.Käännös("errorEnterName"), Käännökset.Käännös("errorTitle"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                // btnOK has DialogResult.OK, so it is reset to None to keep the dialog open.
+                // The dialog closes only on the OK set at the end of this handler (under Mono a
+                // button's own DialogResult closes it before the handler runs).
                 DialogResult = DialogResult.None;
                 return;
             }
@@ -192,6 +193,7 @@ namespace WELVIZO
             listaKenraalit.Add(pk);
             Apukomennot.JsonKirjoita(Apukomennot.HaeOhjelmapolku(false) + "\\asetukset\\kenraalit.json", listaKenraalit, null);
             Varasto.HaePelaajakenraalit();
+            DialogResult = DialogResult.OK;
         }
 
         private void frmKenraali_Shown(object sender, EventArgs e)

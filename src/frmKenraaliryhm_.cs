@@ -54,7 +54,8 @@ namespace WELVIZO
             if (edtNimi.Text.Trim() == "")
             {
                 MessageBox.Show(Käännökset.Käännös("errorEnterName"), Käännökset.Käännös("errorTitle"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                // btnOK has DialogResult.OK, so it is reset to None to keep the dialog open.
+                // The dialog closes only on the OK set at the end of this handler (under Mono a
+                // button's own DialogResult closes it before the handler runs).
                 DialogResult = DialogResult.None;
                 return;
             }
@@ -96,6 +97,7 @@ namespace WELVIZO
                 // The members may have changed, so the attacker list is rebuilt.
                 frmSimulaattori.instanssi.PäivitäKenraalilista();
             }
+            DialogResult = DialogResult.OK;
         }
 
         private void frmKenraaliryhmä_Shown(object sender, EventArgs e)

@@ -210,15 +210,15 @@ namespace WELVIZO
             o.sääPilvet = chkSääPilvet.Checked;
             o.sääMyrsky = chkSääMyrsky.Checked;
 
-            // Reittiohjeen oletusmerkinnät, jos kartta niin vaatii
-            if (frmSimulaattori.instanssi.aktiivinenKartta.asetaOletukset)
+            // Reittiohjeen oletusmerkinnät uudelle ohjeelle, jos kartta niin vaatii (muokattava tai
+            // kopioitu ohje pitää merkintänsä ja päähyökkäyksensä)
+            if (uusi && kopiolähde == null && frmSimulaattori.instanssi.aktiivinenKartta.asetaOletukset)
             { 
                 //...jokaisen leirin paikalle Hyökkää-merkintä
                 o.leirimerkinnät = new System.Collections.Generic.Dictionary<int, Leirimerkintä>();
                 foreach(Karttaleiri l in frmSimulaattori.instanssi.aktiivinenKartta.leirit) 
                 {
-                    // Every camp gets an attack marking keyed by its tunniste, and this replaces
-                    // any markings the guide already had.
+                    // Every camp gets an attack marking keyed by its tunniste.
                     o.leirimerkinnät[l.tunniste] = new Leirimerkintä(l.sektori);
                     o.leirimerkinnät[l.tunniste].tyyppi = Leirimerkintä.Tyyppi.Hyökkää;
                     o.leirimerkinnät[l.tunniste].tunniste = l.apunimi + l.oletusnimi;

@@ -89,4 +89,39 @@ public class YläpalkinDialogitTests
             frm.Close();
         }
     }
+
+    [Fact]
+    public void Ohjeen_uudelleennimeäminen_säilyttää_leirimerkinnät()
+    {
+        // The shipped map sets default markings (asetaOletukset); they are for a new guide only.
+        if (Directory.Exists(polku + "/asetukset")) Directory.Delete(polku + "/asetukset", true);
+        typeof(frmSimulaattori).Assembly.GetType("WELVIZO.Program").GetField("virhe").SetValue(null, false);
+        frmSimulaattori frm = new frmSimulaattori();
+        frm.Show();
+        Application.DoEvents();
+        try
+        {
+            Assert.True(frm.aktiivinenKartta.asetaOletukset);
+            Ohje ohje = frm.aktiivinenOhje;
+            int leiri = ohje.leirimerkinnät.Keys.First();
+            ohje.leirimerkinnät[leiri].tunniste = "Oma nimi";
+            frm.TallennaOhje();
+
+            using (frmOhje lomake = new frmOhje())
+            {
+                lomake.AsetaMuokattava(ohje, false);
+                lomake.Controls.Find("edtNimi", true)[0].Text = "Uusi nimi";
+                lomake.Show();
+                ((Button)lomake.Controls.Find("btnOK", true)[0]).PerformClick();
+            }
+
+            Ohje tallennettu = (Ohje)Apukomennot.JsonLue(polku + @"\asetukset\ohjeet\" + ohje.tunniste + ".json", typeof(Ohje));
+            Assert.Equal("Uusi nimi", tallennettu.nimi);
+            Assert.Equal("Oma nimi", tallennettu.leirimerkinnät[leiri].tunniste);
+        }
+        finally
+        {
+            frm.Close();
+        }
+    }
 }
