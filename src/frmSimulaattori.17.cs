@@ -101,9 +101,11 @@ namespace WELVIZO
             vihjeteksti.SetToolTip(chkKnightFirstStrikeen, chkKnightFirstStrikeen.Tag.ToString());
             vihjeteksti.SetToolTip(chkMarksmanEsto, Kokeilu("sim.NoMarksmanOnFlank"));
             vihjeteksti.SetToolTip(chkBesiegerEsto, chkBesiegerEsto.Tag.ToString());
-            // Two wave rules name units and skills the same way.
+            // Two wave rules and the MMA option name units and skills the same way.
             chkSimuloiNollamenetysaaltoEiFirstStrike.Text = Kokeilu("sim.AttackWaveOnWinNoFirstStrike");
             chkAaltoCavalry.Text = Kokeilu("sim.AttackWaveSwiftOnFirstStrike").Replace("{CAV/KNG}", Yks("Cavalry") + "/" + Yks("Knight"));
+            // The MMA list of the map simulator takes StarGeneral3 generals only (Varasto.HaePelaajakenraalit).
+            chkKarttaSimMMA.Text = Käännökset.Käännös("sim.SimulateMapWith1RMMA").Replace("{REC}", Yks("Recruit")).Replace("{MMA}", Varasto.Kenraalit["StarGeneral3"].nimi);
             vihjeteksti.SetToolTip(btnSummaryVerify, Käännökset.Käännös("mapsummary.VerifyMainAttacks").Replace("{NUMBER}", Asetustiedosto.asetukset.karttayhteenvetosimulointeja.ToString()));
 
             // Saved settings back into their controls. The guards keep the handlers from acting on
