@@ -12,6 +12,18 @@ public class YläpalkinDialogitTests
 {
     static readonly string polku = Apukomennot.HaeOhjelmapolku();
 
+    // The main window on the shipped data, from an empty asetukset/.
+    static frmSimulaattori Pääikkuna()
+    {
+        Assert.True(Directory.Exists(polku + @"\tiedostot\kartat\"), "no data set under " + polku);
+        if (Directory.Exists(polku + "/asetukset")) Directory.Delete(polku + "/asetukset", true);
+        typeof(frmSimulaattori).Assembly.GetType("WELVIZO.Program").GetField("virhe").SetValue(null, false);
+        frmSimulaattori frm = new frmSimulaattori();
+        frm.Show();
+        Application.DoEvents();
+        return frm;
+    }
+
     [Fact]
     public void Asetusruudukko_näyttää_käännetyt_nimet()
     {
@@ -62,12 +74,7 @@ public class YläpalkinDialogitTests
     [Fact]
     public void Poistettua_aktiivista_ohjetta_ei_kirjoiteta_takaisin()
     {
-        Assert.True(Directory.Exists(polku + @"\tiedostot\kartat\"), "no data set under " + polku);
-        if (Directory.Exists(polku + "/asetukset")) Directory.Delete(polku + "/asetukset", true);
-        typeof(frmSimulaattori).Assembly.GetType("WELVIZO.Program").GetField("virhe").SetValue(null, false);
-        frmSimulaattori frm = new frmSimulaattori();
-        frm.Show();
-        Application.DoEvents();
+        frmSimulaattori frm = Pääikkuna();
         try
         {
             // A second guide of the map, made active, then deleted as ucOhje.Poista does it.
@@ -94,11 +101,7 @@ public class YläpalkinDialogitTests
     public void Ohjeen_uudelleennimeäminen_säilyttää_leirimerkinnät()
     {
         // The shipped map sets default markings (asetaOletukset); they are for a new guide only.
-        if (Directory.Exists(polku + "/asetukset")) Directory.Delete(polku + "/asetukset", true);
-        typeof(frmSimulaattori).Assembly.GetType("WELVIZO.Program").GetField("virhe").SetValue(null, false);
-        frmSimulaattori frm = new frmSimulaattori();
-        frm.Show();
-        Application.DoEvents();
+        frmSimulaattori frm = Pääikkuna();
         try
         {
             Assert.True(frm.aktiivinenKartta.asetaOletukset);
