@@ -291,9 +291,6 @@ namespace WELVIZO
                 Dictionary<int, Leirimerkintä> leirimerkinnät = (Dictionary<int, Leirimerkintä>)Apukomennot.JsonLue(Apukomennot.HaeOhjelmapolku() + @"\asetukset\leirimerkinnat\" + tiedostotunniste + ".json", typeof(Dictionary<int, Leirimerkintä>));
                 if (leirimerkinnät != null)
                 { ohje.leirimerkinnät = leirimerkinnät; }
-                // The write happens before the default markers are filled in below, so those
-                // defaults exist only in memory unless they are saved later.
-                Apukomennot.JsonKirjoita(Apukomennot.HaeOhjelmapolku() + @"\asetukset\ohjeet\" + tiedostotunniste + ".json", ohje);
 
                 // Jos leiritieto puuttuu, niin lisätään se
 
@@ -309,6 +306,7 @@ namespace WELVIZO
                         ohje.leirimerkinnät[karttaleiri.tunniste].tunniste = karttaleiri.apunimi + karttaleiri.oletusnimi;
                     }
                 }
+                Apukomennot.JsonKirjoita(Apukomennot.HaeOhjelmapolku() + @"\asetukset\ohjeet\" + tiedostotunniste + ".json", ohje);
             }
 
             // This flag suppresses the comparison handler while checkboxes are being created and

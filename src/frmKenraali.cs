@@ -186,9 +186,8 @@ namespace WELVIZO
                 if (num.Value > 0)
                     pk.LisääTaito(num.Tag.ToString() + num.Value.ToInt().ToString());
 
-            // Tallennetaan kuten poistossa: luetaan lista, korvataan kenraali ja haetaan pelilogiikan käyttöön
-            List<Pelaajakenraali> listaKenraalit = (List<Pelaajakenraali>)Apukomennot.JsonLue(Apukomennot.HaeOhjelmapolku(false) + "\\asetukset\\kenraalit.json", typeof(List<Pelaajakenraali>));
-            if (listaKenraalit == null) listaKenraalit = new List<Pelaajakenraali>();
+            // Tallennetaan muistissa oleva lista (myös listan riveillä muutetut määrät), korvataan kenraali ja haetaan pelilogiikan käyttöön
+            List<Pelaajakenraali> listaKenraalit = Varasto.Pelaajakenraalikokoelma.Values.ToList();
             listaKenraalit.RemoveAll(k => k.tunniste == pk.tunniste);
             listaKenraalit.Add(pk);
             Apukomennot.JsonKirjoita(Apukomennot.HaeOhjelmapolku(false) + "\\asetukset\\kenraalit.json", listaKenraalit, null);

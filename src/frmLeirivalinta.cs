@@ -73,8 +73,9 @@ namespace WELVIZO
             Graphics g = Graphics.FromImage(kuvakaappaus);
             Point kartanalku = imgKartta.PointToScreen(Point.Empty);
             // This copies the screen pixels where the map sits, so anything covering the map
-            // window is captured too. Only the part that fits the map-sized bitmap is kept.
-            g.CopyFromScreen(kartanalku.X, kartanalku.Y, 0, 0, Screen.PrimaryScreen.Bounds.Size, CopyPixelOperation.SourceCopy);
+            // window is captured too. Only the map's own area is copied: X11 refuses a copy that
+            // runs off the screen.
+            g.CopyFromScreen(kartanalku.X, kartanalku.Y, 0, 0, imgKartta.Size, CopyPixelOperation.SourceCopy);
             // Setting DialogResult closes the modal dialog, and the caller then reads valittuLeiri
             // and kuvakaappaus.
             DialogResult = DialogResult.OK;

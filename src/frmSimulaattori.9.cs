@@ -78,7 +78,9 @@ namespace WELVIZO
         {
             Pikasimulointi pikasimulointi = (Pikasimulointi)(((ToolStripMenuItem)sender).Tag);
             numSimulointeja.Value = pikasimulointi.simulointeja;
+            ohitaNumStepEvent = true;
             numSteps.Value = pikasimulointi.askelia;
+            ohitaNumStepEvent = false;
             if (((ToolStripMenuItem)sender).Name.StartsWith("pikasimuloi")) btnSimuloi.PerformClick();
 
         }
@@ -121,7 +123,7 @@ namespace WELVIZO
             PäivitäKarttainfo("");
         }
 
-        private string kopioijoukotnimi;
+        private string kopioijoukotnimi = "";
         /// <summary>
         /// Stores the general's troop setup and option flags in form fields so that
         /// miLiitäMaxJoukot can paste them onto another general. The paste menu item's text gets
@@ -286,8 +288,6 @@ namespace WELVIZO
             hyökkäys.hyökkäysyhdistelmä.marksmenFlankEsto = kopiorasti4;
             hyökkäys.hyökkäysyhdistelmä.besiegerEsto = kopiorasti8;
 
-            // kopioitavatjoukot is only set by the copy handler; pasting before any copy leaves it
-            // null, and the foreach throws.
             foreach (KeyValuePair<string, Point> kv in kopioitavatjoukot)
             {
                 hyökkäys.hyökkäysyhdistelmä.yksiköt[kv.Key] = kv.Value.X.Clamp(0, hyökkäys.pelaajakenraali.kapasiteetti);
@@ -471,6 +471,8 @@ namespace WELVIZO
 
         private void miOhjeetMuokkaa_Click(object sender, EventArgs e)
         {
+            // The guide list reads the guides again from their files, so the active one is saved first.
+            TallennaOhje();
             frmOhjeet frm = new frmOhjeet();
             frm.ShowDialog();
         }

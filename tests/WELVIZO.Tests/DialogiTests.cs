@@ -254,4 +254,91 @@ public class DialogiTests : IDisposable
             Assert.True(kuva.Height > 400);
         }
     }
+
+    [Fact]
+    public void Kenraalilistan_rivillä_muutettu_määrä_säilyy_kun_kenraali_lisätään()
+    {
+        Pääikkuna();
+        Säilytä("asetukset/kenraalit.json");
+        frmKenraali alpha = Näytä(new frmKenraali());
+        ((ComboBox)alpha.Controls["ddlKenraali"]).SelectedIndex = 0;
+        alpha.Controls["edtNimi"].Text = "Alpha";
+        Klikkaa(alpha, "btnOK");
+
+        // The count changed on Alpha's row, then a general added as btnLisää opens the dialog.
+        frmKenraalit lista = Näytä(new frmKenraalit());
+        ucKenraali rivi = lista.Controls.Find("lstKenraalit", true)[0].Controls.OfType<ucKenraali>().Single(k => k.pelaajakenraali.nimi == "Alpha");
+        ((NumericUpDown)rivi.Controls.Find("numLkm", true)[0]).Value = 3;
+        frmKenraali beta = Näytä(new frmKenraali());
+        ((ComboBox)beta.Controls["ddlKenraali"]).SelectedIndex = 0;
+        beta.Controls["edtNimi"].Text = "Beta";
+        Klikkaa(beta, "btnOK");
+
+        Assert.Equal(3, Varasto<Dictionary<string, Pelaajakenraali>>("Pelaajakenraalikokoelma").Values.Single(k => k.nimi == "Alpha").lkm);
+        List<Pelaajakenraali> tiedostossa = (List<Pelaajakenraali>)Apukomennot.JsonLue(Path.Combine(Apukomennot.HaeOhjelmapolku(), "asetukset", "kenraalit.json"), typeof(List<Pelaajakenraali>));
+        Assert.Equal(3, tiedostossa.Single(k => k.nimi == "Alpha").lkm);
+    }
+
+    [Fact]
+    public void Joukkojen_liittäminen_on_pois_käytöstä_ennen_kopiointia()
+    {
+        frmSimulaattori sim = Pääikkuna();
+        Säilytä("asetukset/kenraalit.json");
+        // A general of the active group, as the user adds one: the generals, then the group dialog.
+        frmKenraali kenraali = Näytä(new frmKenraali());
+        ((ComboBox)kenraali.Controls["ddlKenraali"]).SelectedIndex = 0;
+        kenraali.Controls["edtNimi"].Text = "Liittäjä";
+        Klikkaa(kenraali, "btnOK");
+        frmKenraaliryhmä ryhmä = Näytä(new frmKenraaliryhmä());
+        ryhmä.AsetaMuokattava(sim.aktiivinenKenraaliryhmä, false);
+        ryhmä.Controls["lstKenraalit"].Controls.Cast<ucKenraalivalinta>().Single(u => u.pelaajakenraali.nimi == "Liittäjä").chkValittu.Checked = true;
+        Klikkaa(ryhmä, "btnOK");
+        ucHyökkäys rivi = sim.lstHyökkäykset.Controls.OfType<ucHyökkäys>().Single(u => u.pelaajakenraali.nimi == "Liittäjä");
+
+        ToolStripMenuItem Kohta(string nimi) => (ToolStripMenuItem)typeof(frmSimulaattori).GetField(nimi, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(sim);
+        bool LiittäminenKäytössä()
+        {
+            // As the row's options icon opens the menu.
+            sim.menuHyökkäys.Tag = rivi;
+            sim.menuHyökkäys.Show(rivi, 0, 20);
+            bool käytössä = Kohta("miLiitäMaxJoukot").Enabled;
+            sim.menuHyökkäys.Close();
+            return käytössä;
+        }
+
+        Assert.False(LiittäminenKäytössä());
+        Kohta("miKopioiMaxJoukot").PerformClick();
+        Assert.True(LiittäminenKäytössä());
+        Kohta("miLiitäMaxJoukot").PerformClick();
+    }
+
+    [Fact]
+    public void Leirivalinta_lataa_valitun_leirin_puolustajat()
+    {
+        frmSimulaattori sim = Pääikkuna();
+        foreach (ucYksikkö u in sim.ucPuolustajat.Values) u.Määrä = 0;
+        Karttaleiri leiri = sim.aktiivinenKartta.leirit.Single(l => l.oletusnimi == "1.1");
+        MethodInfo klikkaa = typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic);
+        Exception virhe = null;
+
+        // The picker is modal; a timer clicks the camp's marker in it, as the user does.
+        using (Timer ajastin = new Timer { Interval = 200 })
+        {
+            ajastin.Tick += (s, e) =>
+            {
+                frmLeirivalinta valinta = Application.OpenForms.OfType<frmLeirivalinta>().FirstOrDefault();
+                if (valinta == null) return;
+                ajastin.Stop();
+                Control merkki = valinta.Controls.Find("imgKartta", true)[0].Controls.Cast<Control>().Single(c => c.Tag == leiri);
+                try { klikkaa.Invoke(merkki, new object[] { EventArgs.Empty }); }
+                catch (TargetInvocationException t) { virhe = t.InnerException; valinta.Close(); }
+            };
+            ajastin.Start();
+            klikkaa.Invoke(sim.Controls.Find("imgCustomCampPicker", true)[0], new object[] { EventArgs.Empty });
+        }
+
+        Assert.Null(virhe);
+        foreach (KeyValuePair<string, int> joukko in leiri.joukot)
+            Assert.Equal(joukko.Value, sim.ucPuolustajat[joukko.Key].Määrä);
+    }
 }

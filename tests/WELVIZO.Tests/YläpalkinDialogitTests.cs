@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using WELVIZO;
 using Xunit;
@@ -121,6 +122,83 @@ public class YläpalkinDialogitTests
             Ohje tallennettu = (Ohje)Apukomennot.JsonLue(polku + @"\asetukset\ohjeet\" + ohje.tunniste + ".json", typeof(Ohje));
             Assert.Equal("Uusi nimi", tallennettu.nimi);
             Assert.Equal("Oma nimi", tallennettu.leirimerkinnät[leiri].tunniste);
+        }
+        finally
+        {
+            frm.Close();
+        }
+    }
+
+    [Fact]
+    public void Pikasimuloinnin_valinta_antaa_omat_askeleensa()
+    {
+        frmSimulaattori frm = Pääikkuna();
+        try
+        {
+            frm.ohitaNumStepEvent = true;
+            frm.numSteps.Value = 1;
+            frm.ohitaNumStepEvent = false;
+            // "Select: C" of the default presets (10 steps); the "Simulate" items carry a name.
+            ContextMenuStrip valikko = (ContextMenuStrip)typeof(frmSimulaattori).GetField("menuPikasimuloinnit", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+            valikko.Items.OfType<ToolStripMenuItem>().Single(i => i.Tag is Pikasimulointi p && p.nimi == "C" && i.Name == "").PerformClick();
+
+            Assert.Equal(10, frm.numSteps.Value);
+        }
+        finally
+        {
+            frm.Close();
+        }
+    }
+
+    [Fact]
+    public void Ohjelistan_kopio_säilyttää_oletusohjeen_merkinnät_ja_muutokset()
+    {
+        frmSimulaattori frm = Pääikkuna();
+        try
+        {
+            Ohje oletus = frm.aktiivinenOhje;
+            Assert.True(frm.aktiivinenKartta.asetaOletukset);
+            string tiedosto = polku + @"\asetukset\ohjeet\" + oletus.tunniste + ".json";
+            void Oletusmerkinnät(Ohje ohje)
+            {
+                foreach (Karttaleiri leiri in frm.aktiivinenKartta.leirit)
+                {
+                    Assert.Equal(Leirimerkintä.Tyyppi.Hyökkää, ohje.leirimerkinnät[leiri.tunniste].tyyppi);
+                    Assert.Equal(leiri.oletusnimi, ohje.leirimerkinnät[leiri.tunniste].tunniste);
+                }
+            }
+            // The start writes the new default guide with its marks.
+            Oletusmerkinnät((Ohje)Apukomennot.JsonLue(tiedosto, typeof(Ohje)));
+            // An unsaved change, as the XP event box makes it.
+            oletus.xpEvent = true;
+
+            // The guide list, and in it a copy of the default guide (its OK reads the guides again).
+            using (Timer ajastin = new Timer { Interval = 200 })
+            {
+                ajastin.Tick += (s, e) =>
+                {
+                    if (frmOhjeet.instanssi == null || !frmOhjeet.instanssi.Visible) return;
+                    ajastin.Stop();
+                    using (frmOhje kopio = new frmOhje())
+                    {
+                        kopio.AsetaMuokattava(oletus, true);
+                        kopio.Controls.Find("edtNimi", true)[0].Text = "Kopio";
+                        kopio.Show();
+                        ((Button)kopio.Controls.Find("btnOK", true)[0]).PerformClick();
+                    }
+                    frmOhjeet.instanssi.Close();
+                };
+                frmOhjeet.instanssi = null;
+                ajastin.Start();
+                typeof(frmSimulaattori).GetMethod("miOhjeetMuokkaa_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { null, null });
+            }
+
+            Ohje tiedostossa = (Ohje)Apukomennot.JsonLue(tiedosto, typeof(Ohje));
+            foreach (Ohje ohje in new[] { Varasto.Ohjeet[oletus.tunniste], tiedostossa, Varasto.Ohjeet.Values.Single(o => o.nimi == "Kopio") })
+            {
+                Assert.True(ohje.xpEvent);
+                Oletusmerkinnät(ohje);
+            }
         }
         finally
         {
