@@ -147,6 +147,9 @@ namespace WELVIZO {
 				if ( m.tyyppi == Leirimerkintä.Tyyppi.Ohita || m.tyyppi == Leirimerkintä.Tyyppi.Blokkaa ) {
 					leiritilastot[k.uiNro] = new Leiritilasto();
 					double leirinxp = dr( k.XP, null, false ).xp;
+					ohitettujenXP += leirinxp;
+					nonPremXP += leirinxp;
+					nonPremFriendXP += leirinxp;
 					leiritilastot[k.uiNro].XP = Luokkalaajennukset.ToInt( leirinxp );
 					leiritilastotMinMaxXP.AsetaVertausarvo( Luokkalaajennukset.ToInt( leirinxp ) );
 				}
@@ -593,6 +596,15 @@ namespace WELVIZO {
 							leirixp = L.xp;
 							leirixpsc = L.sc_xp;
 							leirixpinfo = L.tiedot;
+
+							// The generals' block shows the attacked camps' XP with the main
+							// attackers' bonuses and the bonus over the same camps without them;
+							// premium multiplies it together with the skipped camps' XP.
+							yhteisxp += leirixp;
+							pelaajaSkillXP += leirixp;
+							pelaajaXP += dr( k.XP, null, false ).xp;
+							nonPremXP += leirixp;
+							nonPremFriendXP += leirixp;
 						}
 
 						bool valitturiviaktiivinen = aktiivinenLeiri != null && l.tunniste == aktiivinenLeiri.tunniste && !export;
@@ -1014,6 +1026,9 @@ namespace WELVIZO {
 
 										leiriesitsjaktta2 += "<td style='white-space: nowrap'>";
 										XPtiedot L = ds( leirixpsc, Varasto.Pelaajakenraalit[h.kenraali], false );
+										// The star-coin total sums this column; premium's 1.5 × XP adds the difference.
+										yhteisstarcoin += L.sc_xp;
+										yhteisstarcoinPrem += ds( leirixpsc * 1.5, Varasto.Pelaajakenraalit[h.kenraali], false ).sc_xp - L.sc_xp;
 										if ( L.sc_xp > 0 && !export ) {
 											leiriesitsjaktta2 += Apukomennot.HaeHTMLKuva( true, "icon_starcoin.png", Varasto.Käännökset["UI.StarCoin"] + L.tiedot, "height:20px; margin: -16px 0px -5px 0px" ) + L.sc_xp.ToString( "N0" );
 										}
@@ -1309,8 +1324,7 @@ namespace WELVIZO {
 			}
 			xpteksti2 += Apukomennot.HaeHTMLKuva( true, "icon_xp.png", Käännökset.Käännös( "mapsummary.XP" ), "height:20px; margin: -16px 0px -5px 0px" ) + formülxpteksti.ToString( "N0" );
 			xpteksti2 += "</div>";
-			// The general, scout, premium and star-coin blocks depend on totals that are
-			// initialised to zero in this method and never added to.
+			// The scouting post's total stays zero: neither the code nor the data gives its bonus.
 			if ( yhteisxp > 0 ) {
 				xpteksti2 += "<div style='float:left; margin-left: 20px'>";
 				xpteksti2 += "<h5>" + Käännökset.Käännös( "mapsummary.XP" ).ToUpper() + " - " + Käännökset.Käännös( "global.Generals" ).ToUpper() + "</h5>";

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using WELVIZO;
 using Xunit;
@@ -76,5 +77,51 @@ public class KarttayhteenvetoTests
         merkintä.päähyökkäys = null;
 
         Assert.True(sim.leiritilastotMinMaxPisteet.max < ennen);
+    }
+
+    [Fact]
+    public void Yhteenvedon_XP_summat_lasketaan_leireistä()
+    {
+        frmSimulaattori sim = Pääikkuna();
+        Varasto.Pelaajakenraalikokoelma["GEN-XP1"] = new Pelaajakenraali { tunniste = "GEN-XP1", nimi = "XP1", yksikkötunniste = "General", onHyökkääjä = true, taidot = new List<string>() };
+        Varasto.Pelaajakenraalikokoelma["GEN-XP2"] = new Pelaajakenraali { tunniste = "GEN-XP2", nimi = "XP2", yksikkötunniste = "General", onHyökkääjä = true, taidot = new List<string> { "Skill_IncreaseXP3", "Skill_GetStarCoins1" } };
+        // Two attacked camps, one general with the XP and star-coin skills; the rest skipped. The
+        // XP event makes the skilled camp worth star coins.
+        sim.aktiivinenOhje.xpEvent = true;
+        sim.aktiivinenOhje.xpEventKerroin = 5;
+        List<Karttaleiri> leirit = sim.aktiivinenKartta.leirit;
+        foreach (Karttaleiri k in leirit)
+        {
+            Leirimerkintä m = sim.aktiivinenOhje.leirimerkinnät[k.tunniste];
+            m.tunniste = k.oletusnimi;
+            m.hyökkäysaallot.Clear();
+            m.päähyökkäys = null;
+            m.tyyppi = k == leirit[0] || k == leirit[4] ? Leirimerkintä.Tyyppi.Hyökkää : Leirimerkintä.Tyyppi.Ohita;
+        }
+        sim.aktiivinenOhje.leirimerkinnät[leirit[0].tunniste].päähyökkäys = new Hyökkäys { kenraali = "GEN-XP1" };
+        sim.aktiivinenOhje.leirimerkinnät[leirit[4].tunniste].päähyökkäys = new Hyökkäys { kenraali = "GEN-XP2" };
+
+        double taidoin = sim.dr(leirit[0].XP, Varasto.Pelaajakenraalit["GEN-XP1"], false).xp + sim.dr(leirit[4].XP, Varasto.Pelaajakenraalit["GEN-XP2"], false).xp;
+        double ilman = sim.dr(leirit[0].XP, null, false).xp + sim.dr(leirit[4].XP, null, false).xp;
+        double ohitetut = leirit.Skip(1).Take(3).Sum(k => sim.dr(k.XP, null, false).xp);
+        double kolikot = sim.ds(sim.dr(leirit[4].XP, Varasto.Pelaajakenraalit["GEN-XP2"], false).xp, Varasto.Pelaajakenraalit["GEN-XP2"], false).sc_xp;
+        double premKolikot = sim.ds(1.5 * sim.dr(leirit[4].XP, Varasto.Pelaajakenraalit["GEN-XP2"], false).xp, Varasto.Pelaajakenraalit["GEN-XP2"], false).sc_xp - kolikot;
+        Assert.True(taidoin > ilman && kolikot > 0 && premKolikot > 0);
+
+        string html = sim.PäivitäKarttainfo("");
+        Assert.Contains(taidoin.ToString("N0") + " (+" + (taidoin - ilman).ToString("N0") + ")", html);
+        Assert.Contains("<b>" + (taidoin + ohitetut).ToString("N0") + "</b>", html);
+        Assert.Contains(" " + kolikot.ToString("N0") + "</div>", html);
+        string premium = (1.5 * (taidoin + ohitetut)).ToString("N0") + " (+" + (0.5 * (taidoin + ohitetut)).ToString("N0") + ")";
+        Assert.DoesNotContain(premium, html);
+
+        CheckBox prem = (CheckBox)typeof(frmSimulaattori).GetField("chkInfoXPPrem", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(sim);
+        prem.Checked = true;
+        html = sim.PäivitäKarttainfo("");
+        prem.Checked = false;
+        sim.aktiivinenOhje.xpEvent = false;
+
+        Assert.Contains(premium, html);
+        Assert.Contains(" " + kolikot.ToString("N0") + "+" + premKolikot.ToString("N0") + "=" + (kolikot + premKolikot).ToString("N0"), html);
     }
 }
