@@ -151,8 +151,9 @@ namespace WELVIZO
 
         /// <summary>
         /// Builds the export summary, writes the map pictures that it names into the image folder
-        /// and writes the result image to tiedosto: title, the user's text and the map pictures on
-        /// the theme's background. The summary's tables are HTML and are not drawn here.
+        /// and writes the rendered summary page to tiedosto. Where the browser control gives no
+        /// document (Mono's is inert), the image holds the title, the user's text and the map
+        /// pictures on the theme's background instead.
         /// </summary>
         public void VieKuva(string tiedosto)
         {
@@ -184,6 +185,12 @@ namespace WELVIZO
                     karttakuva.Save(Path.Combine(kuvakansio, "exportminimap-" + nro + ".png"), ImageFormat.Png);
                     karttakuvat.Add(karttakuva);
                 }
+            }
+
+            if (TallennaSivu(html, tiedosto))
+            {
+                foreach (Bitmap karttakuva in karttakuvat) karttakuva.Dispose();
+                return;
             }
 
             string otsikko = sim.aktiivinenKartta.nimi + (chkOhjenimi.Checked ? " (" + sim.aktiivinenOhje.nimi + ")" : "");
@@ -227,12 +234,40 @@ namespace WELVIZO
                         y += karttakuva.Height + 12;
                     }
 
-                    string pääte = Path.GetExtension(tiedosto).ToLower();
-                    kuva.Save(tiedosto, pääte == ".jpg" || pääte == ".jpeg" ? ImageFormat.Jpeg : ImageFormat.Png);
+                    kuva.Save(tiedosto, Kuvamuoto(tiedosto));
                 }
             }
 
             foreach (Bitmap karttakuva in karttakuvat) karttakuva.Dispose();
+        }
+
+        /// <summary>
+        /// Renders the page as the program shows every summary, in a browser control, here off
+        /// screen 840 pixels wide and sized to the page once it has loaded, and saves its bitmap.
+        /// False where the control gives no document.
+        /// </summary>
+        private static bool TallennaSivu(string html, string tiedosto)
+        {
+            using (WebBrowser selain = new WebBrowser() { ScrollBarsEnabled = false, ScriptErrorsSuppressed = true, Width = 840 })
+            {
+                selain.DocumentText = html;
+                // Only Windows' control loads the page; elsewhere it stays uninitialized for good.
+                while (Environment.OSVersion.Platform == PlatformID.Win32NT && selain.ReadyState != WebBrowserReadyState.Complete) Application.DoEvents();
+                if (selain.Document?.Body == null) return false;
+                selain.Height = selain.Document.Body.ScrollRectangle.Height;
+                using (Bitmap sivu = new Bitmap(selain.Width, selain.Height))
+                {
+                    selain.DrawToBitmap(sivu, new Rectangle(Point.Empty, sivu.Size));
+                    sivu.Save(tiedosto, Kuvamuoto(tiedosto));
+                }
+            }
+            return true;
+        }
+
+        private static ImageFormat Kuvamuoto(string tiedosto)
+        {
+            string pääte = Path.GetExtension(tiedosto).ToLower();
+            return pääte == ".jpg" || pääte == ".jpeg" ? ImageFormat.Jpeg : ImageFormat.Png;
         }
 
         private void frmKuvaExport_FormClosed(object sender, FormClosedEventArgs e)
