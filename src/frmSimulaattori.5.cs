@@ -148,8 +148,6 @@ namespace WELVIZO {
 					leiritilastot[k.uiNro] = new Leiritilasto();
 					double leirinxp = dr( k.XP, null, false ).xp;
 					ohitettujenXP += leirinxp;
-					nonPremXP += leirinxp;
-					nonPremFriendXP += leirinxp;
 					leiritilastot[k.uiNro].XP = Luokkalaajennukset.ToInt( leirinxp );
 					leiritilastotMinMaxXP.AsetaVertausarvo( Luokkalaajennukset.ToInt( leirinxp ) );
 				}
@@ -598,13 +596,10 @@ namespace WELVIZO {
 							leirixpinfo = L.tiedot;
 
 							// The generals' block shows the attacked camps' XP with the main
-							// attackers' bonuses and the bonus over the same camps without them;
-							// premium multiplies it together with the skipped camps' XP.
+							// attackers' bonuses and the bonus over the same camps without them.
 							yhteisxp += leirixp;
 							pelaajaSkillXP += leirixp;
 							pelaajaXP += dr( k.XP, null, false ).xp;
-							nonPremXP += leirixp;
-							nonPremFriendXP += leirixp;
 						}
 
 						bool valitturiviaktiivinen = aktiivinenLeiri != null && l.tunniste == aktiivinenLeiri.tunniste && !export;
@@ -1324,7 +1319,9 @@ namespace WELVIZO {
 			}
 			xpteksti2 += Apukomennot.HaeHTMLKuva( true, "icon_xp.png", Käännökset.Käännös( "mapsummary.XP" ), "height:20px; margin: -16px 0px -5px 0px" ) + formülxpteksti.ToString( "N0" );
 			xpteksti2 += "</div>";
-			// The scouting post's total stays zero: neither the code nor the data gives its bonus.
+			// Premium multiplies the generals' total together with the skipped camps' XP. The
+			// scouting post's total stays zero: neither the code nor the data gives its bonus.
+			nonPremXP = nonPremFriendXP = pelaajaSkillXP + ohitettujenXP;
 			if ( yhteisxp > 0 ) {
 				xpteksti2 += "<div style='float:left; margin-left: 20px'>";
 				xpteksti2 += "<h5>" + Käännökset.Käännös( "mapsummary.XP" ).ToUpper() + " - " + Käännökset.Käännös( "global.Generals" ).ToUpper() + "</h5>";

@@ -55,6 +55,17 @@ public class DialogiTests : IDisposable
     private static void Klikkaa(Form lomake, string nappi) => ((Button)lomake.Controls.Find(nappi, true)[0]).PerformClick();
 
     /// <summary>
+    /// A general of the first type under the name, added as the generals dialog's Add opens it.
+    /// </summary>
+    private void LisääKenraali(string nimi)
+    {
+        frmKenraali lomake = Näytä(new frmKenraali());
+        ((ComboBox)lomake.Controls["ddlKenraali"]).SelectedIndex = 0;
+        lomake.Controls["edtNimi"].Text = nimi;
+        Klikkaa(lomake, "btnOK");
+    }
+
+    /// <summary>
     /// Settings with the default unit values, and the units and the fallback icon the rows show.
     /// </summary>
     private static void PienetTiedot()
@@ -260,19 +271,13 @@ public class DialogiTests : IDisposable
     {
         Pääikkuna();
         Säilytä("asetukset/kenraalit.json");
-        frmKenraali alpha = Näytä(new frmKenraali());
-        ((ComboBox)alpha.Controls["ddlKenraali"]).SelectedIndex = 0;
-        alpha.Controls["edtNimi"].Text = "Alpha";
-        Klikkaa(alpha, "btnOK");
+        LisääKenraali("Alpha");
 
         // The count changed on Alpha's row, then a general added as btnLisää opens the dialog.
         frmKenraalit lista = Näytä(new frmKenraalit());
         ucKenraali rivi = lista.Controls.Find("lstKenraalit", true)[0].Controls.OfType<ucKenraali>().Single(k => k.pelaajakenraali.nimi == "Alpha");
         ((NumericUpDown)rivi.Controls.Find("numLkm", true)[0]).Value = 3;
-        frmKenraali beta = Näytä(new frmKenraali());
-        ((ComboBox)beta.Controls["ddlKenraali"]).SelectedIndex = 0;
-        beta.Controls["edtNimi"].Text = "Beta";
-        Klikkaa(beta, "btnOK");
+        LisääKenraali("Beta");
 
         Assert.Equal(3, Varasto<Dictionary<string, Pelaajakenraali>>("Pelaajakenraalikokoelma").Values.Single(k => k.nimi == "Alpha").lkm);
         List<Pelaajakenraali> tiedostossa = (List<Pelaajakenraali>)Apukomennot.JsonLue(Path.Combine(Apukomennot.HaeOhjelmapolku(), "asetukset", "kenraalit.json"), typeof(List<Pelaajakenraali>));
@@ -285,10 +290,7 @@ public class DialogiTests : IDisposable
         frmSimulaattori sim = Pääikkuna();
         Säilytä("asetukset/kenraalit.json");
         // A general of the active group, as the user adds one: the generals, then the group dialog.
-        frmKenraali kenraali = Näytä(new frmKenraali());
-        ((ComboBox)kenraali.Controls["ddlKenraali"]).SelectedIndex = 0;
-        kenraali.Controls["edtNimi"].Text = "Liittäjä";
-        Klikkaa(kenraali, "btnOK");
+        LisääKenraali("Liittäjä");
         frmKenraaliryhmä ryhmä = Näytä(new frmKenraaliryhmä());
         ryhmä.AsetaMuokattava(sim.aktiivinenKenraaliryhmä, false);
         ryhmä.Controls["lstKenraalit"].Controls.Cast<ucKenraalivalinta>().Single(u => u.pelaajakenraali.nimi == "Liittäjä").chkValittu.Checked = true;
