@@ -29,7 +29,7 @@ namespace WELVIZO
 				}
 			}
 			// Sector 1 uses the first colour, and higher sectors wrap around the table.
-			int i = ((sektori - 1) % taulukko.Length);
+			int i = (((sektori - 1) % taulukko.Length) + taulukko.Length) % taulukko.Length;
 			return taulukko[i];
 		}
 
@@ -215,6 +215,8 @@ namespace WELVIZO
 				osuus += 0.1f;
 			if (kenraali.OnTaito("Trait_Miraculous"))
 				osuus += 0.45f;
+			if (kenraali.OnTaito("Trait_GeneralJuan"))
+				osuus += 0.2f;
 			// With no revival share the input dictionary is returned as it is, not a copy, and
 			// losses are not clamped.
 			if (osuus == 0)
@@ -843,12 +845,16 @@ namespace WELVIZO
 				yield break;
 
 			List<IEnumerator<T>> iterators = new List<IEnumerator<T>>();
+			List<IEnumerable<T>> lähteet = new List<IEnumerable<T>>();
 			// Empty inner lists are dropped, so they do not cut the result down to nothing.
 			foreach (IEnumerable<T> list in lists)
 			{
 				IEnumerator<T> it = list.GetEnumerator();
 				if (it.MoveNext())
+				{
 					iterators.Add(it);
+					lähteet.Add(list);
+				}
 			}
 
 			bool done = false;
@@ -859,20 +865,24 @@ namespace WELVIZO
 				yield return iterators.Select(it => it.Current);
 
 				bool again = false;
-				var it = iterators.GetEnumerator();
-				it.MoveNext();
+				if (iterators.Count == 0)
+					break;
+				int k = 0;
 				do
 				{
 					again = false;
-					IEnumerator<T> a = it.Current;
+					IEnumerator<T> a = iterators[k];
 					// This works like an odometer. When the first position runs out it rewinds and
 					// the next position moves forward, and the run ends once the last position has
 					// run out.
 					if (!a.MoveNext())
 					{
-						a.Reset();
+						a.Dispose();
+						a = lähteet[k].GetEnumerator();
 						a.MoveNext();
-						if (!it.MoveNext())
+						iterators[k] = a;
+						k++;
+						if (k >= iterators.Count)
 							done = true;
 						else
 							again = true;
