@@ -115,7 +115,7 @@ namespace WELVIZO
             using (new WaitCursor(this))
             {
                 // Näytettävät rivit:
-                string hakusana = edtHaku.Text.Trim().Replace("'", "").Replace("*", "[*]").Replace("%", "[%]");
+                string hakusana = edtHaku.Text.Trim().Replace("'", "").Replace("[", "[[]").Replace("*", "[*]").Replace("%", "[%]");
                 string where = "1 = 1";
 
                 if (chkApp.Checked == false && chkGame.Checked == false)
