@@ -24,12 +24,12 @@ namespace WELVIZO {
         }
 
         protected override void OnPaint(PaintEventArgs e) {
-            Rectangle rect = e.ClipRectangle;
+            Rectangle rect = ClientRectangle;
             // The green width scales with Value/Maximum. For example, Value 50 of Maximum 200 on a
             // 400 px area gives 100 px.
             rect.Width = (int)(rect.Width * ((double)Value / Maximum));
             if(ProgressBarRenderer.IsSupported)
-                ProgressBarRenderer.DrawHorizontalBar(e.Graphics, e.ClipRectangle);
+                ProgressBarRenderer.DrawHorizontalBar(e.Graphics, ClientRectangle);
             rect.Height = rect.Height;
             e.Graphics.FillRectangle(Brushes.Green, 0, 0, rect.Width, rect.Height);
         }

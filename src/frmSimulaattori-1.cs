@@ -428,24 +428,25 @@ namespace WELVIZO
         private void imgOhjemerkki_Paint(object sender, PaintEventArgs e)
         {
             Ohjemerkki m = (Ohjemerkki)(sender as PictureBox).Tag;
+            Rectangle alue = (sender as PictureBox).ClientRectangle;
             if (m.muoto == Leirimerkintä.Muoto.Pallo)
             {
-                e.Graphics.FillEllipse(new SolidBrush(m.väri), e.ClipRectangle);
-                e.Graphics.DrawEllipse(Pens.Black, e.ClipRectangle.Left, e.ClipRectangle.Top, e.ClipRectangle.Width - 1, e.ClipRectangle.Height - 1);
+                e.Graphics.FillEllipse(new SolidBrush(m.väri), alue);
+                e.Graphics.DrawEllipse(Pens.Black, alue.Left, alue.Top, alue.Width - 1, alue.Height - 1);
             }
             else if (m.muoto == Leirimerkintä.Muoto.Neliö)
             {
-                e.Graphics.FillRectangle(new SolidBrush(m.väri), e.ClipRectangle);
-                e.Graphics.DrawRectangle(Pens.Black, e.ClipRectangle.Left, e.ClipRectangle.Top, e.ClipRectangle.Width - 1, e.ClipRectangle.Height - 1);
+                e.Graphics.FillRectangle(new SolidBrush(m.väri), alue);
+                e.Graphics.DrawRectangle(Pens.Black, alue.Left, alue.Top, alue.Width - 1, alue.Height - 1);
             }
             else if (m.muoto == Leirimerkintä.Muoto.Kolmio)
             {
                 PointF[] cPoints = new PointF[3];
-                cPoints[0] = new PointF(e.ClipRectangle.Left + 5, e.ClipRectangle.Top);
-                // The triangle's base corners extend one pixel outside the clip area. Its apex is
+                cPoints[0] = new PointF(alue.Left + 5, alue.Top);
+                // The triangle's base corners extend one pixel outside the icon. Its apex is
                 // at the 10 px icon's horizontal centre.
-                cPoints[1] = new PointF(e.ClipRectangle.Left - 1, e.ClipRectangle.Bottom - 1);
-                cPoints[2] = new PointF(e.ClipRectangle.Right + 1, e.ClipRectangle.Bottom - 1);
+                cPoints[1] = new PointF(alue.Left - 1, alue.Bottom - 1);
+                cPoints[2] = new PointF(alue.Right + 1, alue.Bottom - 1);
                 e.Graphics.FillPolygon(new SolidBrush(m.väri), cPoints);
                 e.Graphics.DrawPolygon(Pens.Black, cPoints);
             }
@@ -453,7 +454,7 @@ namespace WELVIZO
             {
                 // The star is centred at (5, 5) inside the icon, with the radii 9 and 3 passed to
                 // the shared export helper.
-                PointF[] cPoints = frmKuvaExport.Calculate5StarPoints(new PointF(e.ClipRectangle.Left + 5, e.ClipRectangle.Top + 5), 9, 3);
+                PointF[] cPoints = frmKuvaExport.Calculate5StarPoints(new PointF(alue.Left + 5, alue.Top + 5), 9, 3);
                 e.Graphics.FillPolygon(new SolidBrush(m.väri), cPoints);
                 e.Graphics.DrawPolygon(Pens.Black, cPoints);
             }

@@ -224,8 +224,8 @@ namespace WELVIZO
         private void imgLeiri_Paint(object sender, PaintEventArgs e)
         {
             PictureBox kuv = (sender as PictureBox);
-            e.Graphics.FillRectangle(new SolidBrush(kuv.BackColor), e.ClipRectangle);
-            e.Graphics.DrawRectangle(Pens.Black, e.ClipRectangle.Left, e.ClipRectangle.Top, e.ClipRectangle.Width - 1, e.ClipRectangle.Height - 1);
+            e.Graphics.FillRectangle(new SolidBrush(kuv.BackColor), kuv.ClientRectangle);
+            e.Graphics.DrawRectangle(Pens.Black, kuv.ClientRectangle.Left, kuv.ClientRectangle.Top, kuv.ClientRectangle.Width - 1, kuv.ClientRectangle.Height - 1);
         }
 
         // Simulaattorin karttakuvakkeen painallus
