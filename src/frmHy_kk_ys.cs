@@ -127,7 +127,7 @@ namespace WELVIZO
             NumericUpDown num = (NumericUpDown)sender;
             int maara = HaeHyökkääjienMäärä();
             if (maara > pelaajakenraali.kapasiteetti)
-                num.Value = Math.Abs(num.Value - (maara - pelaajakenraali.kapasiteetti));
+                num.Value = Math.Max(num.Minimum, num.Value - (maara - pelaajakenraali.kapasiteetti));
 
             // Recomputed so the total label reflects the clamped value.
             maara = HaeHyökkääjienMäärä();

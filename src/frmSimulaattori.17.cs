@@ -315,7 +315,7 @@ namespace WELVIZO
             int määrä = HaeHyökkääjienMäärä();
             if (määrä > kapasiteetti && !chkCustomEiJoukkorajaa.Checked)
             {
-                num.Value = Math.Abs(num.Value - (määrä - kapasiteetti));
+                num.Value = Math.Max(num.Minimum, num.Value - (määrä - kapasiteetti));
                 HaeHyökkääjienMäärä();
             }
         }
