@@ -271,6 +271,8 @@ namespace WELVIZO {
                                         if (chkComboAsetaHyökkäykset.Checked) {
                                             if (aallot.Controls.Count > 0) {
                                                 aktiivinenOhje.leirimerkinnät[leiri.tunniste].hyökkäysaallot = aktiivinenOhje.comboHyökkäykset[leiri.tunniste].hyökkäysaallot;
+                                            } else {
+                                                aktiivinenOhje.leirimerkinnät[leiri.tunniste].hyökkäysaallot = new List<Hyökkäysaalto>();
                                             }
                                             aktiivinenOhje.leirimerkinnät[leiri.tunniste].päähyökkäys = ymh;
                                         }
