@@ -32,10 +32,12 @@ namespace WELVIZO
 		public void AsetaHyökkäys(ucHyökkäys h) {
 			hyökkäys				= h;
 			hyökkäysyhdistelmä		= h.hyökkäysyhdistelmä;
+			var yksiköt				= hyökkäysyhdistelmä.yksiköt[tunniste];
+			var menetykset			= hyökkäysyhdistelmä.menetykset[tunniste];
 			// Maximums are set before Values, because a Value above Maximum throws.
 			AsetaMaxMäärä(hyökkäys.pelaajakenraali.kapasiteetti);
-			numMaxYksiköt.Value		= hyökkäysyhdistelmä.yksiköt[tunniste].Clamp(0, numMaxYksiköt.Maximum.ToInt());
-			numMaxMenetykset.Value	= hyökkäysyhdistelmä.menetykset[tunniste].Clamp(0, numMaxMenetykset.Maximum.ToInt());
+			numMaxYksiköt.Value		= yksiköt.Clamp(0, numMaxYksiköt.Maximum.ToInt());
+			numMaxMenetykset.Value	= menetykset.Clamp(0, numMaxMenetykset.Maximum.ToInt());
 		}
 		
 		public void PäivitäUlkoasu() {
