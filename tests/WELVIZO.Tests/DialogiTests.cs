@@ -55,12 +55,13 @@ public class DialogiTests : IDisposable
     private static void Klikkaa(Form lomake, string nappi) => ((Button)lomake.Controls.Find(nappi, true)[0]).PerformClick();
 
     /// <summary>
-    /// A general of the first type under the name, added as the generals dialog's Add opens it.
+    /// A general of the given type (first by default) under the name, added as the generals
+    /// dialog's Add opens it.
     /// </summary>
-    private void LisääKenraali(string nimi)
+    private void LisääKenraali(string nimi, int tyyppi = 0)
     {
         frmKenraali lomake = Näytä(new frmKenraali());
-        ((ComboBox)lomake.Controls["ddlKenraali"]).SelectedIndex = 0;
+        ((ComboBox)lomake.Controls["ddlKenraali"]).SelectedIndex = tyyppi;
         lomake.Controls["edtNimi"].Text = nimi;
         Klikkaa(lomake, "btnOK");
     }
@@ -312,6 +313,60 @@ public class DialogiTests : IDisposable
         Kohta("miKopioiMaxJoukot").PerformClick();
         Assert.True(LiittäminenKäytössä());
         Kohta("miLiitäMaxJoukot").PerformClick();
+    }
+
+    [Fact]
+    public void Pienemmän_kenraalin_valinta_ei_kirjoita_edellisen_joukkoja_sen_joukoiksi()
+    {
+        frmSimulaattori sim = Pääikkuna();
+        Säilytä("asetukset/kenraalit.json");
+        LisääKenraali("Suuri", 2);
+        LisääKenraali("Pieni");
+        frmKenraaliryhmä ryhmä = Näytä(new frmKenraaliryhmä());
+        ryhmä.AsetaMuokattava(sim.aktiivinenKenraaliryhmä, false);
+        foreach (ucKenraalivalinta u in ryhmä.Controls["lstKenraalit"].Controls)
+            if (u.pelaajakenraali.nimi == "Suuri" || u.pelaajakenraali.nimi == "Pieni") u.chkValittu.Checked = true;
+        Klikkaa(ryhmä, "btnOK");
+        ucHyökkäys Rivi(string nimi) => sim.lstHyökkäykset.Controls.OfType<ucHyökkäys>().Single(u => u.pelaajakenraali.nimi == nimi);
+
+        Rivi("Pieni").ucHyökkäys_Click(null, null);
+        NumericUpDown rekryytit = (NumericUpDown)sim.ucHyökkäysjoukot["Recruit"].Controls.Find("numMaxYksiköt", true)[0];
+        rekryytit.Value = 50;
+        Rivi("Suuri").ucHyökkäys_Click(null, null);
+        rekryytit.Value = 250;
+        Rivi("Pieni").ucHyökkäys_Click(null, null);
+
+        Assert.Equal(50, Rivi("Pieni").hyökkäysyhdistelmä.yksiköt["Recruit"]);
+        Assert.Equal(50, rekryytit.Value);
+        Assert.Equal(250, Rivi("Suuri").hyökkäysyhdistelmä.yksiköt["Recruit"]);
+    }
+
+    [Fact]
+    public void Sektoriksi_voi_antaa_nollan_ja_peruutus_palauttaa_sektorin()
+    {
+        frmSimulaattori sim = Pääikkuna();
+        Karttaleiri leiri = sim.aktiivinenKartta.leirit[0];
+        int sektori = sim.aktiivinenOhje.leirimerkinnät[leiri.tunniste].sektori;
+        frmSektorit frm = Näytä(new frmSektorit());
+
+        ((NumericUpDown)frm.Controls.Find("numSektori", true)[0]).Value = 0;
+        Control merkki = frm.Controls.Find("imgKartta", true)[0].Controls.OfType<PictureBox>().Single(c => Equals(c.Tag, leiri.tunniste));
+        typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(merkki, new object[] { EventArgs.Empty });
+        Assert.Equal(0, sim.aktiivinenOhje.leirimerkinnät[leiri.tunniste].sektori);
+
+        Klikkaa(frm, "btnPeru");
+        Assert.Equal(sektori, sim.aktiivinenOhje.leirimerkinnät[leiri.tunniste].sektori);
+    }
+
+    [Fact]
+    public void Käännöseditorin_haku_hakasulkeella_ei_kaada()
+    {
+        Pääikkuna();
+        frmKäännökset frm = Näytä(new frmKäännökset());
+
+        frm.Controls.Find("edtHaku", true)[0].Text = "a[b";
+
+        Assert.Null(((DataGridView)frm.Controls.Find("grid", true)[0]).DataSource);
     }
 
     [Fact]
