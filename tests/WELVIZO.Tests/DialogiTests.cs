@@ -10,8 +10,8 @@ using WELVIZO;
 using Xunit;
 
 /// <summary>
-/// The dialogs of issue 9, each through its own buttons. Tests that need the main window (issue 7)
-/// or the shipped data (issue 3) are skipped until those land.
+/// The dialogs, each through its own buttons; those that need the main window start it on the
+/// shipped data.
 /// </summary>
 public class DialogiTests : IDisposable
 {
