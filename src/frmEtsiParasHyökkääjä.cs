@@ -60,7 +60,7 @@ namespace WELVIZO
 
         /// <summary>
         /// Kevyt konstruktori (combosimulointi luo yhden jokaista yhdistelmää kohden); ikkunan
-        /// kontrollit luo AlustaIkkuna (frmEtsiParasHyökkääjä.2.cs).
+        /// kontrollit luo AlustaIkkuna (frmEtsiParasHyökkääjä_ikkuna.cs).
         /// </summary>
         public frmEtsiParasHyökkääjä(bool karttasim)
         {

@@ -10,7 +10,7 @@ namespace WELVIZO
 {
     /// <summary>
     /// COM-visible because the HTML views call back into the form through window.external
-    /// (frmSimulaattori.js.cs).
+    /// (frmSimulaattori_jskutsut.cs).
     /// </summary>
     [ComVisible(true)]
     public partial class frmSimulaattori : Form
@@ -448,7 +448,7 @@ namespace WELVIZO
         }
 
         /// <summary>
-        /// A combo simulation entry "id:n" or "id:nB" (frmSimulaattori.7.cs) back to the general id.
+        /// A combo simulation entry "id:n" or "id:nB" (frmSimulaattori_combosimulointi.cs) back to the general id.
         /// </summary>
         public string dv(string yhdistelmäyksikkö)
         {
