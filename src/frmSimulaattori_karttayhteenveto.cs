@@ -97,29 +97,29 @@ namespace WELVIZO {
 			}
 
 			//Vaaditut kenraalit
-			string vältkenraalit = "";
+			string vaaditutKenraalitHTML = "";
 			// Only generals with a positive required count are listed. Zero entries stay in the
 			// dictionary but are skipped. The "!EMA" prefix on the count is passed to the image
 			// helper only in export.
 			foreach ( KeyValuePair<string, int> kvp in aktiivinenOhje.vaaditutKenraalit ) {
 				if ( kvp.Value > 0 ) {
-					vältkenraalit += "<a href='#' class='pikalinkki' onclick='window.external.JSYksikko(1, &#39;" + kvp.Key + "&#39;);'>" + Apukomennot.HaeKenraalinHTMLKuva( Varasto.Pelaajakenraalit[kvp.Key], ( export ? "!EMA" : "" ) + kvp.Value.ToString(), false ) + "</a> ";
+					vaaditutKenraalitHTML += "<a href='#' class='pikalinkki' onclick='window.external.JSYksikko(1, &#39;" + kvp.Key + "&#39;);'>" + Apukomennot.HaeKenraalinHTMLKuva( Varasto.Pelaajakenraalit[kvp.Key], ( export ? "!EMA" : "" ) + kvp.Value.ToString(), false ) + "</a> ";
 				}
 			}
-			if ( vältkenraalit != "" ) {
-				paluuarvo += "<h5>" + Käännökset.Käännös( "mapsummary.RequiredGenerals" ).ToUpper() + "</h5>" + vältkenraalit;
+			if ( vaaditutKenraalitHTML != "" ) {
+				paluuarvo += "<h5>" + Käännökset.Käännös( "mapsummary.RequiredGenerals" ).ToUpper() + "</h5>" + vaaditutKenraalitHTML;
 				paluuarvo += "<div style='clear:both; margin-bottom:5px'></div>";
 			}
 
 			//Vaaditut perusjoukot
-			string vältkunits = "";
+			string vaaditutJoukotHTML = "";
 			foreach ( KeyValuePair<string, int> kvp in aktiivinenOhje.vaaditutJoukot ) {
 				if ( kvp.Value > 0 ) {
-					vältkunits += "<a href='#' class='pikalinkki' onclick='window.external.JSYksikko(5, &#39;" + kvp.Key + "&#39;);'>" + Apukomennot.HaeYksikönHTMLKuva( true, kvp.Key, kvp.Value.ToString() ) + "</a> ";
+					vaaditutJoukotHTML += "<a href='#' class='pikalinkki' onclick='window.external.JSYksikko(5, &#39;" + kvp.Key + "&#39;);'>" + Apukomennot.HaeYksikönHTMLKuva( true, kvp.Key, kvp.Value.ToString() ) + "</a> ";
 				}
 			}
-			if ( vältkunits != "" ) {
-				paluuarvo += "<h5>" + Käännökset.Käännös( "mapsummary.RequiredTroops" ).ToUpper() + "</h5>" + vältkunits;
+			if ( vaaditutJoukotHTML != "" ) {
+				paluuarvo += "<h5>" + Käännökset.Käännös( "mapsummary.RequiredTroops" ).ToUpper() + "</h5>" + vaaditutJoukotHTML;
 			}
 
 			Dictionary<string, int> leirienkenraalit = new Dictionary<string, int>();
@@ -128,7 +128,7 @@ namespace WELVIZO {
 			Dictionary<string, MinMax> leirienmenetyksetreitti = new Dictionary<string, MinMax>();
 			Dictionary<string, MinMax> leirienpalautuksetreitti = new Dictionary<string, MinMax>();
 			List<Leiritunniste> leiritunnisteet = new List<Leiritunniste>();
-			Dictionary<Leirimerkintä.Tyyppi, bool> iskukeskitiedot = new Dictionary<Leirimerkintä.Tyyppi, bool>();
+			Dictionary<Leirimerkintä.Tyyppi, bool> käytetytMerkintätyypit = new Dictionary<Leirimerkintä.Tyyppi, bool>();
 			List<int> barrackskertymärajaLista = new List<int>();
 
 			//Käytössä olevat perusjoukot
@@ -141,7 +141,7 @@ namespace WELVIZO {
 
 				// Records which marking types occur, so the export legend lists only the types
 				// that are present.
-				iskukeskitiedot[m.tyyppi] = true;
+				käytetytMerkintätyypit[m.tyyppi] = true;
 				// Skipped and blocked camps still get a statistics entry with their base XP, so
 				// they take part in the XP range even though they are not attacked.
 				if ( m.tyyppi == Leirimerkintä.Tyyppi.Ohita || m.tyyppi == Leirimerkintä.Tyyppi.Blokkaa ) {
@@ -304,7 +304,7 @@ namespace WELVIZO {
 			}
 
 			//Vaaditut kohdeyksiköt
-			if ( vältkunits == "" ) {
+			if ( vaaditutJoukotHTML == "" ) {
 				string suositellutkunits = "";
 				foreach ( string joukko in Varasto.Perusjoukot ) {
 					if ( leirienmenetyksetreitti.ContainsKey( joukko ) ) {
@@ -346,7 +346,7 @@ namespace WELVIZO {
 				string margtop = ( export ? "8px" : "0px" );
 				foreach ( Pelaajakenraali pk in Varasto.Pelaajakenraalikokoelma.Values ) {
 					if ( leirienhyökkäyskenraalit.ContainsKey( pk.tunniste ) ) {
-						leirienkenraalit2 += "<a href='#' class='pikalinkki' onclick='window.external.JSYksikko(1, &#39;" + pk.tunniste + "&#39;);'>" + Apukomennot.HaeKenraalinHTMLKuva( pk, ( export && vältkenraalit == "" ? "!EMA" : "" ) + leirienhyökkäyskenraalit[pk.tunniste].ToString(), false ) + "</a> ";
+						leirienkenraalit2 += "<a href='#' class='pikalinkki' onclick='window.external.JSYksikko(1, &#39;" + pk.tunniste + "&#39;);'>" + Apukomennot.HaeKenraalinHTMLKuva( pk, ( export && vaaditutKenraalitHTML == "" ? "!EMA" : "" ) + leirienhyökkäyskenraalit[pk.tunniste].ToString(), false ) + "</a> ";
 					}
 				}
 				if ( leirienkenraalit2 != "" ) {
@@ -356,7 +356,7 @@ namespace WELVIZO {
 				leirienkenraalit2 = "";
 				foreach ( Pelaajakenraali pk in Varasto.Pelaajakenraalikokoelma.Values ) {
 					if ( leirienkenraalit.ContainsKey( pk.tunniste ) ) {
-						leirienkenraalit2 += "<a href='#' class='pikalinkki' onclick='window.external.JSYksikko(2, &#39;" + pk.tunniste + "&#39;);'>" + Apukomennot.HaeKenraalinHTMLKuva( pk, ( export && vältkenraalit == "" ? "!EWA" : "" ) + leirienkenraalit[pk.tunniste].ToString(), false ) + "</a> ";
+						leirienkenraalit2 += "<a href='#' class='pikalinkki' onclick='window.external.JSYksikko(2, &#39;" + pk.tunniste + "&#39;);'>" + Apukomennot.HaeKenraalinHTMLKuva( pk, ( export && vaaditutKenraalitHTML == "" ? "!EWA" : "" ) + leirienkenraalit[pk.tunniste].ToString(), false ) + "</a> ";
 					}
 				}
 				if ( leirienkenraalit2 != "" ) {
@@ -370,16 +370,16 @@ namespace WELVIZO {
 			}
 
 			//Sotaherrapuskurit
-			string vältbúffit = "";
+			string hyökkäysbuffitHTML = "";
 			// Buff items are stored in the loss dictionary under their own keys, so they are
 			// listed by checking each known buff key against it.
 			foreach ( string b in Varasto.AttackBuffit ) {
 				if ( leirienmenetyksetreitti.ContainsKey( b ) ) {
-					vältbúffit += "<a href='#' class='pikalinkki' onclick='window.external.JSYksikko(6, &#39;" + b + "&#39;);'><div style='float:left; line-height: 26px; margin: 0 5px 0 0px'>" + Apukomennot.HaeHTMLKuva( true, "unit_" + b + ".png", Varasto.Käännökset["UI." + b], "height:26px; margin: -20px 0px -8px 0px" ) + leirienmenetyksetreitti[b].ToString() + "</div></a> ";
+					hyökkäysbuffitHTML += "<a href='#' class='pikalinkki' onclick='window.external.JSYksikko(6, &#39;" + b + "&#39;);'><div style='float:left; line-height: 26px; margin: 0 5px 0 0px'>" + Apukomennot.HaeHTMLKuva( true, "unit_" + b + ".png", Varasto.Käännökset["UI." + b], "height:26px; margin: -20px 0px -8px 0px" ) + leirienmenetyksetreitti[b].ToString() + "</div></a> ";
 				}
 			}
-			if ( vältbúffit != "" ) {
-				paluuarvo += "<h5 style='margin-bottom:0px'>" + Käännökset.Käännös( "mapsummary.AttackBuffs" ).ToUpper() + "</h5>" + vältbúffit;
+			if ( hyökkäysbuffitHTML != "" ) {
+				paluuarvo += "<h5 style='margin-bottom:0px'>" + Käännökset.Käännös( "mapsummary.AttackBuffs" ).ToUpper() + "</h5>" + hyökkäysbuffitHTML;
 				paluuarvo += "<div style='clear:both;'></div>";
 				paluuarvo += "<div style='margin-bottom:10px;'></div>";
 			}
@@ -535,7 +535,7 @@ namespace WELVIZO {
 				paluuarvo += "<div style='margin-top: 20px'>";
 				paluuarvo += "<div class='" + ddlformclass + "' style='background-color: " + System.Drawing.ColorTranslator.ToHtml( Asetustiedosto.asetukset.väriLeiri ) + ";'></div><div class='merkkiteksti'>" + Käännökset.Käännös( "attackinfo.TypeAttack" ) + " (" + Käännökset.Käännös( "global.CampRegular" ) + ")</div>";
 				paluuarvo += "<div class='" + ddlformclass + "' style='background-color: " + System.Drawing.ColorTranslator.ToHtml( Asetustiedosto.asetukset.väriLeiripomo ) + ";'></div><div class='merkkiteksti'>" + Käännökset.Käännös( "attackinfo.TypeAttack" ) + " (" + Käännökset.Käännös( "global.CampLeader" ) + ")</div>";
-				foreach ( Leirimerkintä.Tyyppi t in iskukeskitiedot.Keys ) {
+				foreach ( Leirimerkintä.Tyyppi t in käytetytMerkintätyypit.Keys ) {
 					if ( t == Leirimerkintä.Tyyppi.Ohita ) {
 						paluuarvo += "<div class='" + ddlformclass + "' style='background-color: " + System.Drawing.ColorTranslator.ToHtml( Asetustiedosto.asetukset.väriLeiriohita ) + ";'></div><div class='merkkiteksti'>" + Käännökset.Käännös( "attackinfo.TypeIgnore" ) + "</div>";
 					} else if ( t == Leirimerkintä.Tyyppi.Vaihtoehtoinen ) {
@@ -550,7 +550,6 @@ namespace WELVIZO {
 				paluuarvo += "</div>";
 			}
 
-			int enkokonaisenergia = 0;
 			int riveja = 0;
 			if ( leiritunnisteet2.Count > 0 ) {
 				string laita = "border-collapse: collapse;width:100%;";
@@ -558,11 +557,11 @@ namespace WELVIZO {
 					laita = "margin-top: -4px; width: 800px; border: 1px solid " + System.Drawing.ColorTranslator.ToHtml( frmKuvaExport.instanssi.pnlVakioVäri1.BackColor ) + "; border-collapse: collapse;";
 				}
 
-				string leiriesitsjakttaja = "<table id='leirit' cellspacing='0' cellpadding='5' style='" + laita + "'>";
+				string leiritaulukonAlku = "<table id='leirit' cellspacing='0' cellpadding='5' style='" + laita + "'>";
 				// Interactively a single table is opened here. In export each section image opens
 				// its own table below.
 				if ( !export ) {
-					paluuarvo += leiriesitsjakttaja;
+					paluuarvo += leiritaulukonAlku;
 				}
 
 				foreach ( Leiritunniste l in leiritunnisteet2 ) {
@@ -590,7 +589,6 @@ namespace WELVIZO {
 								L = dr( k.XP, null, false );
 							}
 
-							enkokonaisenergia += k.XP;
 							leirixp = L.xp;
 							leirixpsc = L.sc_xp;
 							leirixpinfo = L.tiedot;
@@ -626,7 +624,7 @@ namespace WELVIZO {
 
 									if ( kokokarttakuvaLisätty == false ) {
 										kokokarttakuvaLisätty = true;
-										paluuarvo += "<img style='border:1px solid " + System.Drawing.ColorTranslator.ToHtml( frmKuvaExport.instanssi.pnlVakioVäri1.BackColor ) + "; margin: 0px; width:798px; margin-top: 10px;' src='" + Apukomennot.HaeHTMLkuvapolku() + "exportminimap-0.png' />" + leiriesitsjakttaja;
+										paluuarvo += "<img style='border:1px solid " + System.Drawing.ColorTranslator.ToHtml( frmKuvaExport.instanssi.pnlVakioVäri1.BackColor ) + "; margin: 0px; width:798px; margin-top: 10px;' src='" + Apukomennot.HaeHTMLkuvapolku() + "exportminimap-0.png' />" + leiritaulukonAlku;
 									}
 
 								} else if ( !asetukset.Contains( "1KUVA;" ) ) {
@@ -649,7 +647,7 @@ namespace WELVIZO {
 									if ( sektori > 1 ) {
 										paluuarvo += "</table>";
 									}
-									paluuarvo += "<img style='border:1px solid " + System.Drawing.ColorTranslator.ToHtml( frmKuvaExport.instanssi.pnlVakioVäri1.BackColor ) + "; margin: 0px; width:798px;" + laitaa + "' src='" + Apukomennot.HaeHTMLkuvapolku() + "exportminimap-" + esmasektori.ToString() + ".png' />" + leiriesitsjakttaja;
+									paluuarvo += "<img style='border:1px solid " + System.Drawing.ColorTranslator.ToHtml( frmKuvaExport.instanssi.pnlVakioVäri1.BackColor ) + "; margin: 0px; width:798px;" + laitaa + "' src='" + Apukomennot.HaeHTMLkuvapolku() + "exportminimap-" + esmasektori.ToString() + ".png' />" + leiritaulukonAlku;
 								}
 							}
 						}
@@ -659,34 +657,34 @@ namespace WELVIZO {
 						// Row background rules: the selected camp is light green, and otherwise
 						// every second row is lavender. Export drops the click handler and
 						// highlight and uses a translucent stripe.
-						string leiriesits = "background-color: whitesmoke;";
-						string leiriesitsjakt = ( export ? "" : "cursor:pointer;" );
-						string leiriesitsjakttajann = " onclick='window.external.JSLeiri(" + l.tunniste.ToString() + ");' ";
+						string rivinTausta = "background-color: whitesmoke;";
+						string kursorityyli = ( export ? "" : "cursor:pointer;" );
+						string rivinAttribuutit = " onclick='window.external.JSLeiri(" + l.tunniste.ToString() + ");' ";
 						if ( valitturiviaktiivinen ) {
-							leiriesitsjakttajann += " id='trValittuLeiri' ";
-							leiriesits = "background-color: lightgreen; ";
+							rivinAttribuutit += " id='trValittuLeiri' ";
+							rivinTausta = "background-color: lightgreen; ";
 						} else {
 							if ( riveja % 2 == 0 ) {
-								leiriesits = "background-color: lavender;";
+								rivinTausta = "background-color: lavender;";
 							}
 						}
 
 						if ( export ) {
-							leiriesitsjakttajann = "";
-							leiriesits = "";
+							rivinAttribuutit = "";
+							rivinTausta = "";
 							if ( riveja % 2 == 0 ) {
-								leiriesits = "background-color: rgba(0, 0, 0, 0.1);";
+								rivinTausta = "background-color: rgba(0, 0, 0, 0.1);";
 							}
 						}
 
-						string leiriesitsväri = leiriesits;
-						string esitsjaktt = "width: 5px;";
+						string rivinPerusväri = rivinTausta;
+						string solutyyli = "width: 5px;";
 						// ##RIVIVÄRI## is filled in later by the first wave or the main attack, or
 						// by the final replace, because the highlight depends on their content.
 						// Every Replace call acts on the whole accumulated HTML, so any row still
 						// carrying the marker is filled at that time.
-						paluuarvo += "<tr " + leiriesitsjakttajann + " style='" + leiriesitsjakt + edrivi + "##RIVIVÄRI##'>";
-						paluuarvo += "<td style='" + esitsjaktt + "white-space: nowrap'>";
+						paluuarvo += "<tr " + rivinAttribuutit + " style='" + kursorityyli + edrivi + "##RIVIVÄRI##'>";
+						paluuarvo += "<td style='" + solutyyli + "white-space: nowrap'>";
 						Color väri = Asetustiedosto.asetukset.väriLeiri;
 						if ( k.tyyppi == Karttaleiri.Tyyppi.Pomo ) {
 							väri = Asetustiedosto.asetukset.väriLeiripomo;
@@ -715,62 +713,62 @@ namespace WELVIZO {
 
 						paluuarvo += "</td>";
 
-						string leiriesitsjaktta2 = "";
-						int leiriesitsjaktta3 = 0;
-						bool leiriesitsjakttta = true;
-						bool leiriesitsjakttvla = false;
-						esitsjaktt = "width: 250px;";
-						string leiriesitsjakttaj = "";
+						string rivitHTML = "";
+						int tulostetutRivit = 0;
+						bool vihollissoluTulostamatta = true;
+						bool onHyökkäysrivejä = false;
+						solutyyli = "width: 250px;";
+						string vihollissolu = "";
 						// The enemy cell is emitted once per camp, on whichever row comes first:
-						// the notes row, the first wave or the main attack. leiriesitsjakttta
+						// the notes row, the first wave or the main attack. vihollissoluTulostamatta
 						// tracks whether it is still pending.
 						if ( näytäviholliset ) {
-							leiriesitsjakttaj = "<td style='" + esitsjaktt + "'>";
-							string leiriesitsjaktt = "";
+							vihollissolu = "<td style='" + solutyyli + "'>";
+							string vihollisjoukotHTML = "";
 							if ( !export ) {
-								string leiriesitsjakta = "";
+								string erikoiskuvakkeet = "";
 								if ( k.cacheOnPomoja ) {
-									leiriesitsjakta += Apukomennot.HaeHTMLKuva( true, "icon_boss.png", Käännökset.Käännös( "unitinfo.TypeBoss" ), "height:14px; margin: -16px 0px -5px 0px" );
+									erikoiskuvakkeet += Apukomennot.HaeHTMLKuva( true, "icon_boss.png", Käännökset.Käännös( "unitinfo.TypeBoss" ), "height:14px; margin: -16px 0px -5px 0px" );
 								}
 								if ( k.cacheOnFirstStrikejä ) {
-									leiriesitsjakta += Apukomennot.HaeHTMLKuva( true, "icon_firststrike.png", Varasto.Taidot["UnitSkillFirstStrike"].nimi, "height:14px; width: 12px; margin: -16px 0px -5px 0px" );
+									erikoiskuvakkeet += Apukomennot.HaeHTMLKuva( true, "icon_firststrike.png", Varasto.Taidot["UnitSkillFirstStrike"].nimi, "height:14px; width: 12px; margin: -16px 0px -5px 0px" );
 								}
 								if ( k.cacheOnLastStrikejä ) {
-									leiriesitsjakta += Apukomennot.HaeHTMLKuva( true, "icon_laststrike.png", Varasto.Taidot["UnitSkillLastStrike"].nimi, "height:14px; width: 12px; margin: -16px 0px -5px 0px" );
+									erikoiskuvakkeet += Apukomennot.HaeHTMLKuva( true, "icon_laststrike.png", Varasto.Taidot["UnitSkillLastStrike"].nimi, "height:14px; width: 12px; margin: -16px 0px -5px 0px" );
 								}
 								if ( k.cacheOnFlank ) {
-									leiriesitsjakta += Apukomennot.HaeHTMLKuva( true, "icon_flanking.png", Varasto.Taidot["UnitSkillAttackWeakestTarget"].nimi, "height:14px; margin: -16px 0px -5px 0px" );
+									erikoiskuvakkeet += Apukomennot.HaeHTMLKuva( true, "icon_flanking.png", Varasto.Taidot["UnitSkillAttackWeakestTarget"].nimi, "height:14px; margin: -16px 0px -5px 0px" );
 								}
 								if ( k.cacheOnSplash ) {
-									leiriesitsjakta += Apukomennot.HaeHTMLKuva( true, "icon_splash.png", Varasto.Taidot["UnitSkillSplashDamage"].nimi, "height:14px; margin: -16px 0px -5px 0px" );
+									erikoiskuvakkeet += Apukomennot.HaeHTMLKuva( true, "icon_splash.png", Varasto.Taidot["UnitSkillSplashDamage"].nimi, "height:14px; margin: -16px 0px -5px 0px" );
 								}
-								if ( leiriesitsjakta != "" ) {
-									leiriesitsjaktt += "<div style='float:right'>" + leiriesitsjakta + "</div>";
+								if ( erikoiskuvakkeet != "" ) {
+									vihollisjoukotHTML += "<div style='float:right'>" + erikoiskuvakkeet + "</div>";
 								}
 							}
 							foreach ( KeyValuePair<string, int> kvp in k.joukot ) {
-								leiriesitsjaktt += "<div class='ib'>" + Apukomennot.HaeYksikönHTMLKuva( true, kvp.Key, kvp.Value.ToString() ) + "</div> ";
+								vihollisjoukotHTML += "<div class='ib'>" + Apukomennot.HaeYksikönHTMLKuva( true, kvp.Key, kvp.Value.ToString() ) + "</div> ";
 							}
 
-							leiriesitsjakttaj += leiriesitsjaktt;
-							leiriesitsjakttaj += "</td>";
+							vihollissolu += vihollisjoukotHTML;
+							vihollissolu += "</td>";
 						} else {
-							leiriesitsjakttta = false;
-							leiriesitsjakttaj += "<td></td>";
+							vihollissoluTulostamatta = false;
+							vihollissolu += "<td></td>";
 						}
-						bool pakko_tulosta_leirin_lisätiedot = false;
+						bool lisätiedotTulostettu = false;
 						if ( m.lisätiedot != null && m.lisätiedot != "" ) {
 							// Notes placed at position 0, or notes of a camp with no attacks at
 							// all, go in the first row. This row closes the tr itself, so later
 							// rows for the camp open new tr elements.
 							if ( m.lisätiedotSijainti == 0 || ( m.hyökkäysaallot.Count == 0 && m.päähyökkäys == null ) ) {
-								paluuarvo += leiriesitsjakttaj;
-								leiriesitsjakttta = false;
+								paluuarvo += vihollissolu;
+								vihollissoluTulostamatta = false;
 								paluuarvo += "<td colspan='9'>";
 								paluuarvo += System.Net.WebUtility.HtmlEncode( m.lisätiedot );
 								paluuarvo += "</td></tr>";
-								pakko_tulosta_leirin_lisätiedot = true;
-								leiriesitsjaktta3 += 1;
+								lisätiedotTulostettu = true;
+								tulostetutRivit += 1;
 							}
 						}
 
@@ -778,40 +776,40 @@ namespace WELVIZO {
 						foreach ( Hyökkäysaalto h in m.hyökkäysaallot ) {
 							aallonlaskuri += 1;
 							kehatTietoa = true;
-							leiriesitsjakttvla = true;
-							string leiriesitsjaktta4 = "##RIVIVÄRI##";
+							onHyökkäysrivejä = true;
+							string rivinVäri = "##RIVIVÄRI##";
 							// Operator precedence groups this condition as W with a general match,
 							// or Y/L with a unit match.
 							if ( erikoisvärikenraali != "" && ( erikoisvärikenraali == "W" && h.kenraali == erikoisvärivalinta || ( erikoisvärikenraali == "Y" || erikoisvärikenraali == "L" ) && h.yksikkö == erikoisvärivalinta ) ) {
 								paluuarvo = paluuarvo.Replace( "##RIVIVÄRI##", "background-color: #a8d8ac;" );
-								leiriesitsjaktta4 = "background-color: #a8d8ac;";
+								rivinVäri = "background-color: #a8d8ac;";
 							} else {
-								leiriesitsjaktta4 = leiriesitsväri;
-								paluuarvo = paluuarvo.Replace( "##RIVIVÄRI##", leiriesitsväri );
+								rivinVäri = rivinPerusväri;
+								paluuarvo = paluuarvo.Replace( "##RIVIVÄRI##", rivinPerusväri );
 							}
 
-							// leiriesitsjaktta3 counts the rows already emitted for this camp.
+							// tulostetutRivit counts the rows already emitted for this camp.
 							// Every row after the first opens its own tr with an empty name cell.
-							if ( leiriesitsjaktta3 > 0 ) {
-								leiriesitsjaktta2 += "<tr " + leiriesitsjakttajann + " style='" + leiriesitsjakt + leiriesitsjaktta4 + "'><td></td>";
+							if ( tulostetutRivit > 0 ) {
+								rivitHTML += "<tr " + rivinAttribuutit + " style='" + kursorityyli + rivinVäri + "'><td></td>";
 							}
 
-							if ( aallonlaskuri == 1 && leiriesitsjakttta ) {
-								leiriesitsjaktta2 += leiriesitsjakttaj;
-								leiriesitsjakttta = false;
+							if ( aallonlaskuri == 1 && vihollissoluTulostamatta ) {
+								rivitHTML += vihollissolu;
+								vihollissoluTulostamatta = false;
 							} else {
-								leiriesitsjaktta2 += "<td></td>";
+								rivitHTML += "<td></td>";
 							}
 
 							if ( h.tyyppi == Hyökkäysaalto.Tyyppi.Buffi ) {
-								leiriesitsjaktta2 += "<td style='width: 30px'>" + Apukomennot.HaeHTMLKuva( true, "unit_" + h.yksikkö + ".png", "", "height:30px; margin: -20px 0px -10px 0px" ) + "</td>";
-								leiriesitsjaktta2 += "<td colspan='5'>" + Varasto.Käännökset["UI." + h.yksikkö] + "</td>";
-								leiriesitsjaktta2 += "<td></td><td></td>";
-								leiriesitsjaktta2 += "<td></td>";
-								leiriesitsjaktta2 += "</tr>";
+								rivitHTML += "<td style='width: 30px'>" + Apukomennot.HaeHTMLKuva( true, "unit_" + h.yksikkö + ".png", "", "height:30px; margin: -20px 0px -10px 0px" ) + "</td>";
+								rivitHTML += "<td colspan='5'>" + Varasto.Käännökset["UI." + h.yksikkö] + "</td>";
+								rivitHTML += "<td></td><td></td>";
+								rivitHTML += "<td></td>";
+								rivitHTML += "</tr>";
 							} else {
-								leiriesitsjaktta2 += "<td style='width: 30px'>" + Apukomennot.HaeKenraalinHTMLKuva( Varasto.Pelaajakenraalit[h.kenraali], "", false ) + "</td>";
-								leiriesitsjaktta2 += "<td>" + Apukomennot.HaeYksikönHTMLKuva( true, h.yksikkö, h.määrä.ToString() ) + "</td>";
+								rivitHTML += "<td style='width: 30px'>" + Apukomennot.HaeKenraalinHTMLKuva( Varasto.Pelaajakenraalit[h.kenraali], "", false ) + "</td>";
+								rivitHTML += "<td>" + Apukomennot.HaeYksikönHTMLKuva( true, h.yksikkö, h.määrä.ToString() ) + "</td>";
 
 								int määrä = h.määrä;
 								int määrä2 = Apukomennot.LaskeMenetyksetEnsiavulla( Varasto.Pelaajakenraalit[h.kenraali], h.määrä );
@@ -827,21 +825,21 @@ namespace WELVIZO {
 								}
 
 								if ( määrä == 0 ) {
-									leiriesitsjaktta2 += "<td>-</td>";
+									rivitHTML += "<td>-</td>";
 								} else {
-									leiriesitsjaktta2 += "<td style='color: " + infovärivoittotapa + "'>" + Apukomennot.HaeYksikönHTMLKuva( true, h.yksikkö, määrä.ToString() ) + "</td>";
+									rivitHTML += "<td style='color: " + infovärivoittotapa + "'>" + Apukomennot.HaeYksikönHTMLKuva( true, h.yksikkö, määrä.ToString() ) + "</td>";
 								}
 
 								Apukomennot.BarracksMuotoilutapa tapa = ( export ? Apukomennot.BarracksMuotoilutapa.Export : ( !h.elite ? Apukomennot.BarracksMuotoilutapa.Normal : Apukomennot.BarracksMuotoilutapa.Elite ) );
-								string Ω = "";
+								string barracksaikaHTML = "";
 								int aika2 = 0;
 								decimal pisteet = 0;
 								aika2 += määrä * Varasto.Yksiköt[h.yksikkö].barracksAika;
 								pisteet += määrä * Varasto.Yksiköt[h.yksikkö].Pisteet;
 								if ( aika2 > 0 && !export ) {
-									Ω += Apukomennot.HaeHTMLKuva( true, "ui_time.png", Käännökset.Käännös( "mapsummary.BarracksRecoveryTime" ), "height:26px; margin: -16px 0px -7px 0px" ) + Apukomennot.MuotoileBarracksAika( tapa, TimeSpan.FromSeconds( aika2 ), true, "" );
+									barracksaikaHTML += Apukomennot.HaeHTMLKuva( true, "ui_time.png", Käännökset.Käännös( "mapsummary.BarracksRecoveryTime" ), "height:26px; margin: -16px 0px -7px 0px" ) + Apukomennot.MuotoileBarracksAika( tapa, TimeSpan.FromSeconds( aika2 ), true, "" );
 								}
-								leiriesitsjaktta2 += "<td style='white-space: nowrap'>" + Ω + "</td>";
+								rivitHTML += "<td style='white-space: nowrap'>" + barracksaikaHTML + "</td>";
 
 								// The value -1 marks "no data yet" in Leiritilasto. It is cleared
 								// to 0 before accumulating, so camps without waves keep -1 and
@@ -855,24 +853,24 @@ namespace WELVIZO {
 								leiritilasto.PisteetWave += Luokkalaajennukset.ToInt( pisteet );
 								leiritilastotMinMaxPisteetWave.AsetaVertausarvo( leiritilasto.PisteetWave );
 
-								leiriesitsjaktta2 += "<td>";
+								rivitHTML += "<td>";
 								if ( määrä2 > 0 && !export && chkSummaryJoukkopalautukset.Checked && !chkSummaryAid.Checked ) {
 									// The wave row's recovery is määrä - määrä2. määrä already
 									// equals määrä2 unless first aid is unchecked, which this
 									// branch requires.
-									leiriesitsjaktta2 += "<div class='ib' style='color:" + infovärivoitto + "'>" + Apukomennot.HaeYksikönHTMLKuva( true, h.yksikkö, (määrä - määrä2).ToString() + "</div> " );
+									rivitHTML += "<div class='ib' style='color:" + infovärivoitto + "'>" + Apukomennot.HaeYksikönHTMLKuva( true, h.yksikkö, (määrä - määrä2).ToString() + "</div> " );
 								}
-								leiriesitsjaktta2 += "</td>";
-								leiriesitsjaktta2 += "<td></td>";
-								leiriesitsjaktta2 += "<td></td>";
-								leiriesitsjaktta2 += "<td></td>";
-								leiriesitsjaktta2 += "<td></td>";
-								leiriesitsjaktta2 += "</tr>";
+								rivitHTML += "</td>";
+								rivitHTML += "<td></td>";
+								rivitHTML += "<td></td>";
+								rivitHTML += "<td></td>";
+								rivitHTML += "<td></td>";
+								rivitHTML += "</tr>";
 							}
-							leiriesitsjaktta3 += 1;
+							tulostetutRivit += 1;
 						}
-						paluuarvo += leiriesitsjaktta2;
-						leiriesitsjaktta2 = "";
+						paluuarvo += rivitHTML;
+						rivitHTML = "";
 						{
 							//päähyökkäys
 
@@ -880,39 +878,39 @@ namespace WELVIZO {
 
 							if ( m.päähyökkäys != null ) {
 								Hyökkäys h = m.päähyökkäys;
-								leiriesitsjakttvla = true;
-								bool pakko_tulosta_raitiokohta = false;
+								onHyökkäysrivejä = true;
+								bool onEliittimenetyksiä = false;
 								bool oli_häviö = h.häviö;
 								päähyökkäystunniste = h.Pikatunniste();
 								// -1 marks the plan's own main attack for the options link. Saved
 								// alternatives get ids 1, 2 and so on.
 								h.ui_id = -1;
-								string leiriesitsjaktta4 = "##RIVIVÄRI##";
+								string rivinVäri = "##RIVIVÄRI##";
 								if ( erikoisvärikenraali != "" && ( erikoisvärikenraali == "M" && h.kenraali == erikoisvärivalinta || ( erikoisvärikenraali == "Y" && h.joukot.ContainsKey( erikoisvärivalinta ) || erikoisvärikenraali == "L" && h.menetykset.ContainsKey( erikoisvärivalinta ) && h.menetykset[erikoisvärivalinta].Keskiarvo > 0 ) ) ) {
 									paluuarvo = paluuarvo.Replace( "##RIVIVÄRI##", "background-color: #a8d8ac;" );
-									leiriesitsjaktta4 = "background-color: #a8d8ac;";
+									rivinVäri = "background-color: #a8d8ac;";
 								} else {
-									leiriesitsjaktta4 = leiriesitsväri;
-									paluuarvo = paluuarvo.Replace( "##RIVIVÄRI##", leiriesitsväri );
+									rivinVäri = rivinPerusväri;
+									paluuarvo = paluuarvo.Replace( "##RIVIVÄRI##", rivinPerusväri );
 								}
 
-								if ( leiriesitsjaktta3 > 0 ) {
-									leiriesitsjaktta2 += "<tr " + leiriesitsjakttajann + " style='" + leiriesitsjakt + leiriesitsjaktta4 + "'><td></td>";
+								if ( tulostetutRivit > 0 ) {
+									rivitHTML += "<tr " + rivinAttribuutit + " style='" + kursorityyli + rivinVäri + "'><td></td>";
 								}
-								if ( aallonlaskuri > 0 || !leiriesitsjakttta ) {
-									leiriesitsjaktta2 += "<td></td>";
+								if ( aallonlaskuri > 0 || !vihollissoluTulostamatta ) {
+									rivitHTML += "<td></td>";
 								} else {
-									leiriesitsjaktta2 += leiriesitsjakttaj;
-									leiriesitsjakttta = false;
+									rivitHTML += vihollissolu;
+									vihollissoluTulostamatta = false;
 								}
-								leiriesitsjaktta2 += "<td style='width: 30px'>" + Apukomennot.HaeKenraalinHTMLKuva( Varasto.Pelaajakenraalit[h.kenraali], "", false ) + "</td>";
-								leiriesitsjaktta2 += "<td>";
+								rivitHTML += "<td style='width: 30px'>" + Apukomennot.HaeKenraalinHTMLKuva( Varasto.Pelaajakenraalit[h.kenraali], "", false ) + "</td>";
+								rivitHTML += "<td>";
 								foreach ( string kunit in Varasto.Kaikkijoukot ) {
 									if ( h.joukot.ContainsKey( kunit ) ) {
-										leiriesitsjaktta2 += "<div class='ib'>" + Apukomennot.HaeYksikönHTMLKuva( true, kunit, h.joukot[kunit].ToString() ) + "</div> ";
+										rivitHTML += "<div class='ib'>" + Apukomennot.HaeYksikönHTMLKuva( true, kunit, h.joukot[kunit].ToString() ) + "</div> ";
 									}
 								}
-								leiriesitsjaktta2 += "</td>";
+								rivitHTML += "</td>";
 								{
 									string barrackstaulu = "";
 									Dictionary<string, MinMax> menet = h.menetykset;
@@ -950,15 +948,15 @@ namespace WELVIZO {
 									}
 
 									if ( oli_häviö == true ) {
-										leiriesitsjaktta2 += "<td><span style='color:" + infovärivoittotapa + "'>" + Käännökset.Käännös( "attackinfo.UnableToWin" ) + ( h.häviöprosentti == 0f ? "" : " (" + h.häviöprosentti.ToString() + "%)" ) + "</span></td>";
+										rivitHTML += "<td><span style='color:" + infovärivoittotapa + "'>" + Käännökset.Käännös( "attackinfo.UnableToWin" ) + ( h.häviöprosentti == 0f ? "" : " (" + h.häviöprosentti.ToString() + "%)" ) + "</span></td>";
 									} else if ( barrackstaulu == "" ) {
-										leiriesitsjaktta2 += "<td><span style='color:" + infovärivoitto + "'>" + Käännökset.Käännös( "attackinfo.NoLosses" ) + "</span></td>";
+										rivitHTML += "<td><span style='color:" + infovärivoitto + "'>" + Käännökset.Käännös( "attackinfo.NoLosses" ) + "</span></td>";
 									} else {
-										leiriesitsjaktta2 += "<td style='color: " + infovärivoittotapa + "'>" + barrackstaulu + "</td>";
+										rivitHTML += "<td style='color: " + infovärivoittotapa + "'>" + barrackstaulu + "</td>";
 									}
 
 									{
-										string Ω = "";
+										string barracksaikaHTML = "";
 										Apukomennot.BarracksMuotoilutapa tapa = ( export ? Apukomennot.BarracksMuotoilutapa.Export : ( !h.elite ? Apukomennot.BarracksMuotoilutapa.Normal : Apukomennot.BarracksMuotoilutapa.Elite ) );
 										int aika2 = 0;
 										decimal pisteet = 0;
@@ -967,7 +965,7 @@ namespace WELVIZO {
 												// Any elite unit among the losses switches the
 												// efficiency warning to the elite threshold.
 												if ( Varasto.Elitejoukot.Contains( kunit ) ) {
-													pakko_tulosta_raitiokohta = true;
+													onEliittimenetyksiä = true;
 												}
 												aika2 += menet[kunit].Keskiarvo * Varasto.Yksiköt[kunit].barracksAika;
 												pisteet += menet[kunit].Keskiarvo * Varasto.Yksiköt[kunit].Pisteet;
@@ -978,9 +976,9 @@ namespace WELVIZO {
 											if ( aika2 > tsraja ) {
 												aikatyyli += "color: red; font-weight:bold;";
 											}
-											Ω += Apukomennot.HaeHTMLKuva( true, "ui_time.png", Käännökset.Käännös( "mapsummary.AverageBarracksRecoveryTime" ), "height:26px; margin: -16px 0px -6px 0px" ) + "<span style='" + aikatyyli + "'>" + Apukomennot.MuotoileBarracksAika( tapa, TimeSpan.FromSeconds( aika2 ), true, "" ) + "</span>";
+											barracksaikaHTML += Apukomennot.HaeHTMLKuva( true, "ui_time.png", Käännökset.Käännös( "mapsummary.AverageBarracksRecoveryTime" ), "height:26px; margin: -16px 0px -6px 0px" ) + "<span style='" + aikatyyli + "'>" + Apukomennot.MuotoileBarracksAika( tapa, TimeSpan.FromSeconds( aika2 ), true, "" ) + "</span>";
 										}
-										leiriesitsjaktta2 += "<td style='white-space: nowrap'>" + Ω + "</td>";
+										rivitHTML += "<td style='white-space: nowrap'>" + barracksaikaHTML + "</td>";
 
 										if ( leiritilasto.Barracks == -1 ) { leiritilasto.Barracks = 0; }
 										leiritilasto.Barracks += aika2;
@@ -991,7 +989,7 @@ namespace WELVIZO {
 										leiritilasto.Pisteet += Luokkalaajennukset.ToInt( pisteet );
 										leiritilastotMinMaxPisteet.AsetaVertausarvo( leiritilasto.Pisteet );
 
-										leiriesitsjaktta2 += "<td>";
+										rivitHTML += "<td>";
 										if ( ( !export && chkSummaryJoukkopalautukset.Checked == true && !chkSummaryAid.Checked ) ) {
 											barrackstaulu = "";
 											foreach ( string kunit in Varasto.Kaikkijoukot ) {
@@ -1001,34 +999,34 @@ namespace WELVIZO {
 											}
 
 											if ( barrackstaulu != "" ) {
-												leiriesitsjaktta2 += "<div class='ib' style='color:" + infovärivoitto + "'>" + barrackstaulu + "</div>";
+												rivitHTML += "<div class='ib' style='color:" + infovärivoitto + "'>" + barrackstaulu + "</div>";
 											}
 										}
-										leiriesitsjaktta2 += "</td>";
+										rivitHTML += "</td>";
 
-										leiriesitsjaktta2 += "<td style='white-space: nowrap'>";
+										rivitHTML += "<td style='white-space: nowrap'>";
 										if ( !export ) {
 											if ( m.hyökkäysaallot.Count > 0 ) {
-												leiriesitsjaktta2 += Apukomennot.HaeHTMLKuva( true, "icon_pvpxp.png", Käännökset.Käännös( "mapsummary.XPEstimate" ) + leirixpinfo, "height:20px; margin: -16px 0px -4px 0px" ) + "~" + leirixp.ToString( "N0" );
+												rivitHTML += Apukomennot.HaeHTMLKuva( true, "icon_pvpxp.png", Käännökset.Käännös( "mapsummary.XPEstimate" ) + leirixpinfo, "height:20px; margin: -16px 0px -4px 0px" ) + "~" + leirixp.ToString( "N0" );
 											} else {
-												leiriesitsjaktta2 += Apukomennot.HaeHTMLKuva( true, "icon_xp.png", Varasto.Käännökset["UI.XP"] + leirixpinfo, "height:20px; margin: -16px 0px -4px 0px" ) + leirixp.ToString( "N0" );
+												rivitHTML += Apukomennot.HaeHTMLKuva( true, "icon_xp.png", Varasto.Käännökset["UI.XP"] + leirixpinfo, "height:20px; margin: -16px 0px -4px 0px" ) + leirixp.ToString( "N0" );
 											}
 										}
-										leiriesitsjaktta2 += "</td>";
+										rivitHTML += "</td>";
 
 										leiritilasto.XP = Luokkalaajennukset.ToInt( leirixp );
 										leiritilastotMinMaxXP.AsetaVertausarvo( leiritilasto.XP );
 
-										leiriesitsjaktta2 += "<td style='white-space: nowrap'>";
+										rivitHTML += "<td style='white-space: nowrap'>";
 										XPtiedot L = ds( leirixpsc, Varasto.Pelaajakenraalit[h.kenraali], false );
 										// The star-coin total sums this column; premium's 1.5 × XP adds the difference.
 										yhteisstarcoin += L.sc_xp;
 										yhteisstarcoinPrem += ds( leirixpsc * 1.5, Varasto.Pelaajakenraalit[h.kenraali], false ).sc_xp - L.sc_xp;
 										if ( L.sc_xp > 0 && !export ) {
-											leiriesitsjaktta2 += Apukomennot.HaeHTMLKuva( true, "icon_starcoin.png", Varasto.Käännökset["UI.StarCoin"] + L.tiedot, "height:20px; margin: -16px 0px -5px 0px" ) + L.sc_xp.ToString( "N0" );
+											rivitHTML += Apukomennot.HaeHTMLKuva( true, "icon_starcoin.png", Varasto.Käännökset["UI.StarCoin"] + L.tiedot, "height:20px; margin: -16px 0px -5px 0px" ) + L.sc_xp.ToString( "N0" );
 										}
-										leiriesitsjaktta2 += "</td>";
-										leiriesitsjaktta2 += "<td style='white-space: nowrap'>";
+										rivitHTML += "</td>";
+										rivitHTML += "<td style='white-space: nowrap'>";
 
 										// Efficiency is XP per lost-unit point. For example, 1200
 										// XP over 40 points gives 30. It is 0 when either side is
@@ -1039,34 +1037,34 @@ namespace WELVIZO {
 										leiritilastotMinMaxEff.AsetaVertausarvo( leiritilasto.Eff );
 
 										if ( eff > decimal.Zero && Asetustiedosto.asetukset.yhteenvetoNäytäYksikkotehokkuus && !export ) {
-											bool varoretorikovaeffektiivisyys = ( pakko_tulosta_raitiokohta && eff < (decimal)Asetustiedosto.asetukset.yhteenvetoNäytäYksikkotehokkuusVaroitusElite ) || ( !pakko_tulosta_raitiokohta && eff < (decimal)Asetustiedosto.asetukset.yhteenvetoNäytäYksikkotehokkuusVaroitusNormal );
-											if ( varoretorikovaeffektiivisyys ) {
-												leiriesitsjaktta2 += "<span style='color:red'>";
+											bool varoitaTehokkuudesta = ( onEliittimenetyksiä && eff < (decimal)Asetustiedosto.asetukset.yhteenvetoNäytäYksikkotehokkuusVaroitusElite ) || ( !onEliittimenetyksiä && eff < (decimal)Asetustiedosto.asetukset.yhteenvetoNäytäYksikkotehokkuusVaroitusNormal );
+											if ( varoitaTehokkuudesta ) {
+												rivitHTML += "<span style='color:red'>";
 											}
-											leiriesitsjaktta2 += Apukomennot.HaeHTMLKuva( true, "icon_guild.png", Käännökset.Käännös( "mapsummary.Efficiency" ) + "\n" + leirixp.ToString() + " / " + pisteet.ToString() + " = " + Math.Round( eff, 0 ).ToString(), "height:20px; margin: -16px 0px -5px 0px" ) + Math.Round( eff, 0 ).ToString();
-											if ( varoretorikovaeffektiivisyys ) {
-												leiriesitsjaktta2 += "</span>";
+											rivitHTML += Apukomennot.HaeHTMLKuva( true, "icon_guild.png", Käännökset.Käännös( "mapsummary.Efficiency" ) + "\n" + leirixp.ToString() + " / " + pisteet.ToString() + " = " + Math.Round( eff, 0 ).ToString(), "height:20px; margin: -16px 0px -5px 0px" ) + Math.Round( eff, 0 ).ToString();
+											if ( varoitaTehokkuudesta ) {
+												rivitHTML += "</span>";
 											}
 										}
-										leiriesitsjaktta2 += "</td>";
+										rivitHTML += "</td>";
 
 										if ( valitturiviaktiivinen ) {
-											leiriesitsjaktta2 += "<td><a onclick='window.event.cancelBubble = true;window.external.JSHyokkays(1, " + l.tunniste.ToString() + ", -1);' href='javascript:;'>" + Apukomennot.HaeHTMLKuva( true, "icon_options.png", Käännökset.Käännös( "global.Options" ), "height:20px; margin: 0px 0px 0px 0px; border: 0;" ).Replace( "&nbsp;", "" ) + "</a></td>";
+											rivitHTML += "<td><a onclick='window.event.cancelBubble = true;window.external.JSHyokkays(1, " + l.tunniste.ToString() + ", -1);' href='javascript:;'>" + Apukomennot.HaeHTMLKuva( true, "icon_options.png", Käännökset.Käännös( "global.Options" ), "height:20px; margin: 0px 0px 0px 0px; border: 0;" ).Replace( "&nbsp;", "" ) + "</a></td>";
 										} else {
-											leiriesitsjaktta2 += "<td></td>";
+											rivitHTML += "<td></td>";
 										}
 									}
 								}
 							}
-							paluuarvo += leiriesitsjaktta2;
-							if ( !leiriesitsjakttvla && leiriesitsjaktta3 == 0 ) {
-								paluuarvo += leiriesitsjakttaj + "<td></td><td></td><td></td><td></td><td></td><td></td><td></td><td></td><td></td>";
+							paluuarvo += rivitHTML;
+							if ( !onHyökkäysrivejä && tulostetutRivit == 0 ) {
+								paluuarvo += vihollissolu + "<td></td><td></td><td></td><td></td><td></td><td></td><td></td><td></td><td></td>";
 							}
 							paluuarvo += "</tr>";
 							if ( m.lisätiedot != null && m.lisätiedot != "" ) {
 								if ( m.lisätiedotSijainti == 1 ) {
-									if ( !pakko_tulosta_leirin_lisätiedot ) {
-										paluuarvo += "<tr " + leiriesitsjakttajann + " style='" + leiriesitsjakt + leiriesits + "'>";
+									if ( !lisätiedotTulostettu ) {
+										paluuarvo += "<tr " + rivinAttribuutit + " style='" + kursorityyli + rivinTausta + "'>";
 										paluuarvo += "<td></td><td></td><td colspan='9'>";
 										paluuarvo += System.Net.WebUtility.HtmlEncode( m.lisätiedot );
 										paluuarvo += "</tr>";
@@ -1078,7 +1076,7 @@ namespace WELVIZO {
 								//Jos meneillään on leirin säätö, niin tarjotaan ehdotus leiriin parhaista tallennetuista hyökkäyksistä.
 
 								int iidee = 0;
-								leiriesitsjaktta2 = "";
+								rivitHTML = "";
 								if ( aktiivinenOhje.parhaatHyökkäykset.ContainsKey( k.tunniste ) && aktiivinenOhje.parhaatHyökkäykset[k.tunniste] != null ) {
 									foreach ( Hyökkäys h in aktiivinenOhje.parhaatHyökkäykset[k.tunniste].OrderBy( hyk => hyk.Järjestysarvo ).ThenBy( hyk => hyk.Pistekerroin ) ) {
 										if ( päähyökkäystunniste != "" && h.Pikatunniste() == päähyökkäystunniste ) {
@@ -1088,20 +1086,20 @@ namespace WELVIZO {
 										// ##EDRIVI## marks the border line. Each new row clears
 										// the marker on earlier rows, so only the last alternative
 										// keeps it and gets the bottom border below.
-										leiriesitsjaktta2 = leiriesitsjaktta2.Replace( "##EDRIVI##", "" );
+										rivitHTML = rivitHTML.Replace( "##EDRIVI##", "" );
 										iidee += 1;
 										h.ui_id = iidee;
 
-										bool pakko_tulosta_raitiokohta = false;
-										leiriesitsjaktta2 += "<tr style='##EDRIVI## background-color: " + ( iidee % 2 == 0 ? "#e9f6ff" : "#d1ebff" ) + "'><td></td><td style='text-align:right'><span title='" + Käännökset.Käännös( "sim.AutomaticallySavedAttack" ) + "' style='color: " + System.Drawing.ColorTranslator.ToHtml( väri ) + ";'>&#9733;</span></td>";
-										leiriesitsjaktta2 += "<td style='width: 30px'>" + Apukomennot.HaeKenraalinHTMLKuva( Varasto.Pelaajakenraalit[h.kenraali], "", false ) + "</td>";
-										leiriesitsjaktta2 += "<td>";
+										bool onEliittimenetyksiä = false;
+										rivitHTML += "<tr style='##EDRIVI## background-color: " + ( iidee % 2 == 0 ? "#e9f6ff" : "#d1ebff" ) + "'><td></td><td style='text-align:right'><span title='" + Käännökset.Käännös( "sim.AutomaticallySavedAttack" ) + "' style='color: " + System.Drawing.ColorTranslator.ToHtml( väri ) + ";'>&#9733;</span></td>";
+										rivitHTML += "<td style='width: 30px'>" + Apukomennot.HaeKenraalinHTMLKuva( Varasto.Pelaajakenraalit[h.kenraali], "", false ) + "</td>";
+										rivitHTML += "<td>";
 										foreach ( string kunit in Varasto.Kaikkijoukot ) {
 											if ( h.joukot.ContainsKey( kunit ) ) {
-												leiriesitsjaktta2 += Apukomennot.HaeYksikönHTMLKuva( true, kunit, h.joukot[kunit].ToString() ) + " ";
+												rivitHTML += Apukomennot.HaeYksikönHTMLKuva( true, kunit, h.joukot[kunit].ToString() ) + " ";
 											}
 										}
-										leiriesitsjaktta2 += "</td>";
+										rivitHTML += "</td>";
 										{
 											string barrackstaulu = "";
 											Dictionary<string, MinMax> menet = h.menetykset;
@@ -1118,94 +1116,94 @@ namespace WELVIZO {
 											}
 
 											if ( barrackstaulu == "" ) {
-												leiriesitsjaktta2 += "<td><span style='color:" + infovärivoitto + "'>" + Käännökset.Käännös( "attackinfo.NoLosses" ) + "</span></td>";
+												rivitHTML += "<td><span style='color:" + infovärivoitto + "'>" + Käännökset.Käännös( "attackinfo.NoLosses" ) + "</span></td>";
 											} else {
-												leiriesitsjaktta2 += "<td style='color: " + infovärivoittotapa + "'>" + barrackstaulu + "</td>";
+												rivitHTML += "<td style='color: " + infovärivoittotapa + "'>" + barrackstaulu + "</td>";
 											}
 
 											{
-												string Ω = "";
+												string barracksaikaHTML = "";
 												Apukomennot.BarracksMuotoilutapa tapa = ( export ? Apukomennot.BarracksMuotoilutapa.Export : ( !h.elite ? Apukomennot.BarracksMuotoilutapa.Normal : Apukomennot.BarracksMuotoilutapa.Elite ) );
 												int aika2 = 0;
 												decimal pisteet = 0;
 												foreach ( string kunit in Varasto.Kaikkijoukot ) {
 													if ( menet.ContainsKey( kunit ) ) {
 														if ( Varasto.Elitejoukot.Contains( kunit ) ) {
-															pakko_tulosta_raitiokohta = true;
+															onEliittimenetyksiä = true;
 														}
 														aika2 += menet[kunit].Keskiarvo * Varasto.Yksiköt[kunit].barracksAika;
 														pisteet += menet[kunit].Keskiarvo * Varasto.Yksiköt[kunit].Pisteet;
 													}
 												}
 												if ( aika2 > 0 && !export ) {
-													Ω += Apukomennot.HaeHTMLKuva( true, "ui_time.png", Käännökset.Käännös( "mapsummary.AverageBarracksRecoveryTime" ), "height:26px; margin: -16px 0px -7px 0px" ) + Apukomennot.MuotoileBarracksAika( tapa, TimeSpan.FromSeconds( aika2 ), true, "" );
+													barracksaikaHTML += Apukomennot.HaeHTMLKuva( true, "ui_time.png", Käännökset.Käännös( "mapsummary.AverageBarracksRecoveryTime" ), "height:26px; margin: -16px 0px -7px 0px" ) + Apukomennot.MuotoileBarracksAika( tapa, TimeSpan.FromSeconds( aika2 ), true, "" );
 												}
-												leiriesitsjaktta2 += "<td style='white-space: nowrap'>" + Ω + "</td>";
+												rivitHTML += "<td style='white-space: nowrap'>" + barracksaikaHTML + "</td>";
 
-												leiriesitsjaktta2 += "<td>";
+												rivitHTML += "<td>";
 
-												leiriesitsjaktta2 += "</td>";
+												rivitHTML += "</td>";
 												XPtiedot L = dr( k.XP, Varasto.Pelaajakenraalit[h.kenraali], true );
-												leiriesitsjaktta2 += "<td style='white-space: nowrap'>";
+												rivitHTML += "<td style='white-space: nowrap'>";
 												if ( !export ) {
-													leiriesitsjaktta2 += Apukomennot.HaeHTMLKuva( true, "icon_xp.png", Varasto.Käännökset["UI.XP"] + L.tiedot, "height:20px; margin: -16px 0px -4px 0px" ) + L.xp.ToString( "N0" );
+													rivitHTML += Apukomennot.HaeHTMLKuva( true, "icon_xp.png", Varasto.Käännökset["UI.XP"] + L.tiedot, "height:20px; margin: -16px 0px -4px 0px" ) + L.xp.ToString( "N0" );
 												}
-												leiriesitsjaktta2 += "</td>";
-												leiriesitsjaktta2 += "<td style='white-space: nowrap'>";
+												rivitHTML += "</td>";
+												rivitHTML += "<td style='white-space: nowrap'>";
 												XPtiedot L2 = ds( L.sc_xp, Varasto.Pelaajakenraalit[h.kenraali], true );
 												if ( !export && L2.sc_xp > 0 ) {
-													leiriesitsjaktta2 += Apukomennot.HaeHTMLKuva( true, "icon_starcoin.png", Varasto.Käännökset["UI.StarCoin"] + L2.tiedot, "height:20px; margin: -16px 0px -5px 0px" ) + L2.sc_xp.ToString( "N0" );
+													rivitHTML += Apukomennot.HaeHTMLKuva( true, "icon_starcoin.png", Varasto.Käännökset["UI.StarCoin"] + L2.tiedot, "height:20px; margin: -16px 0px -5px 0px" ) + L2.sc_xp.ToString( "N0" );
 												}
-												leiriesitsjaktta2 += "</td>";
-												leiriesitsjaktta2 += "<td style='white-space: nowrap'>";
+												rivitHTML += "</td>";
+												rivitHTML += "<td style='white-space: nowrap'>";
 
 												decimal eff = L.xp > 0 && pisteet > decimal.Zero ? Convert.ToDecimal( L.xp ) / pisteet : decimal.Zero;
 												if ( !export && eff > decimal.Zero && Asetustiedosto.asetukset.yhteenvetoNäytäYksikkotehokkuus ) {
-													bool varoretorikovaeffektiivisyys = ( pakko_tulosta_raitiokohta && eff < (decimal)Asetustiedosto.asetukset.yhteenvetoNäytäYksikkotehokkuusVaroitusElite ) || ( !pakko_tulosta_raitiokohta && eff < (decimal)Asetustiedosto.asetukset.yhteenvetoNäytäYksikkotehokkuusVaroitusNormal );
-													if ( varoretorikovaeffektiivisyys ) {
-														leiriesitsjaktta2 += "<span style='color:red'>";
+													bool varoitaTehokkuudesta = ( onEliittimenetyksiä && eff < (decimal)Asetustiedosto.asetukset.yhteenvetoNäytäYksikkotehokkuusVaroitusElite ) || ( !onEliittimenetyksiä && eff < (decimal)Asetustiedosto.asetukset.yhteenvetoNäytäYksikkotehokkuusVaroitusNormal );
+													if ( varoitaTehokkuudesta ) {
+														rivitHTML += "<span style='color:red'>";
 													}
-													leiriesitsjaktta2 += Apukomennot.HaeHTMLKuva( true, "icon_guild.png", Käännökset.Käännös( "mapsummary.Efficiency" ) + "\n" + L.xp.ToString() + " / " + pisteet.ToString() + " = " + Math.Round( eff, 0 ).ToString(), "height:20px; margin: -16px 0px -5px 0px" ) + Math.Round( eff, 0 ).ToString();
-													if ( varoretorikovaeffektiivisyys ) {
-														leiriesitsjaktta2 += "</span>";
+													rivitHTML += Apukomennot.HaeHTMLKuva( true, "icon_guild.png", Käännökset.Käännös( "mapsummary.Efficiency" ) + "\n" + L.xp.ToString() + " / " + pisteet.ToString() + " = " + Math.Round( eff, 0 ).ToString(), "height:20px; margin: -16px 0px -5px 0px" ) + Math.Round( eff, 0 ).ToString();
+													if ( varoitaTehokkuudesta ) {
+														rivitHTML += "</span>";
 													}
 												}
-												leiriesitsjaktta2 += "</td>";
+												rivitHTML += "</td>";
 
-												leiriesitsjaktta2 += "<td><a onclick='window.external.JSHyokkays(5, " + l.tunniste.ToString() + ", " + h.ui_id.ToString() + ");' href='javascript:;'>" + Apukomennot.HaeHTMLKuva( true, "icon_options.png", Käännökset.Käännös( "global.Options" ), "height:20px; margin: 0px 0px 0px 0px; border: 0;" ).Replace( "&nbsp;", "" ) + "</a></td>";
+												rivitHTML += "<td><a onclick='window.external.JSHyokkays(5, " + l.tunniste.ToString() + ", " + h.ui_id.ToString() + ");' href='javascript:;'>" + Apukomennot.HaeHTMLKuva( true, "icon_options.png", Käännökset.Käännös( "global.Options" ), "height:20px; margin: 0px 0px 0px 0px; border: 0;" ).Replace( "&nbsp;", "" ) + "</a></td>";
 
 											}
-											leiriesitsjaktta2 += "</tr>";
+											rivitHTML += "</tr>";
 
 										}
 									}
 
-									paluuarvo += leiriesitsjaktta2;
+									paluuarvo += rivitHTML;
 								}
 								//Jos meneillään on leirin säätö, niin tarjotaan ehdotus leiriin MMA:n parhaista tallennetuista hyökkäyksistä
 								if ( aktiivinenOhje.parhaatHyökkäyksetMMA.ContainsKey( k.tunniste ) && aktiivinenOhje.parhaatHyökkäyksetMMA[k.tunniste] != null ) {
-									leiriesitsjaktta2 = "";
+									rivitHTML = "";
 									foreach ( Hyökkäys h in aktiivinenOhje.parhaatHyökkäyksetMMA[k.tunniste].OrderBy( hyk => hyk.Järjestysarvo ).ThenBy( hyk => hyk.Pistekerroin ) ) {
 										if ( päähyökkäystunniste != "" && h.Pikatunniste() == päähyökkäystunniste ) {
 											continue;
 										}
 
-										leiriesitsjaktta2 = leiriesitsjaktta2.Replace( "##EDRIVI##", "" );
+										rivitHTML = rivitHTML.Replace( "##EDRIVI##", "" );
 										// iidee keeps counting across both lists, so the ui_id
 										// values passed to JSHyokkays stay unique for this camp.
 										iidee += 1;
 										h.ui_id = iidee;
-										bool pakko_tulosta_raitiokohta = false;
-										leiriesitsjaktta2 += "<tr style='##EDRIVI## background-color: " + ( iidee % 2 == 0 ? "lightgoldenrodyellow" : "lightyellow" ) + "'><td></td>";
-										leiriesitsjaktta2 += "<td style='text-align:right'>" + Apukomennot.HaeKenraalinHTMLKuva( Varasto.Pelaajakenraalit[h.apukenraali], "oikea", false ) + "</td>";
-										leiriesitsjaktta2 += "<td style='width: 30px'>" + Apukomennot.HaeKenraalinHTMLKuva( Varasto.Pelaajakenraalit[h.kenraali], "", false ) + "</td>";
-										leiriesitsjaktta2 += "<td>";
+										bool onEliittimenetyksiä = false;
+										rivitHTML += "<tr style='##EDRIVI## background-color: " + ( iidee % 2 == 0 ? "lightgoldenrodyellow" : "lightyellow" ) + "'><td></td>";
+										rivitHTML += "<td style='text-align:right'>" + Apukomennot.HaeKenraalinHTMLKuva( Varasto.Pelaajakenraalit[h.apukenraali], "oikea", false ) + "</td>";
+										rivitHTML += "<td style='width: 30px'>" + Apukomennot.HaeKenraalinHTMLKuva( Varasto.Pelaajakenraalit[h.kenraali], "", false ) + "</td>";
+										rivitHTML += "<td>";
 										foreach ( string kunit in Varasto.Kaikkijoukot ) {
 											if ( h.joukot.ContainsKey( kunit ) ) {
-												leiriesitsjaktta2 += Apukomennot.HaeYksikönHTMLKuva( true, kunit, h.joukot[kunit].ToString() ) + " ";
+												rivitHTML += Apukomennot.HaeYksikönHTMLKuva( true, kunit, h.joukot[kunit].ToString() ) + " ";
 											}
 										}
-										leiriesitsjaktta2 += "</td>";
+										rivitHTML += "</td>";
 										{
 											string barrackstaulu = "";
 											Dictionary<string, MinMax> menet = h.menetykset;
@@ -1222,68 +1220,68 @@ namespace WELVIZO {
 											}
 
 											if ( barrackstaulu == "" ) {
-												leiriesitsjaktta2 += "<td><span style='color:" + infovärivoitto + "'>" + Käännökset.Käännös( "attackinfo.NoLosses" ) + "</span></td>";
+												rivitHTML += "<td><span style='color:" + infovärivoitto + "'>" + Käännökset.Käännös( "attackinfo.NoLosses" ) + "</span></td>";
 											} else {
-												leiriesitsjaktta2 += "<td style='color: " + infovärivoittotapa + "'>" + barrackstaulu + "</td>";
+												rivitHTML += "<td style='color: " + infovärivoittotapa + "'>" + barrackstaulu + "</td>";
 											}
 
 											{
-												string Ω = "";
+												string barracksaikaHTML = "";
 												Apukomennot.BarracksMuotoilutapa tapa = ( export ? Apukomennot.BarracksMuotoilutapa.Export : ( !h.elite ? Apukomennot.BarracksMuotoilutapa.Normal : Apukomennot.BarracksMuotoilutapa.Elite ) );
 												int aika2 = 0;
 												decimal pisteet = 0;
 												foreach ( string kunit in Varasto.Kaikkijoukot ) {
 													if ( menet.ContainsKey( kunit ) ) {
 														if ( Varasto.Elitejoukot.Contains( kunit ) ) {
-															pakko_tulosta_raitiokohta = true;
+															onEliittimenetyksiä = true;
 														}
 														aika2 += menet[kunit].Keskiarvo * Varasto.Yksiköt[kunit].barracksAika;
 														pisteet += menet[kunit].Keskiarvo * Varasto.Yksiköt[kunit].Pisteet;
 													}
 												}
 												if ( aika2 > 0 && !export ) {
-													Ω += Apukomennot.HaeHTMLKuva( true, "ui_time.png", Käännökset.Käännös( "mapsummary.AverageBarracksRecoveryTime" ), "height:26px; margin: -16px 0px -7px 0px" ) + Apukomennot.MuotoileBarracksAika( tapa, TimeSpan.FromSeconds( aika2 ), true, "" );
+													barracksaikaHTML += Apukomennot.HaeHTMLKuva( true, "ui_time.png", Käännökset.Käännös( "mapsummary.AverageBarracksRecoveryTime" ), "height:26px; margin: -16px 0px -7px 0px" ) + Apukomennot.MuotoileBarracksAika( tapa, TimeSpan.FromSeconds( aika2 ), true, "" );
 												}
-												leiriesitsjaktta2 += "<td style='white-space: nowrap'>" + Ω + "</td>";
+												rivitHTML += "<td style='white-space: nowrap'>" + barracksaikaHTML + "</td>";
 
 
-												leiriesitsjaktta2 += "<td>";
-												leiriesitsjaktta2 += "</td>";
+												rivitHTML += "<td>";
+												rivitHTML += "</td>";
 												XPtiedot L = dr( k.XP, Varasto.Pelaajakenraalit[h.kenraali], true );
-												leiriesitsjaktta2 += "<td style='white-space: nowrap'>";
+												rivitHTML += "<td style='white-space: nowrap'>";
 												if ( !export ) {
-													leiriesitsjaktta2 += Apukomennot.HaeHTMLKuva( true, "icon_pvpxp.png", Käännökset.Käännös( "mapsummary.XPEstimate" ) + L.tiedot, "height:20px; margin: -16px 0px -4px 0px" ) + L.xp.ToString( "N0" );
+													rivitHTML += Apukomennot.HaeHTMLKuva( true, "icon_pvpxp.png", Käännökset.Käännös( "mapsummary.XPEstimate" ) + L.tiedot, "height:20px; margin: -16px 0px -4px 0px" ) + L.xp.ToString( "N0" );
 												}
-												leiriesitsjaktta2 += "</td>";
-												leiriesitsjaktta2 += "<td style='white-space: nowrap'>";
+												rivitHTML += "</td>";
+												rivitHTML += "<td style='white-space: nowrap'>";
 												XPtiedot L2 = ds( L.sc_xp, Varasto.Pelaajakenraalit[h.kenraali], true );
 												if ( !export && L2.sc_xp > 0 ) {
-													leiriesitsjaktta2 += Apukomennot.HaeHTMLKuva( true, "icon_starcoin.png", Varasto.Käännökset["UI.StarCoin"] + L2.tiedot, "height:20px; margin: -16px 0px -5px 0px" ) + L2.sc_xp.ToString( "N0" );
+													rivitHTML += Apukomennot.HaeHTMLKuva( true, "icon_starcoin.png", Varasto.Käännökset["UI.StarCoin"] + L2.tiedot, "height:20px; margin: -16px 0px -5px 0px" ) + L2.sc_xp.ToString( "N0" );
 												}
-												leiriesitsjaktta2 += "</td>";
-												leiriesitsjaktta2 += "<td style='white-space: nowrap'>";
+												rivitHTML += "</td>";
+												rivitHTML += "<td style='white-space: nowrap'>";
 												decimal eff = L.xp > 0 && pisteet > decimal.Zero ? Convert.ToDecimal( L.xp ) / pisteet : decimal.Zero;
 												if ( !export && eff > decimal.Zero && Asetustiedosto.asetukset.yhteenvetoNäytäYksikkotehokkuus ) {
-													bool varoretorikovaeffektiivisyys = ( pakko_tulosta_raitiokohta && eff < (decimal)Asetustiedosto.asetukset.yhteenvetoNäytäYksikkotehokkuusVaroitusElite ) || ( !pakko_tulosta_raitiokohta && eff < (decimal)Asetustiedosto.asetukset.yhteenvetoNäytäYksikkotehokkuusVaroitusNormal );
-													if ( varoretorikovaeffektiivisyys ) {
-														leiriesitsjaktta2 += "<span style='color:red'>";
+													bool varoitaTehokkuudesta = ( onEliittimenetyksiä && eff < (decimal)Asetustiedosto.asetukset.yhteenvetoNäytäYksikkotehokkuusVaroitusElite ) || ( !onEliittimenetyksiä && eff < (decimal)Asetustiedosto.asetukset.yhteenvetoNäytäYksikkotehokkuusVaroitusNormal );
+													if ( varoitaTehokkuudesta ) {
+														rivitHTML += "<span style='color:red'>";
 													}
-													leiriesitsjaktta2 += Apukomennot.HaeHTMLKuva( true, "icon_guild.png", Käännökset.Käännös( "mapsummary.Efficiency" ) + "\n" + L.xp.ToString() + " / " + pisteet.ToString() + " = " + Math.Round( eff, 0 ).ToString(), "height:20px; margin: -16px 0px -5px 0px" ) + Math.Round( eff, 0 ).ToString();
-													if ( varoretorikovaeffektiivisyys ) {
-														leiriesitsjaktta2 += "</span>";
+													rivitHTML += Apukomennot.HaeHTMLKuva( true, "icon_guild.png", Käännökset.Käännös( "mapsummary.Efficiency" ) + "\n" + L.xp.ToString() + " / " + pisteet.ToString() + " = " + Math.Round( eff, 0 ).ToString(), "height:20px; margin: -16px 0px -5px 0px" ) + Math.Round( eff, 0 ).ToString();
+													if ( varoitaTehokkuudesta ) {
+														rivitHTML += "</span>";
 													}
 												}
-												leiriesitsjaktta2 += "</td>";
+												rivitHTML += "</td>";
 
-												leiriesitsjaktta2 += "<td><a onclick='window.external.JSHyokkays(6, " + l.tunniste.ToString() + ", " + h.ui_id.ToString() + ");' href='javascript:;'>" + Apukomennot.HaeHTMLKuva( true, "icon_options.png", Käännökset.Käännös( "global.Options" ), "height:20px; margin: 0px 0px 0px 0px; border: 0;" ).Replace( "&nbsp;", "" ) + "</a></td>";
+												rivitHTML += "<td><a onclick='window.external.JSHyokkays(6, " + l.tunniste.ToString() + ", " + h.ui_id.ToString() + ");' href='javascript:;'>" + Apukomennot.HaeHTMLKuva( true, "icon_options.png", Käännökset.Käännös( "global.Options" ), "height:20px; margin: 0px 0px 0px 0px; border: 0;" ).Replace( "&nbsp;", "" ) + "</a></td>";
 
 											}
-											leiriesitsjaktta2 += "</tr>";
+											rivitHTML += "</tr>";
 
 										}
 									}
 
-									paluuarvo += leiriesitsjaktta2;
+									paluuarvo += rivitHTML;
 								}
 								//Väritetään esitettävät parhaat hyökkäykset, jos löytyi
 								if ( iidee > 0 ) {
@@ -1293,7 +1291,7 @@ namespace WELVIZO {
 
 							// Fills any row colour marker still unset, for a camp that has no
 							// waves and no main attack.
-							paluuarvo = paluuarvo.Replace( "##RIVIVÄRI##", leiriesits );
+							paluuarvo = paluuarvo.Replace( "##RIVIVÄRI##", rivinTausta );
 						}
 					}
 				}
@@ -1304,20 +1302,20 @@ namespace WELVIZO {
 			string xpteksti2 = "";
 			xpteksti2 += "<div style='float:left;'>";
 			xpteksti2 += "<h5>" + Käännökset.Käännös( "mapsummary.XP" ).ToUpper() + " - " + Käännökset.Käännös( "global.Map" ).ToUpper() + ( chkInfoXPEvent.Checked && ( !export || ( export && asetukset.Contains( "XPEXTRA;" ) ) ) ? " (" + ( (KeyValuePair<float, string>)ddlEventXP.SelectedItem ).Value + ")" : "" ) + "</h5>";
-			int formülxpteksti = 0;
+			int karttaXP = 0;
 			// Map XP counts every camp of the selected player, including skipped and blocked ones.
 			// The optional event bonus multiplies it, for example 1000 with 0.5 gives 1500.
 			foreach ( Karttaleiri k in aktiivinenKartta.leirit ) {
 				if ( OnValittuPelaajatunniste( k.apunimi ) ) {
-					formülxpteksti += k.XP;
+					karttaXP += k.XP;
 				}
 			}
 			if ( chkInfoXPEvent.Checked ) {
 				if ( !export || ( export && asetukset.Contains( "XPEXTRA;" ) ) ) {
-					formülxpteksti = Luokkalaajennukset.ToInt( Math.Round( (double)( formülxpteksti * ( 1f + Luokkalaajennukset.ToFloat( ddlEventXP.SelectedValue ) ) ), 0 ) );
+					karttaXP = Luokkalaajennukset.ToInt( Math.Round( (double)( karttaXP * ( 1f + Luokkalaajennukset.ToFloat( ddlEventXP.SelectedValue ) ) ), 0 ) );
 				}
 			}
-			xpteksti2 += Apukomennot.HaeHTMLKuva( true, "icon_xp.png", Käännökset.Käännös( "mapsummary.XP" ), "height:20px; margin: -16px 0px -5px 0px" ) + formülxpteksti.ToString( "N0" );
+			xpteksti2 += Apukomennot.HaeHTMLKuva( true, "icon_xp.png", Käännökset.Käännös( "mapsummary.XP" ), "height:20px; margin: -16px 0px -5px 0px" ) + karttaXP.ToString( "N0" );
 			xpteksti2 += "</div>";
 			// Premium multiplies the generals' total together with the skipped camps' XP. The
 			// scouting post's total stays zero: neither the code nor the data gives its bonus.
