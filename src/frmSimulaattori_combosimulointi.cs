@@ -178,7 +178,7 @@ namespace WELVIZO {
                             foreach (string[] hyökkääjät in kelvollisetVariaatiot.Where(x => x.Length == k)) {
                                 if (karttaSimKeskeytä)
                                     break;
-                                string kenraali = dv(hyökkääjät.Last());
+                                string kenraali = HaeKenraalitunniste(hyökkääjät.Last());
                                 bool käytetytSisältää = false;
                                 for (int ké = 0; ké < hyökkääjät.Length; ké++) {
                                     if (käytetytKenraalit.Contains(hyökkääjät[ké])) {
@@ -187,7 +187,7 @@ namespace WELVIZO {
                                     }
                                 }
                                 if (!käytetytSisältää) {
-                                    // dv is assumed to turn an entry into one of the collected
+                                    // HaeKenraalitunniste is assumed to turn an entry into one of the collected
                                     // general types; otherwise this indexer throws.
                                     leirinKenraalilaskurit[kenraali]++;
                                     pbSimKenraalipalkki.Value++;
@@ -199,7 +199,7 @@ namespace WELVIZO {
                                     if (hyökkääjät.Length > 1) {
                                         // Toistuvat hyökkäykset
                                         for (int k2 = 0; k2 < hyökkääjät.Length - 1; k2++) {
-                                            ucHyökkäysaalto h2 = new ucHyökkäysaalto(dv(hyökkääjät[k2]), Hyökkäysaalto.Tyyppi.Joukko, true);
+                                            ucHyökkäysaalto h2 = new ucHyökkäysaalto(HaeKenraalitunniste(hyökkääjät[k2]), Hyökkäysaalto.Tyyppi.Joukko, true);
                                             h2.AsetaYksikkötyyppi(ddlComboYksikkö.Valittu);
                                             h2.AsetaMäärä(1);
                                             aallot.Controls.Add(h2);
@@ -262,7 +262,7 @@ namespace WELVIZO {
                                         }
 
                                         Hyökkäys ymh = new Hyökkäys();
-                                        ymh.kenraali = dv(hyökkääjät.Last());
+                                        ymh.kenraali = HaeKenraalitunniste(hyökkääjät.Last());
                                         ymh.joukot = new Dictionary<string, int> { { ddlComboYksikkö.Valittu, 1 } };
                                         ymh.PäivitäAikaleima();
                                         aktiivinenOhje.comboHyökkäykset[leiri.tunniste].päähyökkäys = ymh;

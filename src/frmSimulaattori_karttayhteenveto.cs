@@ -146,7 +146,7 @@ namespace WELVIZO {
 				// they take part in the XP range even though they are not attacked.
 				if ( m.tyyppi == Leirimerkintä.Tyyppi.Ohita || m.tyyppi == Leirimerkintä.Tyyppi.Blokkaa ) {
 					leiritilastot[k.uiNro] = new Leiritilasto();
-					double leirinxp = dr( k.XP, null, false ).xp;
+					double leirinxp = LaskeLeirinXP( k.XP, null, false ).xp;
 					ohitettujenXP += leirinxp;
 					leiritilastot[k.uiNro].XP = Luokkalaajennukset.ToInt( leirinxp );
 					leiritilastotMinMaxXP.AsetaVertausarvo( Luokkalaajennukset.ToInt( leirinxp ) );
@@ -584,9 +584,9 @@ namespace WELVIZO {
 						if ( m.tyyppi == Leirimerkintä.Tyyppi.Hyökkää || m.tyyppi == Leirimerkintä.Tyyppi.HyökkääKetjussa || m.tyyppi == Leirimerkintä.Tyyppi.Vaihtoehtoinen ) {
 							XPtiedot L;
 							if ( m.päähyökkäys != null ) {
-								L = dr( k.XP, Varasto.Pelaajakenraalit[m.päähyökkäys.kenraali], false );
+								L = LaskeLeirinXP( k.XP, Varasto.Pelaajakenraalit[m.päähyökkäys.kenraali], false );
 							} else {
-								L = dr( k.XP, null, false );
+								L = LaskeLeirinXP( k.XP, null, false );
 							}
 
 							leirixp = L.xp;
@@ -597,7 +597,7 @@ namespace WELVIZO {
 							// attackers' bonuses and the bonus over the same camps without them.
 							yhteisxp += leirixp;
 							pelaajaSkillXP += leirixp;
-							pelaajaXP += dr( k.XP, null, false ).xp;
+							pelaajaXP += LaskeLeirinXP( k.XP, null, false ).xp;
 						}
 
 						bool valitturiviaktiivinen = aktiivinenLeiri != null && l.tunniste == aktiivinenLeiri.tunniste && !export;
@@ -1018,10 +1018,10 @@ namespace WELVIZO {
 										leiritilastotMinMaxXP.AsetaVertausarvo( leiritilasto.XP );
 
 										rivitHTML += "<td style='white-space: nowrap'>";
-										XPtiedot L = ds( leirixpsc, Varasto.Pelaajakenraalit[h.kenraali], false );
+										XPtiedot L = LaskeTähtikolikot( leirixpsc, Varasto.Pelaajakenraalit[h.kenraali], false );
 										// The star-coin total sums this column; premium's 1.5 × XP adds the difference.
 										yhteisstarcoin += L.sc_xp;
-										yhteisstarcoinPrem += ds( leirixpsc * 1.5, Varasto.Pelaajakenraalit[h.kenraali], false ).sc_xp - L.sc_xp;
+										yhteisstarcoinPrem += LaskeTähtikolikot( leirixpsc * 1.5, Varasto.Pelaajakenraalit[h.kenraali], false ).sc_xp - L.sc_xp;
 										if ( L.sc_xp > 0 && !export ) {
 											rivitHTML += Apukomennot.HaeHTMLKuva( true, "icon_starcoin.png", Varasto.Käännökset["UI.StarCoin"] + L.tiedot, "height:20px; margin: -16px 0px -5px 0px" ) + L.sc_xp.ToString( "N0" );
 										}
@@ -1143,14 +1143,14 @@ namespace WELVIZO {
 												rivitHTML += "<td>";
 
 												rivitHTML += "</td>";
-												XPtiedot L = dr( k.XP, Varasto.Pelaajakenraalit[h.kenraali], true );
+												XPtiedot L = LaskeLeirinXP( k.XP, Varasto.Pelaajakenraalit[h.kenraali], true );
 												rivitHTML += "<td style='white-space: nowrap'>";
 												if ( !export ) {
 													rivitHTML += Apukomennot.HaeHTMLKuva( true, "icon_xp.png", Varasto.Käännökset["UI.XP"] + L.tiedot, "height:20px; margin: -16px 0px -4px 0px" ) + L.xp.ToString( "N0" );
 												}
 												rivitHTML += "</td>";
 												rivitHTML += "<td style='white-space: nowrap'>";
-												XPtiedot L2 = ds( L.sc_xp, Varasto.Pelaajakenraalit[h.kenraali], true );
+												XPtiedot L2 = LaskeTähtikolikot( L.sc_xp, Varasto.Pelaajakenraalit[h.kenraali], true );
 												if ( !export && L2.sc_xp > 0 ) {
 													rivitHTML += Apukomennot.HaeHTMLKuva( true, "icon_starcoin.png", Varasto.Käännökset["UI.StarCoin"] + L2.tiedot, "height:20px; margin: -16px 0px -5px 0px" ) + L2.sc_xp.ToString( "N0" );
 												}
@@ -1247,14 +1247,14 @@ namespace WELVIZO {
 
 												rivitHTML += "<td>";
 												rivitHTML += "</td>";
-												XPtiedot L = dr( k.XP, Varasto.Pelaajakenraalit[h.kenraali], true );
+												XPtiedot L = LaskeLeirinXP( k.XP, Varasto.Pelaajakenraalit[h.kenraali], true );
 												rivitHTML += "<td style='white-space: nowrap'>";
 												if ( !export ) {
 													rivitHTML += Apukomennot.HaeHTMLKuva( true, "icon_pvpxp.png", Käännökset.Käännös( "mapsummary.XPEstimate" ) + L.tiedot, "height:20px; margin: -16px 0px -4px 0px" ) + L.xp.ToString( "N0" );
 												}
 												rivitHTML += "</td>";
 												rivitHTML += "<td style='white-space: nowrap'>";
-												XPtiedot L2 = ds( L.sc_xp, Varasto.Pelaajakenraalit[h.kenraali], true );
+												XPtiedot L2 = LaskeTähtikolikot( L.sc_xp, Varasto.Pelaajakenraalit[h.kenraali], true );
 												if ( !export && L2.sc_xp > 0 ) {
 													rivitHTML += Apukomennot.HaeHTMLKuva( true, "icon_starcoin.png", Varasto.Käännökset["UI.StarCoin"] + L2.tiedot, "height:20px; margin: -16px 0px -5px 0px" ) + L2.sc_xp.ToString( "N0" );
 												}

@@ -397,7 +397,7 @@ namespace WELVIZO
             foreach (ucYksikkö puolustaja in lstPuolustajat2.Controls)
                 xp += puolustaja.Määrä * Varasto.Yksiköt[puolustaja.tunniste].kokemuspisteet;
 
-            XPtiedot L = dr(xp, null, false);
+            XPtiedot L = LaskeLeirinXP(xp, null, false);
             lblXP.Text = xp > 0 ? "(" + L.xp.ToString("N0") + " " + Käännökset.Käännös("mapsummary.XP") + ")" : "-";
             vihjeteksti.SetToolTip(lblXP, Käännökset.Käännös("mapsummary.XP") + L.tiedot);
         }
@@ -450,7 +450,7 @@ namespace WELVIZO
         /// <summary>
         /// A combo simulation entry "id:n" or "id:nB" (frmSimulaattori_combosimulointi.cs) back to the general id.
         /// </summary>
-        public string dv(string yhdistelmäyksikkö)
+        public string HaeKenraalitunniste(string yhdistelmäyksikkö)
         {
             return yhdistelmäyksikkö.Substring(0, yhdistelmäyksikkö.LastIndexOf(':'));
         }
@@ -462,19 +462,19 @@ namespace WELVIZO
         /// <summary>
         /// Camp XP with the active guide's XP event and, for a general, its XP trait and skill level
         /// by the rules of Simulaatiotulos.XP. sc_xp is the XP that the star-coin skill counts (see
-        /// ds); tiedot lists the bonuses for the summary tooltips. The flag is true for a camp's
+        /// LaskeTähtikolikot); tiedot lists the bonuses for the summary tooltips. The flag is true for a camp's
         /// saved alternative attacks and false for the guide's own; both count alike.
         /// </summary>
-        public XPtiedot dr(int xp, Pelaajakenraali pelaajakenraali, bool vaihtoehto)
+        public XPtiedot LaskeLeirinXP(int xp, Pelaajakenraali pelaajakenraali, bool vaihtoehto)
         {
             return LaskeXP(aktiivinenOhje, xp, pelaajakenraali);
         }
 
         /// <summary>
-        /// Star coins from the XP counted by dr: a general with the star-coin skill gets one per
+        /// Star coins from the XP counted by LaskeLeirinXP: a general with the star-coin skill gets one per
         /// the skill's value in XP (Varasto.Taitoarvot), e.g. 2 500 XP at 1 000 gives 2.
         /// </summary>
-        public XPtiedot ds(double xp, Pelaajakenraali pelaajakenraali, bool vaihtoehto)
+        public XPtiedot LaskeTähtikolikot(double xp, Pelaajakenraali pelaajakenraali, bool vaihtoehto)
         {
             XPtiedot tiedot = new XPtiedot() { xp = xp, sc_xp = 0, tiedot = "" };
             if (pelaajakenraali != null && pelaajakenraali.OnTaito("Skill_GetStarCoins1"))

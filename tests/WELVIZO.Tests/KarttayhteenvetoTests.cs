@@ -101,11 +101,11 @@ public class KarttayhteenvetoTests
         sim.aktiivinenOhje.leirimerkinnät[leirit[0].tunniste].päähyökkäys = new Hyökkäys { kenraali = "GEN-XP1" };
         sim.aktiivinenOhje.leirimerkinnät[leirit[4].tunniste].päähyökkäys = new Hyökkäys { kenraali = "GEN-XP2" };
 
-        double taidoin = sim.dr(leirit[0].XP, Varasto.Pelaajakenraalit["GEN-XP1"], false).xp + sim.dr(leirit[4].XP, Varasto.Pelaajakenraalit["GEN-XP2"], false).xp;
-        double ilman = sim.dr(leirit[0].XP, null, false).xp + sim.dr(leirit[4].XP, null, false).xp;
-        double ohitetut = leirit.Skip(1).Take(3).Sum(k => sim.dr(k.XP, null, false).xp);
-        double kolikot = sim.ds(sim.dr(leirit[4].XP, Varasto.Pelaajakenraalit["GEN-XP2"], false).xp, Varasto.Pelaajakenraalit["GEN-XP2"], false).sc_xp;
-        double premKolikot = sim.ds(1.5 * sim.dr(leirit[4].XP, Varasto.Pelaajakenraalit["GEN-XP2"], false).xp, Varasto.Pelaajakenraalit["GEN-XP2"], false).sc_xp - kolikot;
+        double taidoin = sim.LaskeLeirinXP(leirit[0].XP, Varasto.Pelaajakenraalit["GEN-XP1"], false).xp + sim.LaskeLeirinXP(leirit[4].XP, Varasto.Pelaajakenraalit["GEN-XP2"], false).xp;
+        double ilman = sim.LaskeLeirinXP(leirit[0].XP, null, false).xp + sim.LaskeLeirinXP(leirit[4].XP, null, false).xp;
+        double ohitetut = leirit.Skip(1).Take(3).Sum(k => sim.LaskeLeirinXP(k.XP, null, false).xp);
+        double kolikot = sim.LaskeTähtikolikot(sim.LaskeLeirinXP(leirit[4].XP, Varasto.Pelaajakenraalit["GEN-XP2"], false).xp, Varasto.Pelaajakenraalit["GEN-XP2"], false).sc_xp;
+        double premKolikot = sim.LaskeTähtikolikot(1.5 * sim.LaskeLeirinXP(leirit[4].XP, Varasto.Pelaajakenraalit["GEN-XP2"], false).xp, Varasto.Pelaajakenraalit["GEN-XP2"], false).sc_xp - kolikot;
         Assert.True(taidoin > ilman && kolikot > 0 && premKolikot > 0);
 
         string html = sim.PäivitäKarttainfo("");
