@@ -234,7 +234,7 @@ namespace WELVIZO
             // The click is expected to come from the mouse; the Ketju branch reads the button to
             // tell a right click, which clears the chain, from a left click, which toggles one
             // camp.
-            MouseEventArgs mhe = (MouseEventArgs)(object)e;
+            MouseEventArgs mouseE = (MouseEventArgs)e;
 
             Karttaleiri leiri = (Karttaleiri)((sender as PictureBox).Tag);
 
@@ -327,7 +327,7 @@ namespace WELVIZO
                 lstKetjutulokset.SuspendLayout();
                 lstKetjutulokset.Controls.Clear(true);
                 lstKetjutulokset.ResumeLayout();
-                if (mhe.Button == MouseButtons.Right)
+                if (mouseE.Button == MouseButtons.Right)
                 {
                     ketjuleirit.Clear();
                     lstKetjuleirit.Controls.Clear(true);
@@ -364,87 +364,85 @@ namespace WELVIZO
             if (tabit.SelectedTab == tabEtsiParasHyökkääjäKartta)
             {
                 string sis = "";
-                int taustahälytettamät = 0;
+                int rivinro = 0;
 
                 // Muodostetaan leirin parhaat hyökkäykset sisältävä html, html näytetään hyökkäystuloksissa
                 if (aktiivinenOhje.parhaatHyökkäykset.ContainsKey(leiri.tunniste) && aktiivinenOhje.parhaatHyökkäykset[leiri.tunniste] != null && aktiivinenOhje.parhaatHyökkäykset[leiri.tunniste].Count > 0)
                 {
                     // Attacks are sorted by rank value, ignoring the point multiplier when the
                     // checkbox is checked; ties are broken by the multiplier.
-                    foreach (Hyökkäys hkk in aktiivinenOhje.parhaatHyökkäykset[leiri.tunniste].OrderBy(h => (chkEiPistekerrointa.Checked ? h.JärjestysarvoIlmanKerrointa : h.Järjestysarvo)).ThenBy(h => h.Pistekerroin))
+                    foreach (Hyökkäys hyökkäys in aktiivinenOhje.parhaatHyökkäykset[leiri.tunniste].OrderBy(h => (chkEiPistekerrointa.Checked ? h.JärjestysarvoIlmanKerrointa : h.Järjestysarvo)).ThenBy(h => h.Pistekerroin))
                     {
                         // Attacks whose general is no longer in the player's collection are left
                         // out of the table.
-                        if (Varasto.Pelaajakenraalikokoelma.ContainsKey(hkk.kenraali))
+                        if (Varasto.Pelaajakenraalikokoelma.ContainsKey(hyökkäys.kenraali))
                         {
                             // Aloitetaan rivi
-                            taustahälytettamät += 1;
+                            rivinro += 1;
                             // Rows alternate white and lavender, based on the count of shown rows,
                             // so skipped attacks do not break the pattern.
-                            string rtms = "<tr style='background-color: " + (taustahälytettamät % 2 == 0 ? "white" : "lavender") + "'>";
+                            string riviHTML = "<tr style='background-color: " + (rivinro % 2 == 0 ? "white" : "lavender") + "'>";
 
                             // Lisätään kenraalin kuva ja nimi
-                            rtms += "<td style='width: 30px'>" + Apukomennot.HaeKenraalinHTMLKuva(Varasto.Pelaajakenraalit[hkk.kenraali], "", false) + "</td>";
+                            riviHTML += "<td style='width: 30px'>" + Apukomennot.HaeKenraalinHTMLKuva(Varasto.Pelaajakenraalit[hyökkäys.kenraali], "", false) + "</td>";
 
                             // Lisätään hyökkääjäjoukot
-                            rtms += "<td>";
-                            Dictionary<string, int> js = hkk.joukot;
-                            foreach (string tnnst in Varasto.Kaikkijoukot)
+                            riviHTML += "<td>";
+                            Dictionary<string, int> js = hyökkäys.joukot;
+                            foreach (string yksikkö in Varasto.Kaikkijoukot)
                             {
-                                if (js.ContainsKey(tnnst))
+                                if (js.ContainsKey(yksikkö))
                                 {
-                                    rtms += Apukomennot.HaeYksikönHTMLKuva(true, tnnst, js[tnnst].ToString()) + " ";
+                                    riviHTML += Apukomennot.HaeYksikönHTMLKuva(true, yksikkö, js[yksikkö].ToString()) + " ";
                                 }
                             }
-                            rtms += "</td>";
+                            riviHTML += "</td>";
 
 
                             // Lisätään hyökkääjien arvioidut menetykset
-                            string rht = "";
-                            Dictionary<string, MinMax> ms = hkk.menetykset;
-                            foreach (string tnnst in Varasto.Kaikkijoukot)
+                            string menetyksetHTML = "";
+                            Dictionary<string, MinMax> ms = hyökkäys.menetykset;
+                            foreach (string yksikkö in Varasto.Kaikkijoukot)
                             {
-                                if (ms.ContainsKey(tnnst))
+                                if (ms.ContainsKey(yksikkö))
                                 {
-                                    rht += Apukomennot.HaeYksikönHTMLKuva(true, tnnst, ms[tnnst].ToString() + " ");
+                                    menetyksetHTML += Apukomennot.HaeYksikönHTMLKuva(true, yksikkö, ms[yksikkö].ToString() + " ");
                                 }
                             }
-                            if (rht == "")
+                            if (menetyksetHTML == "")
                             {
-                                rtms += "<td><span style='color:green'>" + Käännökset.Käännös("attackinfo.NoLosses") + "</span></td>";
+                                riviHTML += "<td><span style='color:green'>" + Käännökset.Käännös("attackinfo.NoLosses") + "</span></td>";
                             }
                             else
                             {
-                                rtms += "<td style='color: maroon'>" + rht + "</td>";
+                                riviHTML += "<td style='color: maroon'>" + menetyksetHTML + "</td>";
                             }
 
                             // Lisätään yksikkökasarmin tarvittava aika
-                            string bht = "";
-                            Apukomennot.BarracksMuotoilutapa bmt = Apukomennot.BarracksMuotoilutapa.Normal;
-                            if (hkk.elite) bmt = Apukomennot.BarracksMuotoilutapa.Elite;
-                            int baika = 0;
-                            decimal pkrta = 0.0m;
-                            foreach (string tnnst in Varasto.Kaikkijoukot)
+                            string barracksHTML = "";
+                            Apukomennot.BarracksMuotoilutapa muotoilutapa = Apukomennot.BarracksMuotoilutapa.Normal;
+                            if (hyökkäys.elite) muotoilutapa = Apukomennot.BarracksMuotoilutapa.Elite;
+                            int barracksaika = 0;
+                            foreach (string yksikkö in Varasto.Kaikkijoukot)
                             {
-                                if (ms.ContainsKey(tnnst))
+                                if (ms.ContainsKey(yksikkö))
                                 {
                                     // Recovery time adds the average loss of each unit type times
                                     // that unit's barracks time, in seconds; an average loss of 3
                                     // units at 60 seconds adds 180.
-                                    baika += ms[tnnst].Keskiarvo * Varasto.Yksiköt[tnnst].barracksAika;
-                                    pkrta += ms[tnnst].Keskiarvo * Varasto.Yksiköt[tnnst].Pisteet;
+                                    barracksaika += ms[yksikkö].Keskiarvo * Varasto.Yksiköt[yksikkö].barracksAika;
                                 }
                             }
-                            if (baika > 0)
+                            if (barracksaika > 0)
                             {
-                                bht += Apukomennot.HaeHTMLKuva(true, "ui_time.png", Käännökset.Käännös("mapsummary.AverageBarracksRecoveryTime"), "height:26px; margin: -16px 0px -7px 0px") + Apukomennot.MuotoileBarracksAika(bmt, TimeSpan.FromSeconds(baika), true, "");
+                                barracksHTML += Apukomennot.HaeHTMLKuva(true, "ui_time.png", Käännökset.Käännös("mapsummary.AverageBarracksRecoveryTime"), "height:26px; margin: -16px 0px -7px 0px") + Apukomennot.MuotoileBarracksAika(muotoilutapa, TimeSpan.FromSeconds(barracksaika), true, "");
                             }
 
-                            rtms += "<td style='white-space: nowrap'>" + bht + "</td>";
+                            riviHTML += "<td style='white-space: nowrap'>" + barracksHTML + "</td>";
 
                             // Lopetetaan rivi
-                            rtms += "</tr>";
-                            sis += rtms;
+                            riviHTML += "</tr>";
+                            sis += riviHTML;
                         }
                     }
                 }
@@ -485,7 +483,7 @@ namespace WELVIZO
             bool käynnistäsim = false;
             if(e != null)
             {
-                MouseEventArgs mouseE = (MouseEventArgs)(object)e;
+                MouseEventArgs mouseE = (MouseEventArgs)e;
                 if (mouseE != null && mouseE.Button == MouseButtons.Right)
                 {
                     käynnistäsim = true;
