@@ -249,43 +249,43 @@ namespace WELVIZO
 			// units; it is shared out largest share first, ties going to the lower unit number.
 			// Example with share 0.3 and minimum losses 10 and 5: shares 3 and 1.5, pool
 			// Round(5.0) = 5, so the first unit drops to 7 and the second to 3.
-			int	ylijyämä = Math.Round(lista.Sum(m => m.minOsuus) + 0.5).ToInt();
+			int	ylijäämä = Math.Round(lista.Sum(m => m.minOsuus) + 0.5).ToInt();
 			Ensiapu	viimeinenea = null;
 
 			foreach (Ensiapu ea in lista.OrderByDescending(t => t.minOsuus).ThenBy(t => t.hyökkäysnumero))
 			{
-				if (ylijyämä <= 0)
+				if (ylijäämä <= 0)
 					break;
 
 				viimeinenea = ea;
 				// A unit never gets back more than what is left in the pool, but the pool shrinks
 				// by the unit's full count and can go below zero, which ends the loop.
-				ea.min -= ea.minElvytettäviä.Clamp(0, ylijyämä);
-				ylijyämä -= ea.minElvytettäviä;
+				ea.min -= ea.minElvytettäviä.Clamp(0, ylijäämä);
+				ylijäämä -= ea.minElvytettäviä;
 				ea.minElvytettäviä = 0;
 			}
 			// Whatever is still left in the pool after every unit has had a turn comes off the
 			// last unit handled.
-			if (ylijyämä > 0)
-				viimeinenea.min -= ylijyämä;
+			if (ylijäämä > 0)
+				viimeinenea.min -= ylijäämä;
 
 			// The same share-out is repeated on its own for the maximum losses, starting from a
 			// fresh pool.
-			ylijyämä = Math.Round(lista.Sum(m => m.maxOsuus) + 0.5).ToInt();
+			ylijäämä = Math.Round(lista.Sum(m => m.maxOsuus) + 0.5).ToInt();
 			viimeinenea = null;
 
 			foreach (Ensiapu ea in lista.OrderByDescending(t => t.maxOsuus).ThenBy(t => t.hyökkäysnumero))
 			{
-				if (ylijyämä <= 0)
+				if (ylijäämä <= 0)
 					break;
 
 				viimeinenea = ea;
-				ea.max -= ea.maxElvytettäviä.Clamp(0, ylijyämä);
-				ylijyämä -= ea.maxElvytettäviä;
+				ea.max -= ea.maxElvytettäviä.Clamp(0, ylijäämä);
+				ylijäämä -= ea.maxElvytettäviä;
 				ea.maxElvytettäviä = 0;
 			}
-			if (ylijyämä > 0)
-				viimeinenea.max -= ylijyämä;
+			if (ylijäämä > 0)
+				viimeinenea.max -= ylijäämä;
 
 			Dictionary<string, MinMax>	kohde = new Dictionary<string, MinMax>();
 

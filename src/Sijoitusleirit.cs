@@ -14,11 +14,11 @@ namespace WELVIZO
     /// Filter of the top-generals links: arvot is the general and the place from the command
     /// "T&lt;general&gt;|&lt;place&gt;".
     /// </summary>
-    public class bi
+    public class Sijoitussuodatin
     {
         public string[] arvot;
 
-        public bool qf(Sijoitusleirit s)
+        public bool Täsmää(Sijoitusleirit s)
         {
             return s.kenraali == arvot[0] && s.voittosija.ToString() == arvot[1];
         }

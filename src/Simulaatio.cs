@@ -767,12 +767,12 @@ namespace WELVIZO
                         }
 
                         // Päivitä hyökkääjän joukot.
-                        for (int suljin = 0; suljin < hyökkääjä.joukkoLkm; suljin++)
+                        for (int joukkoindeksi = 0; joukkoindeksi < hyökkääjä.joukkoLkm; joukkoindeksi++)
                         {
                             // Deaths from the phase are applied only here, after both sides have
                             // attacked, so a group wiped out in this phase has still struck back
                             // in it.
-                            Joukko seuraava = hyökkääjä.simJoukot[suljin];
+                            Joukko seuraava = hyökkääjä.simJoukot[joukkoindeksi];
 
                             // Kenraalin tapauksessa, jos puolustaja on tapettu, ei lasketa hyökkääjän joukoille mitään.
                             if (seuraava.onKenraali)
@@ -815,9 +815,9 @@ namespace WELVIZO
                             seuraava.elossaolevienAlkuindeksi = seuraava.kierroksenElossaolevienAlkuindeksi;
                         }
 
-                        for (int suljin = 0; suljin < puolustaja.joukkoLkm; suljin++)
+                        for (int joukkoindeksi = 0; joukkoindeksi < puolustaja.joukkoLkm; joukkoindeksi++)
                         {
-                            Joukko seuraava = puolustaja.simJoukot[suljin];
+                            Joukko seuraava = puolustaja.simJoukot[joukkoindeksi];
 
                             seuraava.taistelijoita = seuraava.taistelijoita - seuraava.vaiheenKuolleet;
 

@@ -533,10 +533,10 @@ namespace WELVIZO
                 {
                     // Käännösteksteistä haetaan tunnisteella, josta pisteet on poistettu.
 
-                    string kaannoktsarvo = tunniste.Replace(".", "");
-                    if (WELVIZO.Käännökset.käännöstekstit.ContainsKey(kaannoktsarvo))
+                    string käännösavain = tunniste.Replace(".", "");
+                    if (WELVIZO.Käännökset.käännöstekstit.ContainsKey(käännösavain))
                     {
-                        return WELVIZO.Käännökset.käännöstekstit[kaannoktsarvo];
+                        return WELVIZO.Käännökset.käännöstekstit[käännösavain];
                     }
                     else if (Varasto.Käännöskokoelma.ContainsKey(tunniste))
                     {

@@ -180,8 +180,8 @@ namespace WELVIZO {
                                     break;
                                 string kenraali = HaeKenraalitunniste(hyökkääjät.Last());
                                 bool käytetytSisältää = false;
-                                for (int ké = 0; ké < hyökkääjät.Length; ké++) {
-                                    if (käytetytKenraalit.Contains(hyökkääjät[ké])) {
+                                for (int indeksi = 0; indeksi < hyökkääjät.Length; indeksi++) {
+                                    if (käytetytKenraalit.Contains(hyökkääjät[indeksi])) {
                                         käytetytSisältää = true;
                                         break;
                                     }

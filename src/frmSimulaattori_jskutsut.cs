@@ -36,13 +36,13 @@ namespace WELVIZO
         {
             if (toiminto[0] == 'T') //top general filter toggle
             {
-                var tfunktio = new bi();
+                var suodatin = new Sijoitussuodatin();
                 // After the 'T' prefix comes a list of values separated by '|'. It filters which
                 // placement camps count as top general camps, and the map icons are then redrawn.
                 toiminto = toiminto.Substring(1);
-                tfunktio.arvot = toiminto.Split('|');
+                suodatin.arvot = toiminto.Split('|');
                 valitutTopGenLeirit.Clear();
-                foreach (Sijoitusleirit sl in sijoitusleirit.FindAll(tfunktio.qf))
+                foreach (Sijoitusleirit sl in sijoitusleirit.FindAll(suodatin.Täsmää))
                 {
                     valitutTopGenLeirit.Add(sl.leiriTunniste);
                 }
@@ -209,14 +209,14 @@ namespace WELVIZO
                 PäivitäKarttainfo("");
             }
 
-            Hyökkäys ett = new Hyökkäys();
-            ett.PäivitäAikaleima();
-            ett.kenraali = simulaatiotulos.simulaatio.pelaajakenraali.tunniste;
+            Hyökkäys uusiPäähyökkäys = new Hyökkäys();
+            uusiPäähyökkäys.PäivitäAikaleima();
+            uusiPäähyökkäys.kenraali = simulaatiotulos.simulaatio.pelaajakenraali.tunniste;
             foreach (Joukko joukko in simulaatiotulos.simulaatio.mallihyökkääjä.joukot)
             {
                 if (joukko.yksikkö.luokitus != Yksikkö.Luokitus.Kenraali)
                 {
-                    ett.joukot[joukko.yksikkö.tunniste] = joukko.määrä;
+                    uusiPäähyökkäys.joukot[joukko.yksikkö.tunniste] = joukko.määrä;
                 }
             }
 
@@ -224,10 +224,10 @@ namespace WELVIZO
             {
                 if (!menetys.Value.OnTyhjä())
                 {
-                    ett.menetykset[menetys.Key] = menetys.Value;
+                    uusiPäähyökkäys.menetykset[menetys.Key] = menetys.Value;
                 }
             }
-            aktiivinenLeirimerkintä.päähyökkäys = ett;
+            aktiivinenLeirimerkintä.päähyökkäys = uusiPäähyökkäys;
             aktiivinenLeirimerkintä.tyyppi = Leirimerkintä.Tyyppi.Hyökkää;
             PäivitäPäähyökkääjä();
             TallennaOhje();
@@ -251,10 +251,10 @@ namespace WELVIZO
                 Luokkalaajennukset.Clear(lstHyökkäysaallot.Controls, true);
                 foreach (Hyökkäysaalto aalto in hyökkäys.aaltoviittaus)
                 {
-                    ucHyökkäysaalto akssaalto = new ucHyökkäysaalto(aalto.kenraali, aalto.tyyppi, false);
-                    akssaalto.AsetaYksikkötyyppi(aalto.yksikkö);
-                    akssaalto.AsetaMäärä(aalto.määrä);
-                    lstHyökkäysaallot.Controls.Add(akssaalto);
+                    ucHyökkäysaalto uusiAalto = new ucHyökkäysaalto(aalto.kenraali, aalto.tyyppi, false);
+                    uusiAalto.AsetaYksikkötyyppi(aalto.yksikkö);
+                    uusiAalto.AsetaMäärä(aalto.määrä);
+                    lstHyökkäysaallot.Controls.Add(uusiAalto);
                 }
                 lstHyökkäysaallot.Visible = true;
                 TallennaHyökkäysaallot(true, false);

@@ -338,12 +338,12 @@ namespace WELVIZO
                 }
             }
 
-            List<Hyökkäys> aaoton = null;
+            List<Hyökkäys> leirinParhaat = null;
             // The best attacks are looked up only in "best" mode with a camp selected that has
-            // stored results. Otherwise aaoton stays null and no ghost checkbox is checked.
+            // stored results. Otherwise leirinParhaat stays null and no ghost checkbox is checked.
             if (rbSimuloitavatParhaat.Checked && leiriValittu && aktiivinenOhje.parhaatHyökkäykset.ContainsKey(aktiivinenLeiri.tunniste))
             {
-                aaoton = aktiivinenOhje.parhaatHyökkäykset[aktiivinenLeiri.tunniste];
+                leirinParhaat = aktiivinenOhje.parhaatHyökkäykset[aktiivinenLeiri.tunniste];
             }
             int i = 0;
             foreach (System.Windows.Forms.Control kontrol in lstHyökkäykset.Controls)
@@ -372,7 +372,7 @@ namespace WELVIZO
                         uc.chkValittu.Visible = false;
                         uc.chkHaamuvalinta.Tag = 2;
                         uc.chkHaamuvalinta.Visible = true;
-                        uc.chkHaamuvalinta.Checked = aaoton != null && aaoton.Count(h => h.kenraali == uc.pelaajakenraali.tunniste) > 0;
+                        uc.chkHaamuvalinta.Checked = leirinParhaat != null && leirinParhaat.Count(h => h.kenraali == uc.pelaajakenraali.tunniste) > 0;
                     }
                     i++;
                     uc.ListaIndex = i;

@@ -281,7 +281,7 @@ namespace WELVIZO
 					}
 
 					lstKetjutulokset.SuspendLayout();
-					var sloganLeveys = 0;
+					var yksikkösarakeLeveys = 0;
 
 					if (tulokset.Count == 0 && !karttaSimKeskeytä)
 					{
@@ -342,7 +342,7 @@ namespace WELVIZO
 									if (j.yksikkö.luokitus != Yksikkö.Luokitus.Kenraali)
 										rivi.LisääYksikkö(j.yksikkö.tunniste, j.määrä.ToString());
 
-								sloganLeveys = rivi.HaeYksikkosarakekoko(sloganLeveys);
+								yksikkösarakeLeveys = rivi.HaeYksikkosarakekoko(yksikkösarakeLeveys);
 
 								// This overwrites the losses stored on the result itself, so the
 								// adjusted values are the ones summed and shown below.
@@ -416,11 +416,11 @@ namespace WELVIZO
 
 					// Every result row across all panels gets the widest unit column found, so the
 					// columns line up.
-					if (sloganLeveys > 0)
+					if (yksikkösarakeLeveys > 0)
 						foreach (Panel pnl in lstKetjutulokset.Controls)
 							foreach (Control ctrl in pnl.Controls)
 								if (ctrl is ucSimulaatiotulos)
-									(ctrl as ucSimulaatiotulos).AsetaYksikkosarakekoko(sloganLeveys);
+									(ctrl as ucSimulaatiotulos).AsetaYksikkosarakekoko(yksikkösarakeLeveys);
 
 					lstKetjutulokset.ResumeLayout();
 					Application.DoEvents();

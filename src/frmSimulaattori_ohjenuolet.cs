@@ -383,7 +383,7 @@ namespace WELVIZO
                 feikkilista.Controls.Add(feikki);
             }
 
-            frmEtsiParasHyökkääjä ehh = new frmEtsiParasHyökkääjä(false)
+            frmEtsiParasHyökkääjä etsintälomake = new frmEtsiParasHyökkääjä(false)
             {
                 muuhyökkäysaaltolista = feikkilista,
                 aaltomassasimulointi = true,
@@ -391,10 +391,10 @@ namespace WELVIZO
                 steppejä = numSteps.Value.ToInt(),
                 Text = aktiivinenKartta.NimiTyypillä()
             };
-            ehh.splitContainer1.Panel2Collapsed = true;
-            ehh.btnKeskeyta.Visible = true;
-            ehh.Owner = null;
-            ehh.ShowDialog(null);
+            etsintälomake.splitContainer1.Panel2Collapsed = true;
+            etsintälomake.btnKeskeyta.Visible = true;
+            etsintälomake.Owner = null;
+            etsintälomake.ShowDialog(null);
         }
 
         private void miDevYksikkoselain_Click(object sender, EventArgs e)

@@ -274,7 +274,7 @@ namespace WELVIZO
                     // best.
                     decimal ohjeParasPisteet = (decimal)10000;
 
-                    var ohjeLeiritabilokki = new Dictionary<string, decimal>();
+                    var ohjeLeiripisteet = new Dictionary<string, decimal>();
                     var ohjeLeiriHTMLrivi = new Dictionary<string, string>();
 
                     foreach (Ohje ohje in Varasto.Ohjeet.Values)
@@ -287,7 +287,7 @@ namespace WELVIZO
                             // Starting score. It stays 10000 unless a main attack sets a real
                             // score, or a block, a failed attack or an empty cell sets -1, which
                             // keeps the plan out of the best comparison.
-                            ohjeLeiritabilokki[ohje.tunniste] = (decimal)10000;
+                            ohjeLeiripisteet[ohje.tunniste] = (decimal)10000;
                             ohjeLeiriHTMLrivi[ohje.tunniste] = (ohjelaskuri % 2 == 0 || rivinVario != "" ? "" : "");
 
                             string tdRivi = "";
@@ -388,7 +388,7 @@ namespace WELVIZO
                                         hyoklahtohtml += "<div style='float:left;color: darkred; padding-top: 5px;'>" + yksikkölst + "</div>"; //Pakko olla erillinen div
                                     }
 
-                                    ohjeLeiritabilokki[ohje.tunniste] = päähyökkäys.Pisteet;
+                                    ohjeLeiripisteet[ohje.tunniste] = päähyökkäys.Pisteet;
 
                                     if (ohjeParasPisteet > päähyökkäys.Pisteet)
                                     {
@@ -423,14 +423,14 @@ namespace WELVIZO
 
                                         ohjeFaililukumaara[ohje.tunniste] += 1;
 
-                                        ohjeLeiritabilokki[ohje.tunniste] = -1;
+                                        ohjeLeiripisteet[ohje.tunniste] = -1;
 
                                         tdRivi = Apukomennot.HaeHTMLKuva(true, "icon_skull.png", Käännökset.Käännös("attackinfo.UnitDies"), "height:20px; margin: -16px 4px -10px 3px") + "<span style='color:red;'>" + Käännökset.Käännös("attackinfo.UnableToWin") + "</div>";
                                     }
                                 }
                                 else if (leiri.tyyppi == Leirimerkintä.Tyyppi.Blokkaa)
                                 {
-                                    ohjeLeiritabilokki[ohje.tunniste] = -1; //Poistetaan tähän leiriin laskut
+                                    ohjeLeiripisteet[ohje.tunniste] = -1; //Poistetaan tähän leiriin laskut
 
                                     // The block label is used only when the cell is otherwise
                                     // empty. A note on the marker replaces everything, including
@@ -461,7 +461,7 @@ namespace WELVIZO
                             }
                             else
                             {
-                                ohjeLeiritabilokki[ohje.tunniste] = (decimal)-1; //Nollarivi, johon ei lasketa.
+                                ohjeLeiripisteet[ohje.tunniste] = (decimal)-1; //Nollarivi, johon ei lasketa.
                             }
 
                             if (tdRivi == "")
@@ -502,7 +502,7 @@ namespace WELVIZO
                                 ohjeParasRiviEro[ohje.tunniste] = 0;
                             }
 
-                            if (ohjeLeiritabilokki[ohje.tunniste] <= ohjeParasPisteet && ohjeLeiritabilokki[ohje.tunniste] != -1)
+                            if (ohjeLeiripisteet[ohje.tunniste] <= ohjeParasPisteet && ohjeLeiripisteet[ohje.tunniste] != -1)
                             {
                                 if (ohjeParhaiksiLaskettu == "")
                                 {
@@ -543,7 +543,7 @@ namespace WELVIZO
                                 ohjePistot[ohje.tunniste] += 1;
                                 rowSpecificStyle = "background-color: #9fff97";
                             }
-                            else if (ohjeLeiritabilokki[ohje.tunniste] <= ohjeParasPisteet && ohjeLeiritabilokki[ohje.tunniste] != -1)
+                            else if (ohjeLeiripisteet[ohje.tunniste] <= ohjeParasPisteet && ohjeLeiripisteet[ohje.tunniste] != -1)
                             {
                                 ohjeParasRiviEro[ohje.tunniste] += 1;
 

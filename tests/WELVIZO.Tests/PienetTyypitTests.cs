@@ -30,10 +30,10 @@ public class PienetTyypitTests
             new Sijoitusleirit { kenraali = "A", leiriTunniste = 4, voittosija = 1 },
         };
         // The link's command "T<general>|<place>" split as JSCmd splits it.
-        bi suodatin = new bi();
+        Sijoitussuodatin suodatin = new Sijoitussuodatin();
         suodatin.arvot = "TA|1".Substring(1).Split('|');
 
-        Assert.Equal(new[] { 1, 4 }, sijoitusleirit.FindAll(suodatin.qf).Select(s => s.leiriTunniste));
+        Assert.Equal(new[] { 1, 4 }, sijoitusleirit.FindAll(suodatin.Täsmää).Select(s => s.leiriTunniste));
     }
 
     [Fact]
