@@ -30,7 +30,6 @@ namespace WELVIZO {
             rect.Width = (int)(rect.Width * ((double)Value / Maximum));
             if(ProgressBarRenderer.IsSupported)
                 ProgressBarRenderer.DrawHorizontalBar(e.Graphics, ClientRectangle);
-            rect.Height = rect.Height;
             e.Graphics.FillRectangle(Brushes.Green, 0, 0, rect.Width, rect.Height);
         }
     }

@@ -67,7 +67,7 @@ namespace WELVIZO {
             // stepped up to 12 becomes 10, and 8 stepped to 13 becomes 15. Typed jumps of any
             // other size stay as entered.
             if(numMäärä.Value > 5 && Math.Abs(numMäärä.Value - edellinenMäärä) == 5) {
-                numMäärä.Value = numMäärä.Value = (int)Math.Round(numMäärä.Value.ToInt() / 5d) * 5;
+                numMäärä.Value = (int)Math.Round(numMäärä.Value.ToInt() / 5d) * 5;
             }
             edellinenMäärä = numMäärä.Value;
         }

@@ -307,7 +307,7 @@ namespace WELVIZO
             Asetustiedosto.asetukset.karttatekstityyppi = (Asetustiedosto.Karttatekstityyppi)tyyppi;
             foreach (ToolStripMenuItem mitoggle in miKarttatekstit.DropDownItems)
             {
-                mitoggle.Checked = (mitoggle.Tag.ToInt()) == (tyyppi.ToInt());
+                mitoggle.Checked = mitoggle.Tag.ToInt() == tyyppi;
             }
             for (int i = 0; i < aktiivinenKartta.leirit.Count; i++)
             {

@@ -304,7 +304,7 @@ namespace WELVIZO
             TableLayoutPanel lista = lstHyökkäysaallot;
             // The menu's Tag records which link opened it. When that link is lnkCustomSimAalto,
             // the custom simulation wave list is used instead of the normal one.
-            if (menuHyökkäysaallot.Tag == (object)lnkCustomSimAalto)
+            if (menuHyökkäysaallot.Tag == lnkCustomSimAalto)
             {
                 lista = lstCustomSimAallot;
             }

@@ -19,15 +19,14 @@ namespace WELVIZO
         /// </summary>
         private void btnVertaaOhjeita_Click(System.Object sender, System.EventArgs e)
         {
-            frmSimulaattori rs = this;
             #region Kenraalirekisteri
 
             var ohjexp = new Dictionary<string, double>();
 
             List<Leiritunniste> rekityhjennettavatleirit = new List<Leiritunniste>();
-            foreach (Karttaleiri leiri in rs.aktiivinenKartta.leirit)
+            foreach (Karttaleiri leiri in aktiivinenKartta.leirit)
             {
-                if (rs.OnValittuPelaajatunniste(leiri.apunimi))
+                if (OnValittuPelaajatunniste(leiri.apunimi))
                 {
                     // FirstOrDefault on the dictionary yields a pair with a null Value when the
                     // active plan has no marker for the camp, and the camp is then listed as "?".
@@ -96,9 +95,9 @@ namespace WELVIZO
                         Leirimerkintä leiri = merkintä.Value;
                         // Plans may hold markers for camps that are not on the active map; Find
                         // returns null for those and they are skipped.
-                        Karttaleiri karttaleiri = rs.aktiivinenKartta.leirit.Find(l => l.tunniste == merkintä.Key);
+                        Karttaleiri karttaleiri = aktiivinenKartta.leirit.Find(l => l.tunniste == merkintä.Key);
 
-                        if (karttaleiri != null && rs.OnValittuPelaajatunniste(karttaleiri.apunimi))
+                        if (karttaleiri != null && OnValittuPelaajatunniste(karttaleiri.apunimi))
                         {
                             if (leiri.tyyppi == Leirimerkintä.Tyyppi.Hyökkää || leiri.tyyppi == Leirimerkintä.Tyyppi.HyökkääKetjussa || leiri.tyyppi == Leirimerkintä.Tyyppi.Vaihtoehtoinen)
                             {
@@ -220,9 +219,9 @@ namespace WELVIZO
 
             foreach (Leiritunniste leiritunniste in rekityhjennettavatleirit.OrderByNatural(lt => lt.nimi).ToList()) //Rekisterin läpikäyminen
             {
-                Karttaleiri karttaleiri = rs.aktiivinenKartta.leirit.Find(l => l.tunniste == leiritunniste.tunniste);
+                Karttaleiri karttaleiri = aktiivinenKartta.leirit.Find(l => l.tunniste == leiritunniste.tunniste);
 
-                if (rs.OnValittuPelaajatunniste(karttaleiri.apunimi))
+                if (OnValittuPelaajatunniste(karttaleiri.apunimi))
                 {
                     rivija++;
 
@@ -240,23 +239,23 @@ namespace WELVIZO
                     // The marker colour follows the active plan, not the compared plans. A boss
                     // camp's colour is overridden by the block, skip, chain and alternative marker
                     // colours.
-                    if (rs.aktiivinenKartta.leirit.Find(l => l.tunniste == leiritunniste.tunniste).tyyppi == Karttaleiri.Tyyppi.Pomo)
+                    if (aktiivinenKartta.leirit.Find(l => l.tunniste == leiritunniste.tunniste).tyyppi == Karttaleiri.Tyyppi.Pomo)
                     {
                         tunnuksenVari = Asetustiedosto.asetukset.väriLeiripomo;
                     }
-                    if (rs.aktiivinenOhje.leirimerkinnät[leiritunniste.tunniste].tyyppi == Leirimerkintä.Tyyppi.Blokkaa)
+                    if (aktiivinenOhje.leirimerkinnät[leiritunniste.tunniste].tyyppi == Leirimerkintä.Tyyppi.Blokkaa)
                     {
                         tunnuksenVari = Asetustiedosto.asetukset.väriLeiriblock;
                     }
-                    else if (rs.aktiivinenOhje.leirimerkinnät[leiritunniste.tunniste].tyyppi == Leirimerkintä.Tyyppi.Ohita)
+                    else if (aktiivinenOhje.leirimerkinnät[leiritunniste.tunniste].tyyppi == Leirimerkintä.Tyyppi.Ohita)
                     {
                         tunnuksenVari = Asetustiedosto.asetukset.väriLeiriohita;
                     }
-                    else if (rs.aktiivinenOhje.leirimerkinnät[leiritunniste.tunniste].tyyppi == Leirimerkintä.Tyyppi.HyökkääKetjussa)
+                    else if (aktiivinenOhje.leirimerkinnät[leiritunniste.tunniste].tyyppi == Leirimerkintä.Tyyppi.HyökkääKetjussa)
                     {
                         tunnuksenVari = Asetustiedosto.asetukset.väriLeiriKetju;
                     }
-                    else if (rs.aktiivinenOhje.leirimerkinnät[leiritunniste.tunniste].tyyppi == Leirimerkintä.Tyyppi.Vaihtoehtoinen)
+                    else if (aktiivinenOhje.leirimerkinnät[leiritunniste.tunniste].tyyppi == Leirimerkintä.Tyyppi.Vaihtoehtoinen)
                     {
                         tunnuksenVari = Asetustiedosto.asetukset.väriLeiriVaihtoehtoinen;
                     }
@@ -288,7 +287,7 @@ namespace WELVIZO
                             // score, or a block, a failed attack or an empty cell sets -1, which
                             // keeps the plan out of the best comparison.
                             ohjeLeiripisteet[ohje.tunniste] = (decimal)10000;
-                            ohjeLeiriHTMLrivi[ohje.tunniste] = (ohjelaskuri % 2 == 0 || rivinVario != "" ? "" : "");
+                            ohjeLeiriHTMLrivi[ohje.tunniste] = "";
 
                             string tdRivi = "";
 

@@ -363,7 +363,7 @@ namespace WELVIZO
                         Apukomennot.BarracksMuotoilutapa muotoilutapa =
                             hyökkäysaalto.elite ? Apukomennot.BarracksMuotoilutapa.Elite : Apukomennot.BarracksMuotoilutapa.Normal;
                         int sekunnit = 0;
-                        sekunnit += (int)(Varasto.Yksiköt[hyökkäysaalto.yksikkö].barracksAika * havitetty);
+                        sekunnit += Varasto.Yksiköt[hyökkäysaalto.yksikkö].barracksAika * havitetty;
                         if (sekunnit > 0) barracks += Apukomennot.HaeHTMLKuva(true, "ui_time.png", Käännökset.Käännös("mapsummary.BarracksRecoveryTime")) + Apukomennot.MuotoileBarracksAika(muotoilutapa, TimeSpan.FromSeconds(sekunnit));
 
 

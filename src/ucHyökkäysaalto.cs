@@ -304,7 +304,7 @@ namespace WELVIZO
 			{
 				// This assignment raises ValueChanged again; that nested call sees a difference
 				// other than 5 and does not snap again.
-				numMäärä.Value = numMäärä.Value = (decimal)(Math.Round(numMäärä.Value.ToInt() / 5.0) * 5);
+				numMäärä.Value = (decimal)(Math.Round(numMäärä.Value.ToInt() / 5.0) * 5);
 			}
 
 			edellinenMäärä = numMäärä.Value;

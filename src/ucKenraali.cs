@@ -166,7 +166,7 @@ namespace WELVIZO
     {
       // Changes only the commander in memory, not the file. Because of the control's range the
       // value stays between 1 and 50.
-      pelaajakenraali.lkm = ((decimal)numLkm.Value).ToInt();
+      pelaajakenraali.lkm = numLkm.Value.ToInt();
     }
 
     protected override void Dispose(bool disposing)

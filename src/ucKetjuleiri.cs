@@ -65,7 +65,7 @@ namespace WELVIZO
       {
         if (yksikkö.tunniste == tunniste)
         {
-          return ((decimal)yksikkö.numMäärä.Value).ToInt();
+          return yksikkö.numMäärä.Value.ToInt();
         }
       }
       throw new Exception("Unit not found: " + tunniste);

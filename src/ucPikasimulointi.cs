@@ -19,9 +19,9 @@ namespace WELVIZO {
             // label.
             lblTabit.Text = "";
             if (ps.tabLeiri) lblTabit.Text += ", " + Käännökset.Käännös("tabsimcamp.Title");
-            if (ps.tabKartta) lblTabit.Text += ", " + Käännökset.Käännös("tabsimmap.Title"); ;
-            if (ps.tabCombo) lblTabit.Text += ", " + Käännökset.Käännös("tabComboSim.Title"); ;
-            if (ps.tabKetju) lblTabit.Text += ", " + Käännökset.Käännös("tabsimchain.Title"); ;
+            if (ps.tabKartta) lblTabit.Text += ", " + Käännökset.Käännös("tabsimmap.Title");
+            if (ps.tabCombo) lblTabit.Text += ", " + Käännökset.Käännös("tabComboSim.Title");
+            if (ps.tabKetju) lblTabit.Text += ", " + Käännökset.Käännös("tabsimchain.Title");
             if (ps.tabCustom) lblTabit.Text += ", " + Käännökset.Käännös("tabsimscustom.Title");
 
             lblTabit.Text = lblTabit.Text.Trim(", ".ToCharArray());
