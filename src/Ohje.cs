@@ -203,7 +203,7 @@ namespace WELVIZO
             Karttaleiri kl = frmSimulaattori.instanssi.aktiivinenKartta.leirit.Find(l => l.tunniste == leiriNro);
 
             // Boss camps get their own colour only for plain and undefined attacks.
-            if (this.tyyppi == Tyyppi.Hyökkää || this.tyyppi == 0)
+            if (this.tyyppi == Tyyppi.Hyökkää || this.tyyppi == Tyyppi.Määrittelemättä)
             {
                 return kl.tyyppi != Karttaleiri.Tyyppi.Pomo ? Asetustiedosto.asetukset.väriLeiri : Asetustiedosto.asetukset.väriLeiripomo;
             }

@@ -509,7 +509,7 @@ namespace WELVIZO
 
             // Each Simulaatio starts at its own random point in the shared Satunnaisluvut cache
             // and then reads it in order, wrapping at 1000000.
-            this.satunnaislukuindeksi = new FastRandom().Next(0, 1000000);
+            this.satunnaislukuindeksi = new FastRandom().Next(0, Satunnaisluvut.TAULUKONKOKO);
 
             // Read once here, so later changes on the general do not reach this simulation.
             this.battleFrenzyBonus = pelaajakenraali.simBattleFrenzyBonus;
@@ -1014,7 +1014,7 @@ namespace WELVIZO
                     // Cache resetointi.
                     satunnaislukuindeksi++;
 
-                    if (satunnaislukuindeksi >= 1000000)
+                    if (satunnaislukuindeksi >= Satunnaisluvut.TAULUKONKOKO)
                         satunnaislukuindeksi = 0;
 
                     // BattleFrenzy
@@ -1037,7 +1037,7 @@ namespace WELVIZO
                     // Cache resetointi.
                     satunnaislukuindeksi++;
 
-                    if (satunnaislukuindeksi >= 1000000)
+                    if (satunnaislukuindeksi >= Satunnaisluvut.TAULUKONKOKO)
                         satunnaislukuindeksi = 0;
                 }
 
@@ -1254,7 +1254,7 @@ namespace WELVIZO
 
                     // The shared cache is read cyclically: the index wraps to 0 after 999999, so a
                     // run needing more than a million rolls repeats values.
-                    if (satunnaislukuindeksi >= 1000000)
+                    if (satunnaislukuindeksi >= Satunnaisluvut.TAULUKONKOKO)
                         satunnaislukuindeksi = 0;
 
                     // BattleFrenzy
@@ -1278,7 +1278,7 @@ namespace WELVIZO
                     // Cache resetointi.
                     satunnaislukuindeksi++;
 
-                    if (satunnaislukuindeksi >= 1000000)
+                    if (satunnaislukuindeksi >= Satunnaisluvut.TAULUKONKOKO)
                         satunnaislukuindeksi = 0;
                 }
 
@@ -1439,7 +1439,7 @@ namespace WELVIZO
                     // Cache resetointi.
                     satunnaislukuindeksi++;
 
-                    if (satunnaislukuindeksi >= 1000000)
+                    if (satunnaislukuindeksi >= Satunnaisluvut.TAULUKONKOKO)
                         satunnaislukuindeksi = 0;
 
                     // BattleFrenzy
@@ -1559,7 +1559,7 @@ namespace WELVIZO
                     // Cache resetointi.
                     satunnaislukuindeksi++;
 
-                    if (satunnaislukuindeksi >= 1000000)
+                    if (satunnaislukuindeksi >= Satunnaisluvut.TAULUKONKOKO)
                         satunnaislukuindeksi = 0;
 
                     // BattleFrenzy
@@ -1585,7 +1585,7 @@ namespace WELVIZO
                     // Cache resetointi.
                     satunnaislukuindeksi++;
 
-                    if (satunnaislukuindeksi >= 1000000)
+                    if (satunnaislukuindeksi >= Satunnaisluvut.TAULUKONKOKO)
                         satunnaislukuindeksi = 0;
                 }
 
@@ -1789,7 +1789,7 @@ namespace WELVIZO
                     // Cache resetointi.
                     satunnaislukuindeksi++;
 
-                    if (satunnaislukuindeksi >= 1000000)
+                    if (satunnaislukuindeksi >= Satunnaisluvut.TAULUKONKOKO)
                         satunnaislukuindeksi = 0;
 
                     // BattleFrenzy

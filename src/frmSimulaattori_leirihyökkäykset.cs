@@ -198,8 +198,8 @@ namespace WELVIZO
             if (sender == edtLeiritunnus && edtLeiritunnus.Text != "")
             {
                 //Koska tunnus on annettu, asetetaan tyypiksi joko "Ei avaudu" (=normaali leiri), tai jätetään käyttäjän itse valittavaksi "Älä tartu" / "Blokkaa" -leiri.
-                if (ddlLeirityyppi.SelectedIndex == 0 || ddlLeirityyppi.SelectedIndex == -1)
-                    ddlLeirityyppi.SelectedIndex = 1;
+                if (ddlLeirityyppi.SelectedIndex == (int)Leirimerkintä.Tyyppi.Määrittelemättä || ddlLeirityyppi.SelectedIndex == -1)
+                    ddlLeirityyppi.SelectedIndex = (int)Leirimerkintä.Tyyppi.Hyökkää;
             }
             else if (sender == edtLeiritunnus && edtLeiritunnus.Text == "" && ddlLeirityyppi.SelectedIndex != (int)Leirimerkintä.Tyyppi.Ohita)
                 ddlLeirityyppi.SelectedIndex = (int)Leirimerkintä.Tyyppi.Määrittelemättä;

@@ -610,8 +610,8 @@ namespace WELVIZO
                 imgLeiri_Click(leirikuvakkeet[uiNro], null);
                 AsetaPäähyökkäys(looppi);
 
-                if (ekaleiri) ddlLeirityyppi.SelectedIndex = 1;
-                else ddlLeirityyppi.SelectedIndex = 4;
+                if (ekaleiri) ddlLeirityyppi.SelectedIndex = (int)Leirimerkintä.Tyyppi.Hyökkää;
+                else ddlLeirityyppi.SelectedIndex = (int)Leirimerkintä.Tyyppi.HyökkääKetjussa;
                 leiritiedot_Change(ddlLeirityyppi, null);
 
 

@@ -190,7 +190,7 @@ namespace WELVIZO
             miLisääKenraali.Size = new System.Drawing.Size(221, 22);
             miLisääKenraali.Text = "K:sim.MainAttacks";
             miVäliviivaLisääKenraali.Name = "miVäliviivaLisääKenraali";
-            miVäliviivaLisääKenraali.Size = new System.Drawing.Size(VERSIONRO, 6);
+            miVäliviivaLisääKenraali.Size = new System.Drawing.Size(218, 6);
             miValitseKaikki.Name = "miValitseKaikki";
             miValitseKaikki.Size = new System.Drawing.Size(221, 22);
             miValitseKaikki.Text = "K:global.ButtonSelectAll";
