@@ -15,12 +15,6 @@ namespace WELVIZO
     [ComVisible(true)]
     public partial class frmSimulaattori : Form
     {
-        /// <summary>
-        /// Used only as the width of the separator in the add-general menu, whose sibling items
-        /// are 221 wide; separators are 3 narrower.
-        /// </summary>
-        public const int VERSIONRO = 218;
-
         #region Käynnistys ja sulkeminen
 
         public frmSimulaattori()
