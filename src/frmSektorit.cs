@@ -49,7 +49,8 @@ namespace WELVIZO
 
             // Seuraava lause lataa kartan kuvatiedoston PictureBox-komponenttiin, 32-bittisenä
             // kopiona, koska Monon AutoSize-kuvaruutu ei piirrä 24-bittistä kuvaa.
-            imgKartta.Image = new Bitmap(new Bitmap(Apukomennot.HaeOhjelmapolku(true) + "/tiedostot/kartat/" + kartta.tiedostonimi + ".jpg"));
+            using (Bitmap jpeg = new Bitmap(Apukomennot.HaeOhjelmapolku(true) + "/tiedostot/kartat/" + kartta.tiedostonimi + ".jpg"))
+                imgKartta.Image = new Bitmap(jpeg);
 
             // Sizing the box to the bitmap keeps camp coordinates, given in image pixels, on the
             // right spot.

@@ -50,7 +50,8 @@ namespace WELVIZO
             // One bitmap is shared by the game, simulator and guide-marker maps, and
             // ohjemerkinnätkuva is that same bitmap object, not a copy. The JPEG is copied into a
             // 32-bit bitmap: Mono's picture boxes in AutoSize mode draw nothing of a 24-bit one.
-            imgKartta.Image = new Bitmap(new Bitmap(Apukomennot.HaeOhjelmapolku(true) + "/tiedostot/kartat/" + aktiivinenKartta.tiedostonimi + ".jpg"));
+            using (Bitmap jpeg = new Bitmap(Apukomennot.HaeOhjelmapolku(true) + "/tiedostot/kartat/" + aktiivinenKartta.tiedostonimi + ".jpg"))
+                imgKartta.Image = new Bitmap(jpeg);
             imgSimKartta.Image = imgKartta.Image;
             imgCustomKartta.Image = imgKartta.Image;
 
