@@ -595,7 +595,6 @@ namespace WELVIZO {
 
 							// The generals' block shows the attacked camps' XP with the main
 							// attackers' bonuses and the bonus over the same camps without them.
-							yhteisxp += leirixp;
 							pelaajaSkillXP += leirixp;
 							pelaajaXP += LaskeLeirinXP( k.XP, null, false ).xp;
 						}
@@ -1317,8 +1316,10 @@ namespace WELVIZO {
 			}
 			xpteksti2 += Apukomennot.HaeHTMLKuva( true, "icon_xp.png", Käännökset.Käännös( "mapsummary.XP" ), "height:20px; margin: -16px 0px -5px 0px" ) + karttaXP.ToString( "N0" );
 			xpteksti2 += "</div>";
-			// Premium multiplies the generals' total together with the skipped camps' XP. The
-			// scouting post's total stays zero: neither the code nor the data gives its bonus.
+			// The generals' block shows their total; premium multiplies it together with the
+			// skipped camps' XP. The scouting post's total stays zero: neither the code nor the
+			// data gives its bonus.
+			yhteisxp = pelaajaSkillXP;
 			nonPremXP = nonPremFriendXP = pelaajaSkillXP + ohitettujenXP;
 			if ( yhteisxp > 0 ) {
 				xpteksti2 += "<div style='float:left; margin-left: 20px'>";
