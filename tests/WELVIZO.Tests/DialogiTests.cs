@@ -8,6 +8,7 @@ using System.Runtime.Serialization;
 using System.Windows.Forms;
 using WELVIZO;
 using Xunit;
+using static Apu;
 
 /// <summary>
 /// The dialogs, each through its own buttons; those that need the main window start it on the
@@ -47,11 +48,6 @@ public class DialogiTests : IDisposable
         return lomake;
     }
 
-    /// <summary>
-    /// Varasto is internal to the program, so its tables are read by name.
-    /// </summary>
-    private static T Varasto<T>(string kenttä) => (T)typeof(Asetustiedosto).Assembly.GetType("WELVIZO.Varasto").GetField(kenttä).GetValue(null);
-
     private static void Klikkaa(Form lomake, string nappi) => ((Button)lomake.Controls.Find(nappi, true)[0]).PerformClick();
 
     /// <summary>
@@ -67,27 +63,35 @@ public class DialogiTests : IDisposable
     }
 
     /// <summary>
+    /// The named generals ticked into the active attack group through the group dialog, which
+    /// gives each a row in the main window's attacker list.
+    /// </summary>
+    private void LisääRyhmään(frmSimulaattori sim, params string[] nimet)
+    {
+        frmKenraaliryhmä ryhmä = Näytä(new frmKenraaliryhmä());
+        ryhmä.AsetaMuokattava(sim.aktiivinenKenraaliryhmä, false);
+        foreach (ucKenraalivalinta u in ryhmä.Controls["lstKenraalit"].Controls)
+            if (nimet.Contains(u.pelaajakenraali.nimi)) u.chkValittu.Checked = true;
+        Klikkaa(ryhmä, "btnOK");
+    }
+
+    /// <summary>
+    /// A click as the user's, on a control such as a picture that has no PerformClick.
+    /// </summary>
+    private static void Napsauta(Control kohde) => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(kohde, new object[] { EventArgs.Empty });
+
+    /// <summary>
     /// Settings with the default unit values, and the units and the fallback icon the rows show.
     /// </summary>
     private static void PienetTiedot()
     {
         Asetustiedosto.asetukset = new Asetustiedosto();
         Asetustiedosto.asetukset.OletusYksikköarvot();
-        Dictionary<string, Yksikkö> yksiköt = Varasto<Dictionary<string, Yksikkö>>("Yksiköt");
+        Dictionary<string, Yksikkö> yksiköt = Varasto.Yksiköt;
         foreach (string y in Asetustiedosto.asetukset.yksikköarvot.Keys)
             if (!yksiköt.ContainsKey(y)) yksiköt[y] = new Yksikkö() { tunniste = y, nimi = y, pelaajayksikkö = true };
-        Dictionary<string, Image> kuvakkeet = Varasto<Dictionary<string, Image>>("Kuvakekokoelma");
+        Dictionary<string, Image> kuvakkeet = Varasto.Kuvakekokoelma;
         if (!kuvakkeet.ContainsKey("unit_Missing")) kuvakkeet["unit_Missing"] = new Bitmap(1, 1);
-    }
-
-    /// <summary>
-    /// The main window as the program starts it, on the shipped data.
-    /// </summary>
-    private static frmSimulaattori Pääikkuna()
-    {
-        if (frmSimulaattori.instanssi == null || !frmSimulaattori.instanssi.käynnistetty)
-            new frmSimulaattori().Show();
-        return frmSimulaattori.instanssi;
     }
 
     [Fact]
@@ -197,7 +201,7 @@ public class DialogiTests : IDisposable
         ((NumericUpDown)uusi.Controls["numPistekerroin"]).Value = 0.75m;
         Klikkaa(uusi, "btnOK");
 
-        Pelaajakenraali pk = Varasto<Dictionary<string, Pelaajakenraali>>("Pelaajakenraalikokoelma").Values.Single(k => k.nimi == "Testikenraali");
+        Pelaajakenraali pk = Varasto.Pelaajakenraalikokoelma.Values.Single(k => k.nimi == "Testikenraali");
         Assert.Equal(0.75m, pk.pistekerroin);
         Assert.True(pk.onHyökkääjä);
 
@@ -207,7 +211,7 @@ public class DialogiTests : IDisposable
         ((NumericUpDown)muokkaus.Controls["lstTaidot"].Controls[10].Controls[0]).Value = 2;   // Skill_IncreaseXP
         Klikkaa(muokkaus, "btnOK");
 
-        Pelaajakenraali muokattu = Varasto<Dictionary<string, Pelaajakenraali>>("Pelaajakenraalikokoelma").Values.Single(k => k.nimi == "Testikenraali");
+        Pelaajakenraali muokattu = Varasto.Pelaajakenraalikokoelma.Values.Single(k => k.nimi == "Testikenraali");
         Assert.Equal(pk.tunniste, muokattu.tunniste);
         Assert.Equal("TK", muokattu.lyhenne);
         Assert.Equal(new[] { "Skill_IncreaseXP2" }, muokattu.taidot);
@@ -219,17 +223,15 @@ public class DialogiTests : IDisposable
         frmSimulaattori sim = Pääikkuna();
         // A fresh user has no generals: one is added first, as the user must.
         Säilytä("asetukset/kenraalit.json");
-        frmKenraali kenraali = Näytä(new frmKenraali());
-        ((ComboBox)kenraali.Controls["ddlKenraali"]).SelectedIndex = 0;
-        Klikkaa(kenraali, "btnOK");
-        Pelaajakenraali hyökkääjä = Varasto<Dictionary<string, Pelaajakenraali>>("Pelaajakenraalikokoelma").Values.First(k => k.onHyökkääjä);
+        LisääKenraali("Ryhmäläinen");
+        Pelaajakenraali hyökkääjä = Varasto.Pelaajakenraalikokoelma.Values.First(k => k.onHyökkääjä);
 
         frmKenraaliryhmä uusi = Näytä(new frmKenraaliryhmä());
         uusi.Controls["edtNimi"].Text = "Testiryhmä";
         uusi.Controls["lstKenraalit"].Controls.Cast<ucKenraalivalinta>().Single(u => u.pelaajakenraali == hyökkääjä).chkValittu.Checked = true;
         Klikkaa(uusi, "btnOK");
 
-        Kenraaliryhmä ryhmä = Varasto<Dictionary<string, Kenraaliryhmä>>("Kenraaliryhmät").Values.Single(r => r.nimi == "Testiryhmä");
+        Kenraaliryhmä ryhmä = Varasto.Kenraaliryhmät.Values.Single(r => r.nimi == "Testiryhmä");
         Assert.Same(ryhmä, sim.aktiivinenKenraaliryhmä);
         Assert.Equal(new[] { hyökkääjä.tunniste }, ryhmä.hyökkäysyhdistelmät.Keys);
 
@@ -238,7 +240,7 @@ public class DialogiTests : IDisposable
         kopio.Controls["edtNimi"].Text = "Testikopio";
         Klikkaa(kopio, "btnOK");
 
-        Kenraaliryhmä kopioitu = Varasto<Dictionary<string, Kenraaliryhmä>>("Kenraaliryhmät").Values.Single(r => r.nimi == "Testikopio");
+        Kenraaliryhmä kopioitu = Varasto.Kenraaliryhmät.Values.Single(r => r.nimi == "Testikopio");
         Assert.NotEqual(ryhmä.tunniste, kopioitu.tunniste);
         Assert.NotSame(ryhmä.hyökkäysyhdistelmät[hyökkääjä.tunniste], kopioitu.hyökkäysyhdistelmät[hyökkääjä.tunniste]);
         Assert.Equal(ryhmä.hyökkäysyhdistelmät[hyökkääjä.tunniste].yksiköt, kopioitu.hyökkäysyhdistelmät[hyökkääjä.tunniste].yksiköt);
@@ -280,7 +282,7 @@ public class DialogiTests : IDisposable
         ((NumericUpDown)rivi.Controls.Find("numLkm", true)[0]).Value = 3;
         LisääKenraali("Beta");
 
-        Assert.Equal(3, Varasto<Dictionary<string, Pelaajakenraali>>("Pelaajakenraalikokoelma").Values.Single(k => k.nimi == "Alpha").lkm);
+        Assert.Equal(3, Varasto.Pelaajakenraalikokoelma.Values.Single(k => k.nimi == "Alpha").lkm);
         List<Pelaajakenraali> tiedostossa = (List<Pelaajakenraali>)Apukomennot.JsonLue(Path.Combine(Apukomennot.HaeOhjelmapolku(), "asetukset", "kenraalit.json"), typeof(List<Pelaajakenraali>));
         Assert.Equal(3, tiedostossa.Single(k => k.nimi == "Alpha").lkm);
     }
@@ -292,10 +294,7 @@ public class DialogiTests : IDisposable
         Säilytä("asetukset/kenraalit.json");
         // A general of the active group, as the user adds one: the generals, then the group dialog.
         LisääKenraali("Liittäjä");
-        frmKenraaliryhmä ryhmä = Näytä(new frmKenraaliryhmä());
-        ryhmä.AsetaMuokattava(sim.aktiivinenKenraaliryhmä, false);
-        ryhmä.Controls["lstKenraalit"].Controls.Cast<ucKenraalivalinta>().Single(u => u.pelaajakenraali.nimi == "Liittäjä").chkValittu.Checked = true;
-        Klikkaa(ryhmä, "btnOK");
+        LisääRyhmään(sim, "Liittäjä");
         ucHyökkäys rivi = sim.lstHyökkäykset.Controls.OfType<ucHyökkäys>().Single(u => u.pelaajakenraali.nimi == "Liittäjä");
 
         ToolStripMenuItem Kohta(string nimi) => (ToolStripMenuItem)typeof(frmSimulaattori).GetField(nimi, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(sim);
@@ -322,11 +321,7 @@ public class DialogiTests : IDisposable
         Säilytä("asetukset/kenraalit.json");
         LisääKenraali("Suuri", 2);
         LisääKenraali("Pieni");
-        frmKenraaliryhmä ryhmä = Näytä(new frmKenraaliryhmä());
-        ryhmä.AsetaMuokattava(sim.aktiivinenKenraaliryhmä, false);
-        foreach (ucKenraalivalinta u in ryhmä.Controls["lstKenraalit"].Controls)
-            if (u.pelaajakenraali.nimi == "Suuri" || u.pelaajakenraali.nimi == "Pieni") u.chkValittu.Checked = true;
-        Klikkaa(ryhmä, "btnOK");
+        LisääRyhmään(sim, "Suuri", "Pieni");
         ucHyökkäys Rivi(string nimi) => sim.lstHyökkäykset.Controls.OfType<ucHyökkäys>().Single(u => u.pelaajakenraali.nimi == nimi);
 
         Rivi("Pieni").ucHyökkäys_Click(null, null);
@@ -351,7 +346,7 @@ public class DialogiTests : IDisposable
 
         ((NumericUpDown)frm.Controls.Find("numSektori", true)[0]).Value = 0;
         Control merkki = frm.Controls.Find("imgKartta", true)[0].Controls.OfType<PictureBox>().Single(c => Equals(c.Tag, leiri.tunniste));
-        typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(merkki, new object[] { EventArgs.Empty });
+        Napsauta(merkki);
         Assert.Equal(0, sim.aktiivinenOhje.leirimerkinnät[leiri.tunniste].sektori);
 
         Klikkaa(frm, "btnPeru");
@@ -375,7 +370,6 @@ public class DialogiTests : IDisposable
         frmSimulaattori sim = Pääikkuna();
         foreach (ucYksikkö u in sim.ucPuolustajat.Values) u.Määrä = 0;
         Karttaleiri leiri = sim.aktiivinenKartta.leirit.Single(l => l.oletusnimi == "1.1");
-        MethodInfo klikkaa = typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic);
         Exception virhe = null;
 
         // The picker is modal; a timer clicks the camp's marker in it, as the user does.
@@ -387,11 +381,11 @@ public class DialogiTests : IDisposable
                 if (valinta == null) return;
                 ajastin.Stop();
                 Control merkki = valinta.Controls.Find("imgKartta", true)[0].Controls.Cast<Control>().Single(c => c.Tag == leiri);
-                try { klikkaa.Invoke(merkki, new object[] { EventArgs.Empty }); }
+                try { Napsauta(merkki); }
                 catch (TargetInvocationException t) { virhe = t.InnerException; valinta.Close(); }
             };
             ajastin.Start();
-            klikkaa.Invoke(sim.Controls.Find("imgCustomCampPicker", true)[0], new object[] { EventArgs.Empty });
+            Napsauta(sim.Controls.Find("imgCustomCampPicker", true)[0]);
         }
 
         Assert.Null(virhe);

@@ -5,6 +5,7 @@ using System.Threading;
 using System.Windows.Forms;
 using WELVIZO;
 using Xunit;
+using static Apu;
 
 /// <summary>
 /// The windows of frmEtsiParasHyökkääjä, set up as their callers in frmSimulaattori set them up
@@ -36,15 +37,6 @@ public class EtsiParasHyökkääjäIkkunaTests : IDisposable
         WindowsFormsSynchronizationContext.AutoInstall = false;
         SynchronizationContext.SetSynchronizationContext(new Ikkunakonteksti(frm));
         frm.Show();
-    }
-
-    static frmSimulaattori Pääikkuna()
-    {
-        if (frmSimulaattori.instanssi == null || frmSimulaattori.instanssi.IsDisposed)
-            new frmSimulaattori();
-        frmSimulaattori.instanssi.Show();
-        Application.DoEvents();
-        return frmSimulaattori.instanssi;
     }
 
     // The camp with the fewest defenders, which the strongest general should beat.

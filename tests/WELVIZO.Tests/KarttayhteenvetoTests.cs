@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using WELVIZO;
 using Xunit;
+using static Apu;
 
 /// <summary>
 /// The summary image export, sectors on the map and the overview's colour scales, on the shipped
@@ -12,14 +13,6 @@ using Xunit;
 /// </summary>
 public class KarttayhteenvetoTests
 {
-    private static frmSimulaattori Pääikkuna()
-    {
-        if (frmSimulaattori.instanssi == null || frmSimulaattori.instanssi.IsDisposed || !frmSimulaattori.instanssi.käynnistetty)
-            new frmSimulaattori().Show();
-        Application.DoEvents();
-        return frmSimulaattori.instanssi;
-    }
-
     [Fact]
     public void Yhteenvedon_vientinappi_avaa_vientiikkunan_kun_leireillä_on_nimet()
     {

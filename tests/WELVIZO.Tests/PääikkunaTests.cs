@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using WELVIZO;
 using Xunit;
+using static Apu;
 
 // The main window's start and close on the shipped data set. The program reads tiedostot/ and
 // writes asetukset/ under Apukomennot.HaeOhjelmapolku() (the folder of the running exe), so the
@@ -12,31 +13,9 @@ using Xunit;
 public class PääikkunaTests
 {
     static readonly string polku = Apukomennot.HaeOhjelmapolku();
-    static readonly Type ohjelma = typeof(frmSimulaattori).Assembly.GetType("WELVIZO.Program");
 
     static List<Kartta> Kartat() =>
         Directory.GetFiles(polku + @"\tiedostot\kartat\", "*.json").Select(t => (Kartta)Apukomennot.JsonLue(t, typeof(Kartta))).ToList();
-
-    static void TyhjätAsetukset()
-    {
-        // Without the data the start shows a message box and waits; fail instead.
-        Assert.True(Directory.Exists(polku + @"\tiedostot\kartat\"), "no data set under " + polku);
-        if (Directory.Exists(polku + "/asetukset")) Directory.Delete(polku + "/asetukset", true);
-        // An error shown by an earlier test would stop every save (Apukomennot.JsonKirjoita).
-        ohjelma.GetField("virhe").SetValue(null, false);
-        ohjelma.GetField("keskeytakäynnistys").SetValue(null, false);
-    }
-
-    // As Program.Main: the constructor loads everything and may cancel the start; the window is
-    // then shown, which runs Load and Shown.
-    static frmSimulaattori Käynnistä()
-    {
-        frmSimulaattori frm = new frmSimulaattori();
-        Assert.False((bool)ohjelma.GetField("keskeytakäynnistys").GetValue(null));
-        frm.Show();
-        Application.DoEvents();
-        return frm;
-    }
 
     [Fact]
     public void Käynnistys_lataa_kartat_kenraalit_ja_tallennetun_kartan()
@@ -44,7 +23,6 @@ public class PääikkunaTests
         TyhjätAsetukset();
         List<Kartta> kartat = Kartat();
         Kartta tallennettu = kartat[0], suosikki = kartat[1];
-        Kenraali kenraali = ((List<Kenraali>)Apukomennot.JsonLue(polku + @"\tiedostot\kenraalit.json", typeof(List<Kenraali>)))[0];
 
         // The other map is the only favourite, so it heads the list and the saved one is found
         // only by the restore.
@@ -52,8 +30,7 @@ public class PääikkunaTests
         Asetustiedosto.asetukset.valittuKartta = tallennettu.tunniste;
         Asetustiedosto.asetukset.karttasuosikit = ";" + suosikki.tiedostonimi + ";";
         Asetustiedosto.Tallenna();
-        Apukomennot.JsonKirjoita(polku + @"\asetukset\kenraalit.json", new List<Pelaajakenraali> {
-            new Pelaajakenraali { tunniste = "GEN-T", nimi = "Testikenraali", yksikkötunniste = kenraali.yksikkötunniste, onHyökkääjä = true } });
+        TallennaTestikenraali();
 
         frmSimulaattori frm = Käynnistä();
         try

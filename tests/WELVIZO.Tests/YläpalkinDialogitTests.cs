@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using WELVIZO;
 using Xunit;
+using static Apu;
 
 // Top-bar dialogs as a user meets them under Mono: the settings grid, a dialog kept open by its
 // OK check, and a deleted guide.
@@ -16,13 +17,8 @@ public class YläpalkinDialogitTests
     // The main window on the shipped data, from an empty asetukset/.
     static frmSimulaattori Pääikkuna()
     {
-        Assert.True(Directory.Exists(polku + @"\tiedostot\kartat\"), "no data set under " + polku);
-        if (Directory.Exists(polku + "/asetukset")) Directory.Delete(polku + "/asetukset", true);
-        typeof(frmSimulaattori).Assembly.GetType("WELVIZO.Program").GetField("virhe").SetValue(null, false);
-        frmSimulaattori frm = new frmSimulaattori();
-        frm.Show();
-        Application.DoEvents();
-        return frm;
+        TyhjätAsetukset();
+        return Käynnistä();
     }
 
     [Fact]

@@ -12,19 +12,15 @@ using Xunit;
 /// </summary>
 public class ucYksikköTests
 {
-    // Varasto is internal to the program, so its collections are reached by name.
-    static T Varasto<T>(string kenttä) =>
-        (T)typeof(ucYksikkö).Assembly.GetType("WELVIZO.Varasto").GetField(kenttä).GetValue(null);
-
     readonly Pelaajakenraali pk;
 
     public ucYksikköTests()
     {
-        Varasto<Dictionary<string, Image>>("Kuvakekokoelma")["unit_Missing"] = new Bitmap(4, 4);
-        var yksiköt = Varasto<Dictionary<string, Yksikkö>>("Yksiköt");
+        Varasto.Kuvakekokoelma["unit_Missing"] = new Bitmap(4, 4);
+        var yksiköt = Varasto.Yksiköt;
         yksiköt["Recruit"] = new Yksikkö { tunniste = "Recruit", nimi = "Recruit", pelaajayksikkö = true };
         yksiköt["TestGeneral"] = new Yksikkö { tunniste = "TestGeneral", nimi = "Test general", luokitus = Yksikkö.Luokitus.Kenraali };
-        Varasto<Dictionary<string, Kenraali>>("Kenraalit")["TestGeneral"] = new Kenraali { yksikkötunniste = "TestGeneral", nimi = "Test general", kapasiteetti = 200 };
+        Varasto.Kenraalit["TestGeneral"] = new Kenraali { yksikkötunniste = "TestGeneral", nimi = "Test general", kapasiteetti = 200 };
         pk = new Pelaajakenraali { tunniste = "pk1", nimi = "Mine", yksikkötunniste = "TestGeneral" };
     }
 
