@@ -424,10 +424,11 @@ namespace WELVIZO
 
 					lstKetjutulokset.ResumeLayout();
 					Application.DoEvents();
-				}
 
-				// Intermediate chain results are dropped once all attackers are done.
-				ketjuleiriTulokset.Clear();
+					// Intermediate chain results are dropped once each attacker is done, so the
+					// next attacker's chains start from its own first camp only.
+					ketjuleiriTulokset.Clear();
+				}
 			}
 
 			lstKetjutulokset.SuspendLayout();

@@ -1,7 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using WELVIZO;
 using Xunit;
@@ -9,7 +12,8 @@ using static Apu;
 
 /// <summary>
 /// The windows of frmEtsiParasHyökkääjä, set up as their callers in frmSimulaattori set them up
-/// (Show instead of ShowDialog, so the test keeps running), on the shipped data.
+/// (Show instead of ShowDialog, so the test keeps running), and the chain simulation that runs
+/// them camp by camp, on the shipped data.
 /// </summary>
 public class EtsiParasHyökkääjäIkkunaTests : IDisposable
 {
@@ -191,5 +195,48 @@ public class EtsiParasHyökkääjäIkkunaTests : IDisposable
         Assert.Equal(pehmittäjät.Count, täytteet.Count);
         Assert.All(täytteet, p => Assert.Single(p.Controls.OfType<ucSimulaatiotulos>()));
         frm.Close();
+    }
+
+    [Fact]
+    public void Ketjusimulointi_jatkaa_kunkin_hyökkääjän_omia_tuloksia_ja_ensiapu_lasketaan_kerran()
+    {
+        frmSimulaattori pää = Pääikkuna();
+        Pelaajakenraali[] kenraalit = Kenraalit(pää);
+        List<string>[] taidot = kenraalit.Select(g => g.taidot).ToArray();
+        foreach (Pelaajakenraali g in kenraalit) g.taidot = new List<string> { "Skill_ResurrectLosses3" };
+        ((NumericUpDown)pää.Controls.Find("numSimulointeja", true)[0]).Value = 20;
+        pää.tabit.SelectedTab = pää.tabKetju;
+        foreach (Karttaleiri leiri in pää.aktiivinenKartta.leirit.OrderBy(l => l.joukot.Values.Sum()).Take(3))
+            pää.imgSimLeiri_Click(pää.simKarttaKuvakkeet[leiri.uiNro], new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+        // The later camps keep one defender, so that the chains get past them without losses.
+        foreach (ucKetjuleiri kl in pää.Controls.Find("lstKetjuleirit", true)[0].Controls.OfType<ucKetjuleiri>().Where(k => k.leiri.tunniste != pää.ketjuleirit[0]))
+            foreach (ucYksikkömäärämuokkaus y in kl.lstYksiköt.Controls)
+                y.numMäärä.Value = y == kl.lstYksiköt.Controls[0] ? 1 : 0;
+
+        // As the chain tab's button starts it: every attacker of the group selected for simulation.
+        Näytä(pää);
+        Task ajo = pää.KaynnistaKetjusimulaattori("");
+        Stopwatch kello = Stopwatch.StartNew();
+        while (!ajo.IsCompleted && kello.Elapsed < TimeSpan.FromMinutes(5))
+        {
+            Application.DoEvents();
+            Thread.Sleep(5);
+        }
+        for (int i = 0; i < kenraalit.Length; i++) kenraalit[i].taidot = taidot[i];
+        pää.tabit.SelectedTab = pää.tabEtsiParasHyökkääjäLeiri;
+        Assert.True(ajo.IsCompleted);
+
+        var jatkot = ((Control)typeof(frmSimulaattori).GetField("lstKetjutulokset", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(pää)).Controls
+            .OfType<Panel>().SelectMany(p => p.Controls.OfType<ucSimulaatiotulos>()).Select(r => r.simulaatiotulos).Where(t => t?.ketjutulos != null).ToList();
+        Assert.NotEmpty(jatkot);
+        foreach (Simulaatio.Simulaatiotulos t in jatkot)
+        {
+            // A chain goes on with its own general, and each fight starts with the troops that
+            // the earlier one kept after first aid, which the shown losses give once.
+            Assert.Equal(t.ketjutulos.simulaatio.pelaajakenraali.tunniste, t.simulaatio.pelaajakenraali.tunniste);
+            foreach (Joukko j in t.ketjutulos.simulaatio.mallihyökkääjä.joukot.Where(j => !j.onKenraali))
+                Assert.Equal(j.määrä - (t.ketjutulos.hyökkäysmenetykset.TryGetValue(j.yksikkö.tunniste, out MinMax m) ? m.max : 0),
+                    t.simulaatio.mallihyökkääjä.joukot.Single(k => k.yksikkö.tunniste == j.yksikkö.tunniste).määrä);
+        }
     }
 }
