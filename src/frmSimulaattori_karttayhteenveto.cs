@@ -243,15 +243,16 @@ namespace WELVIZO {
 				}
 
 				// A lost main attack normally counts the whole army as lost. The exception is a
-				// single-unit-type loss averaging more than one while the ignore setting is on:
-				// then that unit's loss is zeroed instead. This writes into the dictionary that
-				// menet refers to, which may be the attack's own menetykset or the first-aid copy.
+				// single loss of exactly one unit while the ignore setting is on: then that loss
+				// is zeroed instead. This writes into a copy of menet, so the attack's own
+				// menetykset stay as they are.
 				if ( m.päähyökkäys.häviö ) {
+					menet = new Dictionary<string, MinMax>( menet );
 					bool yksiMenetysOhitettu = false;
 					if ( Asetustiedosto.asetukset.ohitaYhdenYksikönMenetykset && m.päähyökkäys.menetykset.Count == 1 ) {
 						var nykmenet1 = m.päähyökkäys.menetykset.ElementAt( 0 );
-						if ( nykmenet1.Value.Keskiarvo > 1 ) {
-							menet[m.päähyökkäys.joukot.ElementAt( 0 ).Key] = new MinMax( 0, 0 );
+						if ( nykmenet1.Value.Keskiarvo == 1 ) {
+							menet[nykmenet1.Key] = new MinMax( 0, 0 );
 							yksiMenetysOhitettu = true;
 						}
 					}
@@ -602,9 +603,9 @@ namespace WELVIZO {
 						bool valitturiviaktiivinen = aktiivinenLeiri != null && l.tunniste == aktiivinenLeiri.tunniste && !export;
 
 						string edrivi = "";
-						// The non-short-circuit | evaluates both sides. Interactively, any
+						// A change of section starts a new block. Interactively only a
 						// positive section draws a separator line above the row.
-						if ( m.sektori > 0 | ( export && sektori != m.sektori ) ) {
+						if ( sektori != m.sektori && ( m.sektori > 0 || export ) ) {
 							sektori = m.sektori;
 							if ( !export ) {
 								edrivi = "border-top: 2px solid silver;";
@@ -920,9 +921,8 @@ namespace WELVIZO {
 									}
 
 									bool ohitamenetys = false;
-									// Unlike the totals pass, which zeroes only losses averaging
-									// above one, the row hides a single-unit loss averaging
-									// exactly one.
+									// As in the totals pass, the row hides a single-unit loss
+									// averaging exactly one.
 									if ( Asetustiedosto.asetukset.ohitaYhdenYksikönMenetykset && h.menetykset.Count == 1 ) {
 										var nykmenet1 = h.menetykset.ElementAt( 0 );
 										if ( nykmenet1.Value.Keskiarvo == 1 ) {

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using WELVIZO;
 using Xunit;
@@ -116,5 +117,56 @@ public class KarttayhteenvetoTests
 
         Assert.Contains(premium, html);
         Assert.Contains(" " + kolikot.ToString("N0") + "+" + premKolikot.ToString("N0") + "=" + (kolikot + premKolikot).ToString("N0"), html);
+    }
+
+    [Fact]
+    public void Hävitty_päähyökkäys_menettää_koko_armeijan_paitsi_yhden_yksikön_eikä_tallennettu_muutu()
+    {
+        frmSimulaattori sim = Pääikkuna();
+        Varasto.Pelaajakenraalikokoelma["GEN-QA"] = new Pelaajakenraali { tunniste = "GEN-QA", nimi = "QA", yksikkötunniste = "General", onHyökkääjä = true, taidot = new List<string>() };
+        Asetustiedosto.asetukset.ohitaYhdenYksikönMenetykset = true;
+        foreach (Leirimerkintä m in sim.aktiivinenOhje.leirimerkinnät.Values) m.päähyökkäys = null;
+        // Two lost attacks as frmHyökkäys saves them, every troop sent a loss: 50 Recruits, and a
+        // single Bowman, whose loss the setting ignores.
+        string[] yksiköt = { "Recruit", "Bowman" };
+        int[] määrät = { 50, 1 };
+        Leirimerkintä[] merkinnät = sim.aktiivinenKartta.leirit.Take(2).Select(k => sim.aktiivinenOhje.leirimerkinnät[k.tunniste]).ToArray();
+        for (int i = 0; i < 2; i++)
+        {
+            merkinnät[i].tunniste = "H" + i;
+            merkinnät[i].tyyppi = Leirimerkintä.Tyyppi.Hyökkää;
+            merkinnät[i].päähyökkäys = new Hyökkäys { kenraali = "GEN-QA", häviö = true };
+            merkinnät[i].päähyökkäys.joukot[yksiköt[i]] = määrät[i];
+            merkinnät[i].päähyökkäys.menetykset[yksiköt[i]] = new MinMax(määrät[i], määrät[i]);
+        }
+
+        string html = sim.PäivitäKarttainfo("");
+        int[] tallennetut = merkinnät.Select((m, i) => m.päähyökkäys.menetykset[yksiköt[i]].max).ToArray();
+        foreach (Leirimerkintä m in merkinnät) m.päähyökkäys = null;
+
+        Assert.Equal(määrät, tallennetut);
+        Assert.Contains("&#39;Recruit&#39;);'>" + Apukomennot.HaeYksikönHTMLKuva(true, Varasto.Yksiköt["Recruit"], "50"), html);
+        Assert.Contains("&#39;Bowman&#39;);'>" + Apukomennot.HaeYksikönHTMLKuva(true, Varasto.Yksiköt["Bowman"], "0"), html);
+    }
+
+    [Fact]
+    public void Yhteenvedon_leiritaulukko_erottaa_rivit_vain_sektorin_vaihtuessa()
+    {
+        frmSimulaattori sim = Pääikkuna();
+        List<Karttaleiri> leirit = sim.aktiivinenKartta.leirit;
+        // Camps S0 and S1 in section 1, the rest in section 2: two section starts.
+        for (int i = 0; i < leirit.Count; i++)
+        {
+            Leirimerkintä m = sim.aktiivinenOhje.leirimerkinnät[leirit[i].tunniste];
+            m.tunniste = "S" + i;
+            m.tyyppi = Leirimerkintä.Tyyppi.Hyökkää;
+            m.sektori = i < 2 ? 1 : 2;
+        }
+
+        string html = sim.PäivitäKarttainfo("");
+        foreach (Leirimerkintä m in sim.aktiivinenOhje.leirimerkinnät.Values) m.sektori = 0;
+
+        Assert.True(leirit.Count > 3);
+        Assert.Equal(2, Regex.Matches(html, "border-top: 2px solid silver;").Count);
     }
 }
